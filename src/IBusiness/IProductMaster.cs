@@ -1,0 +1,83 @@
+namespace DORLAVEX.IBusiness
+{
+    using System.Data;
+    using DORLAVEX.Model;
+    using System.Collections.Generic;
+    public partial interface IProductMaster
+    {
+        /// <summary>
+        /// 新增一筆資料
+        /// </summary>
+        /// <param name="objProductMaster">要新增的物件</param> 
+        ReturnInfo Insert(ProductMaster objProductMaster);
+        
+        /// <summary>
+        /// 刪除一筆資料
+        /// </summary>
+        /// <param name="objProductMaster">要刪除的物件</param>
+        ReturnInfo Delete(ProductMaster objProductMaster);
+
+        /// <summary>
+        /// 刪除多筆資料byWhere
+        /// </summary>
+        /// <param name="strWhere">條件式</param>
+        ReturnInfo DeleteByWhere(string strWhere);
+        
+        /// <summary>
+        /// 更新一筆資料
+        /// </summary>
+        /// <param name="objProductMaster">要更新的物件</param>
+        ReturnInfo Update(ProductMaster objProductMaster);
+
+        /// <summary>
+        /// 儲存一筆資料
+        /// </summary>
+        /// <param name="objProductMaster">要更新的物件</param>
+        ReturnInfo Save(ProductMaster objProductMaster);
+
+        /// <summary>
+        /// 儲存DataTable
+        /// </summary>
+        /// <param name="dtSave">要儲存的DataTable</param>
+        ReturnInfo SaveDataTable(DataTable dtSave);
+        /// <summary>
+        /// 儲存List<ProductMaster>
+        /// </summary>
+        ReturnInfo SaveList(IList<ProductMaster> lstData);
+        /// <summary>
+        /// 取得一筆資料(根據PK)
+        /// </summary>	
+	    ProductMaster View(string strProductID);
+
+        /// <summary>
+        /// 取得一筆DataTable(根據PK)
+        /// </summary>
+	    DataTable GetDataTableByKey(string strProductID);
+	
+        /// <summary>
+        /// 取得一筆DataTable(根據WHERE條件)
+        /// </summary>
+        /// <param name="strSelectField">取得的欄位</param>
+        /// <param name="strWhere">條件式</param>
+        /// <param name="strOrderBy">排序</param>
+        DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy);
+        
+        /// <summary>
+        /// 取得IList<ProductMaster>(根據WHERE條件)
+        /// </summary>
+	    IList<ProductMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy);
+
+
+        /// <summary>
+        /// Moves to the next ProductMaster record after the one keyed by strProductID. The key is
+        /// the single value View and GetDataTableByKey take. strAndWhere is a condition string that
+        /// restricts which records take part. Keep it consistent with the list filter.
+        /// </summary>
+        string ValueNext(string strProductID, string strAndWhere);
+        /// <summary>
+        /// Previous-record counterpart of ValueNext, with the same arguments. Pass the same
+        /// strAndWhere to both so forward and back cover the same records.
+        /// </summary>
+        string ValueForward(string strProductID, string strAndWhere);
+    }
+}

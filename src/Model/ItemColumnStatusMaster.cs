@@ -1,0 +1,487 @@
+using System;
+using System.ComponentModel;
+
+namespace DORLAVEX.Model
+{
+	/// <summary>
+	/// Marked serializable so a record, including its tracking flags and OriginalClass, can be
+	/// serialized as one object graph.
+	/// </summary>
+	[Serializable()]
+	public class ItemColumnStatusMaster
+	{
+		/// <summary>
+		/// The column-name constants are upper-case and must match the table's column names. The
+		/// mixed-case list in m_TableAllFields follows the property names.
+		/// </summary>
+		public const string m_TableName = "ITEMCOLUMNSTATUSMASTER";
+		public const string m_TableAllFields = " ItemStatusID,ItemStatusEnName,ItemStatusChName,LikeValues,ActiveFlag,CreateBy,CreateDate,UpdatedBy,UpdatedDate ";
+		/// <summary>
+		/// The lengths pair up by position with m_TableAllFields, so both lists must keep the same
+		/// order and count. For example, LikeValues is the fourth entry in each and gets 1500.
+		/// Entries of -1 line up with the bool and date columns.
+		/// </summary>
+		public const string m_TableAllFieldsLength = " 50,100,100,1500,-1,50,-1,50,-1 ";
+		public const string m_ItemStatusID = "ITEMSTATUSID";
+		public const string m_ItemStatusEnName = "ITEMSTATUSENNAME";
+		public const string m_ItemStatusChName = "ITEMSTATUSCHNAME";
+		public const string m_LikeValues = "LIKEVALUES";
+		public const string m_ActiveFlag = "ACTIVEFLAG";
+		public const string m_CreateBy = "CREATEBY";
+		public const string m_CreateDate = "CREATEDATE";
+		public const string m_UpdatedBy = "UPDATEDBY";
+		public const string m_UpdatedDate = "UPDATEDDATE";
+
+		private bool mblnItemStatusID_Changed1;
+		private bool mblnItemStatusEnName_Changed1;
+		private bool mblnItemStatusChName_Changed1;
+		private bool mblnLikeValues_Changed1;
+		private bool mblnActiveFlag_Changed1;
+		private bool mblnCreateBy_Changed1;
+		private bool mblnCreateDate_Changed1;
+		private bool mblnUpdatedBy_Changed1;
+		private bool mblnUpdatedDate_Changed1;
+		private bool mblnItemStatusID_isNull1;
+		private bool mblnItemStatusEnName_isNull1;
+		private bool mblnItemStatusChName_isNull1;
+		private bool mblnLikeValues_isNull1;
+		private bool mblnActiveFlag_isNull1;
+		private bool mblnCreateBy_isNull1;
+		private bool mblnCreateDate_isNull1;
+		private bool mblnUpdatedBy_isNull1;
+		private bool mblnUpdatedDate_isNull1;
+		private bool mblnObjectInit_Flag1;
+		/// <summary>
+		/// This one flag is shared by every setter and holds only the result of the most recent
+		/// assignment, whichever field it was.
+		/// </summary>
+		private bool mblnValueChanged_Flag1;
+		private string RtnLastOperateInfo1;
+		private bool RtnExecuteSuccess1;
+		private int RtnRowStatus1;
+		private ItemColumnStatusMaster OriginalClass1;
+
+		private string mstrItemStatusID = "";
+		[DefaultValue(false)]
+		public bool mblnItemStatusID_Changed
+		{    get { return this.mblnItemStatusID_Changed1; }
+			set { this.mblnItemStatusID_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnItemStatusEnName_Changed
+		{    get { return this.mblnItemStatusEnName_Changed1; }
+			set { this.mblnItemStatusEnName_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnItemStatusChName_Changed
+		{    get { return this.mblnItemStatusChName_Changed1; }
+			set { this.mblnItemStatusChName_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnLikeValues_Changed
+		{    get { return this.mblnLikeValues_Changed1; }
+			set { this.mblnLikeValues_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnActiveFlag_Changed
+		{    get { return this.mblnActiveFlag_Changed1; }
+			set { this.mblnActiveFlag_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnCreateBy_Changed
+		{    get { return this.mblnCreateBy_Changed1; }
+			set { this.mblnCreateBy_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnCreateDate_Changed
+		{    get { return this.mblnCreateDate_Changed1; }
+			set { this.mblnCreateDate_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnUpdatedBy_Changed
+		{    get { return this.mblnUpdatedBy_Changed1; }
+			set { this.mblnUpdatedBy_Changed1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnUpdatedDate_Changed
+		{    get { return this.mblnUpdatedDate_Changed1; }
+			set { this.mblnUpdatedDate_Changed1 = value; }
+		}
+
+		/// <summary>
+		/// DefaultValue only describes a default for designers and serializers and does not set the
+		/// field. Each null flag starts false until it is assigned.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool mblnItemStatusID_isNull
+		{    get { return this.mblnItemStatusID_isNull1; }
+			set { this.mblnItemStatusID_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnItemStatusEnName_isNull
+		{    get { return this.mblnItemStatusEnName_isNull1; }
+			set { this.mblnItemStatusEnName_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnItemStatusChName_isNull
+		{    get { return this.mblnItemStatusChName_isNull1; }
+			set { this.mblnItemStatusChName_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnLikeValues_isNull
+		{    get { return this.mblnLikeValues_isNull1; }
+			set { this.mblnLikeValues_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnActiveFlag_isNull
+		{    get { return this.mblnActiveFlag_isNull1; }
+			set { this.mblnActiveFlag_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnCreateBy_isNull
+		{    get { return this.mblnCreateBy_isNull1; }
+			set { this.mblnCreateBy_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnCreateDate_isNull
+		{    get { return this.mblnCreateDate_isNull1; }
+			set { this.mblnCreateDate_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnUpdatedBy_isNull
+		{    get { return this.mblnUpdatedBy_isNull1; }
+			set { this.mblnUpdatedBy_isNull1 = value; }
+		}
+		[DefaultValue(true)]
+		public bool mblnUpdatedDate_isNull
+		{    get { return this.mblnUpdatedDate_isNull1; }
+			set { this.mblnUpdatedDate_isNull1 = value; }
+		}
+
+
+		[DefaultValue(false)]
+		public bool mblnObjectInit_Flag
+		{    get { return this.mblnObjectInit_Flag1; }
+			set { this.mblnObjectInit_Flag1 = value; }
+		}
+		[DefaultValue(false)]
+		public bool mblnValueChanged_Flag
+		{    get { return this.mblnValueChanged_Flag1; }
+			set { this.mblnValueChanged_Flag1 = value; }
+		}
+
+
+
+		//属性
+		public string ItemStatusID
+		{
+			get
+			{
+				return mstrItemStatusID;
+			}
+			set
+			{
+				// A value counts as unchanged only when the stored value is non-empty, equals the
+				// new one and the field is not marked null. Assigning "" over "" therefore still
+				// counts as a change, and so does the first assignment after a reset.
+				if (mstrItemStatusID != "" && mstrItemStatusID == value && !this.mblnItemStatusID_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mstrItemStatusID = value;
+				// While the init flag is set, only the value is stored. The per-field changed and
+				// null flags and the row status stay as they are, so a row being loaded is not
+				// marked as edited.
+				if (mblnObjectInit_Flag == true)
+					return;
+				// The changed flag is overwritten on every assignment. A later same-value
+				// assignment to a non-empty, non-null field clears a change recorded earlier.
+				mblnItemStatusID_Changed = mblnValueChanged_Flag;
+				// Any assignment outside init, even an unchanged one, marks the field as non-null.
+				mblnItemStatusID_isNull = false;
+				// Only an Unchanged row moves to Modified. Any other row status is left alone, and
+				// a later no-op assignment never moves a row back to Unchanged.
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		private string mstrItemStatusEnName = "";
+		public string ItemStatusEnName
+		{
+			get
+			{
+				return mstrItemStatusEnName;
+			}
+			set
+			{
+				if (mstrItemStatusEnName != "" && mstrItemStatusEnName == value && !this.mblnItemStatusEnName_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mstrItemStatusEnName = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnItemStatusEnName_Changed = mblnValueChanged_Flag;
+				mblnItemStatusEnName_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		private string mstrItemStatusChName = "";
+		public string ItemStatusChName
+		{
+			get
+			{
+				return mstrItemStatusChName;
+			}
+			set
+			{
+				if (mstrItemStatusChName != "" && mstrItemStatusChName == value && !this.mblnItemStatusChName_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mstrItemStatusChName = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnItemStatusChName_Changed = mblnValueChanged_Flag;
+				mblnItemStatusChName_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		private string mstrLikeValues = "";
+		public string LikeValues
+		{
+			get
+			{
+				return mstrLikeValues;
+			}
+			set
+			{
+				if (mstrLikeValues != "" && mstrLikeValues == value && !this.mblnLikeValues_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mstrLikeValues = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnLikeValues_Changed = mblnValueChanged_Flag;
+				mblnLikeValues_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		private bool mblnActiveFlag;
+		public bool ActiveFlag
+		{
+			get
+			{
+				return mblnActiveFlag;
+			}
+			set
+			{
+				// For the bool, only true over true counts as unchanged. Assigning false to a
+				// false field is always recorded as a change.
+				if (mblnActiveFlag && mblnActiveFlag == value && !this.mblnActiveFlag_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mblnActiveFlag = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnActiveFlag_Changed = mblnValueChanged_Flag;
+				mblnActiveFlag_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		private string mstrCreateBy = "";
+		public string CreateBy
+		{
+			get
+			{
+				return mstrCreateBy;
+			}
+			set
+			{
+				if (mstrCreateBy != "" && mstrCreateBy == value && !this.mblnCreateBy_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mstrCreateBy = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnCreateBy_Changed = mblnValueChanged_Flag;
+				mblnCreateBy_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		/// <summary>
+		/// This sentinel marks the date as unset, and the setter compares against the same value.
+		/// </summary>
+		private DateTime mdatCreateDate = new DateTime(1900, 1, 1);
+		public DateTime CreateDate
+		{
+			get
+			{
+				return mdatCreateDate;
+			}
+			set
+			{
+				// 1900-01-01 is the "unset" date here, the same value the field starts with.
+				// Assigning that date is always treated as a change, even when the stored date is
+				// already 1900-01-01.
+				if (mdatCreateDate != new DateTime(1900, 1, 1) && mdatCreateDate == value && !this.mblnCreateDate_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mdatCreateDate = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnCreateDate_Changed = mblnValueChanged_Flag;
+				mblnCreateDate_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		private string mstrUpdatedBy = "";
+		public string UpdatedBy
+		{
+			get
+			{
+				return mstrUpdatedBy;
+			}
+			set
+			{
+				if (mstrUpdatedBy != "" && mstrUpdatedBy == value && !this.mblnUpdatedBy_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mstrUpdatedBy = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		/// <summary>
+		/// This uses the same unset sentinel as CreateDate.
+		/// </summary>
+		private DateTime mdatUpdatedDate = new DateTime(1900, 1, 1);
+		public DateTime UpdatedDate
+		{
+			get
+			{
+				return mdatUpdatedDate;
+			}
+			set
+			{
+				if (mdatUpdatedDate != new DateTime(1900, 1, 1) && mdatUpdatedDate == value && !this.mblnUpdatedDate_isNull)
+					mblnValueChanged_Flag = false;
+				else
+					mblnValueChanged_Flag = true;
+
+				mdatUpdatedDate = value;
+				if (mblnObjectInit_Flag == true)
+					return;
+				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_isNull = false;
+				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+					if (mblnValueChanged_Flag == true)
+						RtnRowStatus = (int)ObjectRowStatus.Modified;
+			}
+		}
+
+		[DefaultValue("")]
+		public string RtnLastOperateInfo
+		{
+			get
+			{
+				return this.RtnLastOperateInfo1;
+			}
+			set
+			{
+				this.RtnLastOperateInfo1 = value;
+			}
+		}
+		[DefaultValue(true)]
+		public bool RtnExecuteSuccess
+		{
+			get
+			{
+				return this.RtnExecuteSuccess1;
+			}
+			set
+			{
+				this.RtnExecuteSuccess1 = value;
+			}
+		}
+		/// <summary>
+		/// The backing field starts at 0, not 1, until RtnRowStatus is assigned. Setters compare it
+		/// with ObjectRowStatus values, so callers should set it before relying on the Modified
+		/// transition.
+		/// </summary>
+		[DefaultValue(1)]
+		public int RtnRowStatus
+		{
+			get
+			{
+				return this.RtnRowStatus1;
+			}
+			set
+			{
+				this.RtnRowStatus1 = value;
+			}
+		}
+		public ItemColumnStatusMaster OriginalClass
+		{
+			get
+			{
+				return this.OriginalClass1;
+			}
+			set
+			{
+				this.OriginalClass1 = value;
+			}
+		}
+
+		/// <summary>
+		/// A snapshot holder is created only when none exists, so repeated calls keep the first
+		/// one. The new instance has default values, and nothing from this record is copied into it
+		/// here.
+		/// </summary>
+		public void CreateMySelfCopy()
+		{
+			if (OriginalClass == null)
+				OriginalClass = new ItemColumnStatusMaster();
+		}
+
+	}
+}
