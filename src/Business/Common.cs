@@ -9,6 +9,10 @@ namespace DORLAVEX.Business
 {
     public static class Common
     {
+        public static string GetConnectionString()
+        {
+            return DAL.Common.GetConnectionString();
+        }
         /// <summary>
         /// 获取一个以日期为前缀的GUID
         /// </summary>

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using DORLAVEX.IBusiness;
 using DORLAVEX.Model;
-using DORLAVEX.DALFactory;
 using DORLAVEX.DAL;
 
 namespace DORLAVEX.Business

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using DORLAVEX.DAL;
 using DORLAVEX.Model;
-using DORLAVEX.IDAL;
 using DORLAVEX.IBusiness;
 
 namespace DORLAVEX.Business

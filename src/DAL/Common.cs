@@ -8,6 +8,10 @@ namespace DORLAVEX.DAL
 {
     public class Common
     {
+        public static class C
+        {
+            public const string CRLF = "\r\n";
+        }
         /// <summary>
         /// A relative path, so log files land in the process's current working directory.
         /// </summary>

@@ -1,6 +1,4 @@
 using System;
-using OracleXEAPI;
-using DORLAVEX.Common;
 
 namespace DORLAVEX.Model
 {

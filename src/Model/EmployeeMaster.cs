@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using DORLAVEX.BaseFunc;
 using System.ComponentModel;
 namespace DORLAVEX.Model
 {

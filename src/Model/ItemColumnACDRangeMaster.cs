@@ -43,6 +43,29 @@ namespace DORLAVEX.Model
         /// This is the table this record maps to.
         /// </summary>
         public const string m_TableName = "ITEMCOLUMNACDRANGEMASTER";
+        public const string ItemACDRangeIDField = m_ItemACDRangeID;
+        public const string ItemACDRangeValueField = m_ItemACDRangeValue;
+        public const string LikeValuesField = m_LikeValues;
+        public const string FmValueField = m_FmValue;
+        public const string ToValueField = m_ToValue;
+        public const string FmValue1Field = m_FmValue1;
+        public const string ToValue1Field = m_ToValue1;
+        public const string FmValue2Field = m_FmValue2;
+        public const string ToValue2Field = m_ToValue2;
+        public const string CheckValue1Field = m_CheckValue1;
+        public const string CheckValue2Field = m_CheckValue2;
+        public const string CheckValue3Field = m_CheckValue3;
+        public const string CheckValue4Field = m_CheckValue4;
+        public const string ReplaceValue1Field = m_ReplaceValue1;
+        public const string ReplaceValue2Field = m_ReplaceValue2;
+        public const string ReplaceValue3Field = m_ReplaceValue3;
+        public const string ReplaceValue4Field = m_ReplaceValue4;
+        public const string ActiveFlagField = m_ActiveFlag;
+        public const string CreateByField = m_CreateBy;
+        public const string CreateDateField = m_CreateDate;
+        public const string UpdatedByField = m_UpdatedBy;
+        public const string UpdatedDateField = m_UpdatedDate;
+        public const string ItemColumnACDRangeMasterTable = m_TableName;
         public const string m_ToValue = "TOVALUE";
         public const string m_ToValue1 = "TOVALUE1";
         public const string m_ToValue2 = "TOVALUE2";

@@ -11,21 +11,21 @@ namespace DORLAVEX.Model
         /// <summary>
         /// 未改变
         /// </summary>
-        public static int Unchanged = 0;
+        public const int Unchanged = 0;
 
         /// <summary>
         /// 新建
         /// </summary>
-        public static int New = 1;
+        public const int New = 1;
 
         /// <summary>
         /// 已删除
         /// </summary>
-        public static int Deleted = 2;
+        public const int Deleted = 2;
 
         /// <summary>
         /// 已修改
         /// </summary>
-        public static int Modified = 3; 
+        public const int Modified = 3; 
     }
 }

@@ -493,9 +493,9 @@ namespace DORLAVEX.Model
                     this.mblnPartnerID_isNull = false;
                     // Only moves Unchanged to Modified. Any other status in RtnRowStatus is left
                     // as it is, so an assignment never downgrades a row's status.
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -529,9 +529,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnCountryID_Changed = mblnValueChanged_Flag;
                     this.mblnCountryID_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -565,9 +565,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnPartnerShortName_Changed = mblnValueChanged_Flag;
                     this.mblnPartnerShortName_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -601,9 +601,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnPartnerName_Changed = mblnValueChanged_Flag;
                     this.mblnPartnerName_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -640,9 +640,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnRouterFlag_Changed = mblnValueChanged_Flag;
                     this.mblnRouterFlag_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -676,9 +676,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnCustomerFlag_Changed = mblnValueChanged_Flag;
                     this.mblnCustomerFlag_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -712,9 +712,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnContact1_Changed = mblnValueChanged_Flag;
                     this.mblnContact1_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -748,9 +748,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnContact2_Changed = mblnValueChanged_Flag;
                     this.mblnContact2_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -784,9 +784,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnTelephone1_Changed = mblnValueChanged_Flag;
                     this.mblnTelephone1_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -820,9 +820,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnTelephone2_Changed = mblnValueChanged_Flag;
                     this.mblnTelephone2_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -856,9 +856,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnAddress1_Changed = mblnValueChanged_Flag;
                     this.mblnAddress1_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -892,9 +892,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnAddress2_Changed = mblnValueChanged_Flag;
                     this.mblnAddress2_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -928,9 +928,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnEmail1_Changed = mblnValueChanged_Flag;
                     this.mblnEmail1_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -964,9 +964,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnEmail2_Changed = mblnValueChanged_Flag;
                     this.mblnEmail2_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1000,9 +1000,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnSkype1_Changed = mblnValueChanged_Flag;
                     this.mblnSkype1_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1036,9 +1036,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnSkype2_Changed = mblnValueChanged_Flag;
                     this.mblnSkype2_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1072,9 +1072,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnQQ1_Changed = mblnValueChanged_Flag;
                     this.mblnQQ1_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1108,9 +1108,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnQQ2_Changed = mblnValueChanged_Flag;
                     this.mblnQQ2_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1144,9 +1144,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnIPAddress_Changed = mblnValueChanged_Flag;
                     this.mblnIPAddress_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1180,9 +1180,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnOperatorBy_Changed = mblnValueChanged_Flag;
                     this.mblnOperatorBy_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1216,9 +1216,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnPartnerRemark_Changed = mblnValueChanged_Flag;
                     this.mblnPartnerRemark_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1252,9 +1252,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnActiveFlag_Changed = mblnValueChanged_Flag;
                     this.mblnActiveFlag_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1288,9 +1288,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnCreateBy_Changed = mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1327,9 +1327,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnCreateDate_Changed = mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1363,9 +1363,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnUpdatedBy_Changed = mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }
@@ -1400,9 +1400,9 @@ namespace DORLAVEX.Model
                 {
                     this.mblnUpdatedDate_Changed = mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
-                    if (this.RtnRowStatus == DORLAVEX.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
+                    if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
-                        this.RtnRowStatus = DORLAVEX.ObjectRowStatus.Modified;
+                        this.RtnRowStatus = DORLAVEX.Model.ObjectRowStatus.Modified;
                     }                    
                 }
             }

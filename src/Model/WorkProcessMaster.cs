@@ -148,7 +148,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessIDChanged;
             set => 
-                (this.workProcessIDChanged = value);
+                this.workProcessIDChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnWorkProcessNo_Changed
@@ -156,7 +156,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessNoChanged;
             set => 
-                (this.workProcessNoChanged = value);
+                this.workProcessNoChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnUrgentFlag_Changed
@@ -164,7 +164,7 @@ namespace DORLAVEX.Model
             get => 
                 this.urgentFlagChanged;
             set => 
-                (this.urgentFlagChanged = value);
+                this.urgentFlagChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnPartnerID_Changed
@@ -172,7 +172,7 @@ namespace DORLAVEX.Model
             get => 
                 this.partnerIDChanged;
             set => 
-                (this.partnerIDChanged = value);
+                this.partnerIDChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnWorkflowID_Changed
@@ -180,7 +180,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workflowIDChanged;
             set => 
-                (this.workflowIDChanged = value);
+                this.workflowIDChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnWorkContent_Changed
@@ -188,7 +188,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workContentChanged;
             set => 
-                (this.workContentChanged = value);
+                this.workContentChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnStartEmployeeID_Changed
@@ -196,7 +196,7 @@ namespace DORLAVEX.Model
             get => 
                 this.startEmployeeIDChanged;
             set => 
-                (this.startEmployeeIDChanged = value);
+                this.startEmployeeIDChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnEmployeeSalesID_Changed
@@ -204,7 +204,7 @@ namespace DORLAVEX.Model
             get => 
                 this.employeeSalesIDChanged;
             set => 
-                (this.employeeSalesIDChanged = value);
+                this.employeeSalesIDChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnStartFlag_Changed
@@ -212,7 +212,7 @@ namespace DORLAVEX.Model
             get => 
                 this.startFlagChanged;
             set => 
-                (this.startFlagChanged = value);
+                this.startFlagChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnEffectiveDateFlag_Changed
@@ -220,7 +220,7 @@ namespace DORLAVEX.Model
             get => 
                 this.effectiveDateFlagChanged;
             set => 
-                (this.effectiveDateFlagChanged = value);
+                this.effectiveDateFlagChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnStartDateTime_Changed
@@ -228,7 +228,7 @@ namespace DORLAVEX.Model
             get => 
                 this.startDateTimeChanged;
             set => 
-                (this.startDateTimeChanged = value);
+                this.startDateTimeChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCurrentStepIndex_Changed
@@ -236,7 +236,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentStepIndexChanged;
             set => 
-                (this.currentStepIndexChanged = value);
+                this.currentStepIndexChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCurrentSeqGuid_Changed
@@ -244,7 +244,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentSeqGuidChanged;
             set => 
-                (this.currentSeqGuidChanged = value);
+                this.currentSeqGuidChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCurrentDepartmentID_Changed
@@ -252,7 +252,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentDepartmentIDChanged;
             set => 
-                (this.currentDepartmentIDChanged = value);
+                this.currentDepartmentIDChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCurrentWorkDetailName_Changed
@@ -260,7 +260,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentWorkDetailNameChanged;
             set => 
-                (this.currentWorkDetailNameChanged = value);
+                this.currentWorkDetailNameChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCurrentProcessFlag_Changed
@@ -268,7 +268,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentProcessFlagChanged;
             set => 
-                (this.currentProcessFlagChanged = value);
+                this.currentProcessFlagChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCurrentManagerFlag_Changed
@@ -276,7 +276,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentManagerFlagChanged;
             set => 
-                (this.currentManagerFlagChanged = value);
+                this.currentManagerFlagChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnWorkMinute_Changed
@@ -284,7 +284,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workMinuteChanged;
             set => 
-                (this.workMinuteChanged = value);
+                this.workMinuteChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnStepCount_Changed
@@ -292,7 +292,7 @@ namespace DORLAVEX.Model
             get => 
                 this.stepCountChanged;
             set => 
-                (this.stepCountChanged = value);
+                this.stepCountChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnFinishFlag_Changed
@@ -300,7 +300,7 @@ namespace DORLAVEX.Model
             get => 
                 this.finishFlagChanged;
             set => 
-                (this.finishFlagChanged = value);
+                this.finishFlagChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnFinishDateTime_Changed
@@ -308,7 +308,7 @@ namespace DORLAVEX.Model
             get => 
                 this.finishDateTimeChanged;
             set => 
-                (this.finishDateTimeChanged = value);
+                this.finishDateTimeChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnEffectiveDate_Changed
@@ -316,7 +316,7 @@ namespace DORLAVEX.Model
             get => 
                 this.effectiveDateChanged;
             set => 
-                (this.effectiveDateChanged = value);
+                this.effectiveDateChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnWorkProcessLockBy_Changed
@@ -324,7 +324,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessLockByChanged;
             set => 
-                (this.workProcessLockByChanged = value);
+                this.workProcessLockByChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnWorkProcessLockDateTime_Changed
@@ -332,7 +332,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessLockDateTimeChanged;
             set => 
-                (this.workProcessLockDateTimeChanged = value);
+                this.workProcessLockDateTimeChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCreateBy_Changed
@@ -340,7 +340,7 @@ namespace DORLAVEX.Model
             get => 
                 this.createByChanged;
             set => 
-                (this.createByChanged = value);
+                this.createByChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnCreateDate_Changed
@@ -348,7 +348,7 @@ namespace DORLAVEX.Model
             get => 
                 this.createDateChanged;
             set => 
-                (this.createDateChanged = value);
+                this.createDateChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnUpdatedBy_Changed
@@ -356,7 +356,7 @@ namespace DORLAVEX.Model
             get => 
                 this.updatedByChanged;
             set => 
-                (this.updatedByChanged = value);
+                this.updatedByChanged = value;
         }
         [DefaultValue(false)]
         public bool mblnUpdatedDate_Changed
@@ -364,7 +364,7 @@ namespace DORLAVEX.Model
             get => 
                 this.updatedDateChanged;
             set => 
-                (this.updatedDateChanged = value);
+                this.updatedDateChanged = value;
         }
         /// <summary>
         /// This is a plain setter. Marking a column null here does not clear its value, and the
@@ -376,7 +376,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessIDIsNull;
             set => 
-                (this.workProcessIDIsNull = value);
+                this.workProcessIDIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnWorkProcessNo_isNull
@@ -384,7 +384,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessNoIsNull;
             set => 
-                (this.workProcessNoIsNull = value);
+                this.workProcessNoIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnUrgentFlag_isNull
@@ -392,7 +392,7 @@ namespace DORLAVEX.Model
             get => 
                 this.urgentFlagIsNull;
             set => 
-                (this.urgentFlagIsNull = value);
+                this.urgentFlagIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnPartnerID_isNull
@@ -400,7 +400,7 @@ namespace DORLAVEX.Model
             get => 
                 this.partnerIDIsNull;
             set => 
-                (this.partnerIDIsNull = value);
+                this.partnerIDIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnWorkflowID_isNull
@@ -408,7 +408,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workflowIDIsNull;
             set => 
-                (this.workflowIDIsNull = value);
+                this.workflowIDIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnWorkContent_isNull
@@ -416,7 +416,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workContentIsNull;
             set => 
-                (this.workContentIsNull = value);
+                this.workContentIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnStartEmployeeID_isNull
@@ -424,7 +424,7 @@ namespace DORLAVEX.Model
             get => 
                 this.startEmployeeIDIsNull;
             set => 
-                (this.startEmployeeIDIsNull = value);
+                this.startEmployeeIDIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnEmployeeSalesID_isNull
@@ -432,7 +432,7 @@ namespace DORLAVEX.Model
             get => 
                 this.employeeSalesIDIsNull;
             set => 
-                (this.employeeSalesIDIsNull = value);
+                this.employeeSalesIDIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnStartFlag_isNull
@@ -440,7 +440,7 @@ namespace DORLAVEX.Model
             get => 
                 this.startFlagIsNull;
             set => 
-                (this.startFlagIsNull = value);
+                this.startFlagIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnEffectiveDateFlag_isNull
@@ -448,7 +448,7 @@ namespace DORLAVEX.Model
             get => 
                 this.effectiveDateFlagIsNull;
             set => 
-                (this.effectiveDateFlagIsNull = value);
+                this.effectiveDateFlagIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnStartDateTime_isNull
@@ -456,7 +456,7 @@ namespace DORLAVEX.Model
             get => 
                 this.startDateTimeIsNull;
             set => 
-                (this.startDateTimeIsNull = value);
+                this.startDateTimeIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCurrentStepIndex_isNull
@@ -464,7 +464,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentStepIndexIsNull;
             set => 
-                (this.currentStepIndexIsNull = value);
+                this.currentStepIndexIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCurrentSeqGuid_isNull
@@ -472,7 +472,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentSeqGuidIsNull;
             set => 
-                (this.currentSeqGuidIsNull = value);
+                this.currentSeqGuidIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCurrentDepartmentID_isNull
@@ -480,7 +480,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentDepartmentIDIsNull;
             set => 
-                (this.currentDepartmentIDIsNull = value);
+                this.currentDepartmentIDIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCurrentWorkDetailName_isNull
@@ -488,7 +488,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentWorkDetailNameIsNull;
             set => 
-                (this.currentWorkDetailNameIsNull = value);
+                this.currentWorkDetailNameIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCurrentProcessFlag_isNull
@@ -496,7 +496,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentProcessFlagIsNull;
             set => 
-                (this.currentProcessFlagIsNull = value);
+                this.currentProcessFlagIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCurrentManagerFlag_isNull
@@ -504,7 +504,7 @@ namespace DORLAVEX.Model
             get => 
                 this.currentManagerFlagIsNull;
             set => 
-                (this.currentManagerFlagIsNull = value);
+                this.currentManagerFlagIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnWorkMinute_isNull
@@ -512,7 +512,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workMinuteIsNull;
             set => 
-                (this.workMinuteIsNull = value);
+                this.workMinuteIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnStepCount_isNull
@@ -520,7 +520,7 @@ namespace DORLAVEX.Model
             get => 
                 this.stepCountIsNull;
             set => 
-                (this.stepCountIsNull = value);
+                this.stepCountIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnFinishFlag_isNull
@@ -528,7 +528,7 @@ namespace DORLAVEX.Model
             get => 
                 this.finishFlagIsNull;
             set => 
-                (this.finishFlagIsNull = value);
+                this.finishFlagIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnFinishDateTime_isNull
@@ -536,7 +536,7 @@ namespace DORLAVEX.Model
             get => 
                 this.finishDateTimeIsNull;
             set => 
-                (this.finishDateTimeIsNull = value);
+                this.finishDateTimeIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnEffectiveDate_isNull
@@ -544,7 +544,7 @@ namespace DORLAVEX.Model
             get => 
                 this.effectiveDateIsNull;
             set => 
-                (this.effectiveDateIsNull = value);
+                this.effectiveDateIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnWorkProcessLockBy_isNull
@@ -552,7 +552,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessLockByIsNull;
             set => 
-                (this.workProcessLockByIsNull = value);
+                this.workProcessLockByIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnWorkProcessLockDateTime_isNull
@@ -560,7 +560,7 @@ namespace DORLAVEX.Model
             get => 
                 this.workProcessLockDateTimeIsNull;
             set => 
-                (this.workProcessLockDateTimeIsNull = value);
+                this.workProcessLockDateTimeIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCreateBy_isNull
@@ -568,7 +568,7 @@ namespace DORLAVEX.Model
             get => 
                 this.createByIsNull;
             set => 
-                (this.createByIsNull = value);
+                this.createByIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnCreateDate_isNull
@@ -576,7 +576,7 @@ namespace DORLAVEX.Model
             get => 
                 this.createDateIsNull;
             set => 
-                (this.createDateIsNull = value);
+                this.createDateIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnUpdatedBy_isNull
@@ -584,7 +584,7 @@ namespace DORLAVEX.Model
             get => 
                 this.updatedByIsNull;
             set => 
-                (this.updatedByIsNull = value);
+                this.updatedByIsNull = value;
         }
         [DefaultValue(true)]
         public bool mblnUpdatedDate_isNull
@@ -592,7 +592,7 @@ namespace DORLAVEX.Model
             get => 
                 this.updatedDateIsNull;
             set => 
-                (this.updatedDateIsNull = value);
+                this.updatedDateIsNull = value;
         }
         /// <summary>
         /// While true, assignments bypass all change tracking; see the setters.
@@ -603,7 +603,7 @@ namespace DORLAVEX.Model
             get => 
                 this.objectInitFlag;
             set => 
-                (this.objectInitFlag = value);
+                this.objectInitFlag = value;
         }
         /// <summary>
         /// This is set by every property setter, so it reflects only the last assignment made to
@@ -615,7 +615,7 @@ namespace DORLAVEX.Model
             get => 
                 this.valueChangedFlag;
             set => 
-                (this.valueChangedFlag = value);
+                this.valueChangedFlag = value;
         }
         /// <summary>
         /// The key column. It follows the shared change rule: "" is the empty value, and the row
@@ -1501,7 +1501,7 @@ namespace DORLAVEX.Model
             get => 
                 this.lastOperateInfo;
             set => 
-                (this.lastOperateInfo = value);
+                this.lastOperateInfo = value;
         }
 
         /// <summary>
@@ -1513,7 +1513,7 @@ namespace DORLAVEX.Model
             get => 
                 this.executeSuccess;
             set => 
-                (this.executeSuccess = value);
+                this.executeSuccess = value;
         }
 
         /// <summary>
@@ -1529,7 +1529,7 @@ namespace DORLAVEX.Model
             // Setters only ever write Modified here, and only when the current status is
             // Unchanged. Callers must set other statuses themselves.
             set => 
-                (this.rowStatus = value);
+                this.rowStatus = value;
         }
 
         /// <summary>
@@ -1541,7 +1541,7 @@ namespace DORLAVEX.Model
             get => 
                 this.originalClass;
             set => 
-                (this.originalClass = value);
+                this.originalClass = value;
         }
 
         /// <summary>

@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, runs the tests under mono (and Xvfb), and prints "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+if ! dotnet build tests/DORLAVEX.Tests -nologo -clp:ErrorsOnly; then
+    echo "0 passed, 1 failed"; exit 1
+fi
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+log=$(mktemp)
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/DORLAVEX.Tests/bin/Debug/net48/DORLAVEX.Tests.dll -parallel none "$@" 2>&1 | tee "$log"
+summary=$(grep -E "Total: [0-9]+" "$log" | tail -1)
+rm -f "$log"
+total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/'); errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); skipped=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+if [ -z "$summary" ]; then echo "0 passed, 1 failed"; exit 1; fi
+echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
+[ $((failed + errors)) -eq 0 ]
