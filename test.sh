@@ -3,13 +3,16 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-if ! dotnet build tests/DORLAVEX.Tests -nologo -clp:ErrorsOnly; then
+# ARTIFACTS=<folder> builds there instead of the projects' bin/ and obj/ (several builds side by side).
+if [ -n "${ARTIFACTS:-}" ]; then build=(--artifacts-path "$ARTIFACTS"); bin="$ARTIFACTS/bin/DORLAVEX.Tests/debug"
+else build=(); bin=tests/DORLAVEX.Tests/bin/Debug/net48; fi
+if ! dotnet build tests/DORLAVEX.Tests -nologo -clp:ErrorsOnly "${build[@]}"; then
     echo "0 passed, 1 failed"; exit 1
 fi
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/DORLAVEX.Tests/bin/Debug/net48/DORLAVEX.Tests.dll -parallel none "$@" 2>&1 | tee "$log"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$bin/DORLAVEX.Tests.dll" -parallel none "$@" 2>&1 | tee "$log"
 summary=$(grep -E "Total: [0-9]+" "$log" | tail -1)
 rm -f "$log"
 total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/'); errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
