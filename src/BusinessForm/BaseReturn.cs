@@ -225,7 +225,7 @@ namespace DORLAVEX.BusinessForm
                 int intRowNumber = 0;
                 intRowNumber = Convert.ToInt32(strRowNumber) + 1;
                 strRowNumber = intRowNumber.ToString();
-                e.Graphics.DrawString(strRowNumber, e.InheritedRowStyle.Font, 
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), 
                     b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
 
                 SolidBrush Flag1 = new SolidBrush(Color.Red);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using DORLAVEX.Business;
 using DORLAVEX.DAL;
-using DORLAVEX.ExceptionLog;
 using DORLAVEX.Model;
 using System.Windows.Forms;
 namespace DORLAVEX.BusinessForm

@@ -99,7 +99,7 @@ namespace DORLAVEX.BusinessForm
             {
                 string strIndex = (e.RowIndex + 1).ToString();
                 // Draws the one-based row number into the row header area.
-                e.Graphics.DrawString(strIndex, e.InheritedRowStyle.Font, oSB, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), oSB, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
         private void grd_detail_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)

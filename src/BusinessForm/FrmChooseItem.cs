@@ -277,7 +277,7 @@ namespace DORLAVEX.BusinessForm
                 strDispLine = e.RowIndex.ToString();
                 intDispLine = Convert.ToInt32(strDispLine) + 1;
                 strDispLine = intDispLine.ToString();
-                e.Graphics.DrawString(strDispLine, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strDispLine, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
         /// <summary>

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DORLAVEX.Model;
 using System.Data.Common;
-using System.Web.Services.Discovery;
 using System.Xml.Serialization;
 
 namespace DORLAVEX.BusinessForm

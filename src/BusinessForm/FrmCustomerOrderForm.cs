@@ -1615,7 +1615,7 @@ namespace DORLAVEX.BusinessForm
             //
             dr["ORDERID"] = strOrderID;
             // Each request line gets its own GUID key, kept apart from the order ID.
-            dr["ITEMCUSTOMERID"] = DORLAVEX.Common.GetGUID();
+            dr["ITEMCUSTOMERID"] = Common.GetGUID();
             dr["COUNTRYID"] = m_oModel.CountryID;
             dr["NETOPERATORID"] = m_oModel.NetOperatorID;
             dr["TELECODE"] = m_oModel.TeleCode;
@@ -1642,7 +1642,7 @@ namespace DORLAVEX.BusinessForm
             {
                 //行表头显示行号
                 string str = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(str, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(str, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 
@@ -1783,7 +1783,7 @@ namespace DORLAVEX.BusinessForm
             {
                 //行表头显示行号
                 string str = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(str, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(str, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 

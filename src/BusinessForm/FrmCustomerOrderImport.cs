@@ -1472,7 +1472,7 @@ namespace DORLAVEX.BusinessForm
                     //智能分离
                     if (NetOperatorIDLen < 0 && bAISplit)
                     {
-                        List<string> listRet = CommonProject.SeekSubStrinCountry(listCountryMaster, stringCell);
+                        IList<string> listRet = CommonProject.SeekSubStrinCountry(listCountryMaster, stringCell);
                         // Splitting counts as a match only when both a country and a carrier are
                         // returned; NetOperatorIDLen is set to 1 just as a "found" flag, not a
                         // list position.
@@ -1815,7 +1815,7 @@ namespace DORLAVEX.BusinessForm
         string strRowIndex = e.RowIndex.ToString();
         int iRowIndex = 0; iRowIndex = Convert.ToInt32(strRowIndex) + 1;
         string strdataGridViewShowRow = (e.RowIndex + 1).ToString();
-        e.Graphics.DrawString(strdataGridViewShowRow, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+        e.Graphics.DrawString(strdataGridViewShowRow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
         SolidBrush rectbrush;
         rectbrush = new SolidBrush(Color.Red);
       }
@@ -1888,7 +1888,7 @@ namespace DORLAVEX.BusinessForm
         string strRowIndex = e.RowIndex.ToString();
         int iRowIndex = 0; iRowIndex = Convert.ToInt32(strRowIndex) + 1;
         string strdataGridViewShowRow = (e.RowIndex + 1).ToString();
-        e.Graphics.DrawString(strdataGridViewShowRow, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+        e.Graphics.DrawString(strdataGridViewShowRow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
         SolidBrush rectbrush;
         rectbrush = new SolidBrush(Color.Red);
       }

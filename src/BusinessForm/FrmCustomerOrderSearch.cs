@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DORLAVEX.DAL;
-using DORLAVEX.BusinessRule;
 
 #endregion
 

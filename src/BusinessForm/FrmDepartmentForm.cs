@@ -47,7 +47,7 @@ namespace DORLAVEX.BusinessForm
             this.pnl_AllRecords.SuspendLayout();
             this.pnl_Zoom.SuspendLayout();
             this.pnl_Filter.SuspendLayout();
-            this.erp_Form.BeginInit();
+            ((ISupportInitialize)this.erp_Form).BeginInit();
             this.pnl_Body.SuspendLayout();
             base.SuspendLayout();
             this.pnl_AllRecords.Size = new Size(0xf2, 0x23a);
@@ -107,7 +107,7 @@ namespace DORLAVEX.BusinessForm
             this.pnl_Zoom.ResumeLayout(false);
             this.pnl_Filter.ResumeLayout(false);
             this.pnl_Filter.PerformLayout();
-            this.erp_Form.EndInit();
+            ((ISupportInitialize)this.erp_Form).EndInit();
             this.pnl_Body.ResumeLayout(false);
             this.pnl_Body.PerformLayout();
             base.ResumeLayout(false);

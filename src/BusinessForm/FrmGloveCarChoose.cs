@@ -139,7 +139,7 @@ namespace DORLAVEX.BusinessForm
                 // Row numbers start at 1 and are drawn in the row header.
                 string iString = (e.RowIndex + 1).ToString();
 
-                e.Graphics.DrawString(iString, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(iString, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 

@@ -134,7 +134,7 @@ namespace DORLAVEX.BusinessForm
                 // Row numbers start at 1 for display, so row index 0 is drawn as "1", offset 10 by
                 // 5 pixels inside the row header.
                 string strRowNumber = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRowNumber, e.InheritedRowStyle.Font, b, (float)e.RowBounds.Location.X + 10, (float)e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, (float)e.RowBounds.Location.X + 10, (float)e.RowBounds.Location.Y + 5);
             }
         }
 

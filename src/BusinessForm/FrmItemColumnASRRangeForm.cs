@@ -57,7 +57,7 @@ namespace DORLAVEX.BusinessForm
             lbl_FormName.Text = this.Text;
             // Column lengths are given in the same order as the field names. A value of -1 appears
             // on the numeric, flag and date columns.
-            DORLAVEX.Common.FormControlSetLength(this, "",
+            Common.FormControlSetLength(this, "",
                 " ItemASRRangeID,ItemASRRangeValue,LikeValues,FmValue,ToValue,FmValue1,ToValue1,FmValue2,ToValue2,CheckValue1,ReplaceValue1,CheckValue2,ReplaceValue2,CheckValue3,ReplaceValue3,CheckValue4,ReplaceValue4,ActiveFlag,CreateBy,CreateDate,UpdatedBy,UpdatedDate ",
                 " 50,30,1500,-1,-1,-1,-1,-1,-1,50,50,50,50,50,50,50,50,-1,50,-1,50,-1 ");
             btn_Preview.Visible = false;

@@ -127,7 +127,7 @@ namespace DORLAVEX.BusinessForm
 			stringBuilder.Append(text);
 			stringBuilder.Append(" Order By ITEMCOLUMNLEASEDTYPEMASTER.ITEMLEASEDTYPEENNAME");
 			DORLAVEX.IBusiness.ICommon common = DORLAVEX.Business.Factory.DataAccess.CreateCommon();
-			dtFilterAllRecords = common.GetTableByConnectString(stringBuilder.ToString(), blnAskData: false);
+			dtFilterAllRecords = common.GetTableByConnectString(stringBuilder.ToString(), blnAddKey: false);
 			int num = 0;
 			// The focused row's index is kept so the reloaded list can refocus the same position;
 			// with an empty list or no focus it falls back to the first row.
@@ -135,7 +135,7 @@ namespace DORLAVEX.BusinessForm
 			{
 				num = Lvw_AllRecords.FocusedItem.Index;
 			}
-			Common.LoadListView(Lvw_AllRecords, dtFilterAllRecords.Copy(), num, blnSortable: false, "ITEMLEASEDTYPEID");
+			Common.LoadListView(Lvw_AllRecords, dtFilterAllRecords.Copy(), num, blnAppendDetail: false, "ITEMLEASEDTYPEID");
 			Lvw_AllRecords.Columns[0].Text = "";
 			Lvw_AllRecords.Columns[1].Text = lbl_ItemLeasedTypeEnName.Text;
 			Lvw_AllRecords.Columns[2].Text = lbl_ItemLeasedTypeChName.Text;

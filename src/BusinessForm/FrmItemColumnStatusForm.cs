@@ -11,7 +11,6 @@ using DORLAVEX.Const;
 using DORLAVEX.DAL;
 using DORLAVEX.IBusiness;
 using DORLAVEX.Model;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace DORLAVEX.BusinessForm
 {

@@ -1274,7 +1274,7 @@ namespace DORLAVEX.BusinessForm
                 // display order, not data order.
                 string Level = (e.RowIndex + 1).ToString();
 
-                e.Graphics.DrawString(Level, e.InheritedRowStyle.Font, b, (e.RowBounds.Location.X + 10), (e.RowBounds.Location.Y + 5));
+                e.Graphics.DrawString(Level, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, (e.RowBounds.Location.X + 10), (e.RowBounds.Location.Y + 5));
             }
 
         }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using CommClass;
 
 using DORLAVEX.Model;
 using DORLAVEX.IBusiness;
@@ -1127,7 +1126,7 @@ namespace DORLAVEX.BusinessForm
                 liTilt = Convert.ToInt32(strIndex) + 1;
 
                 string strRecordIndex = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRecordIndex, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
                 SolidBrush matrixBrush = new SolidBrush(System.Drawing.Color.Red);
             }
         }
@@ -1218,7 +1217,7 @@ namespace DORLAVEX.BusinessForm
                 liTilt = Convert.ToInt32(strIndex) + 1;
 
                 string strRecordIndex = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRecordIndex, e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
                 SolidBrush matrixBrush = new SolidBrush(System.Drawing.Color.Red);
             }
         }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DORLAVEX.BusinessForm
 {
-    public class FrmPartnerSearch : DORLAVEX.BaseReturn
+    public class FrmPartnerSearch : BaseReturn
     {
         private ComboBox cmb_OperatorBy;
         private Label lbl_OperatorBy;

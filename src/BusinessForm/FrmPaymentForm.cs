@@ -8,7 +8,6 @@ using DORLAVEX.IBusiness;
 using DORLAVEX.Business;
 using DORLAVEX.DAL;
 using DORLAVEX.Model;
-using DORLAVEX.Public;
 using DORLAVEX.Const;
 
 namespace DORLAVEX.BusinessForm

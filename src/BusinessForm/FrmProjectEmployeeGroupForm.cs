@@ -11,7 +11,6 @@ using DORLAVEX.Model;
 using DORLAVEX.DAL;
 using DORLAVEX.IBusiness;
 using DORLAVEX.Business;
-using DORLAVEX.BusinessProject;
 
 namespace DORLAVEX.BusinessForm
 {

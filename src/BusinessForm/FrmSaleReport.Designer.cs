@@ -53,7 +53,7 @@ namespace DORLAVEX.BusinessForm
             this.lbl_ProcessDateTime = new System.Windows.Forms.Label();
             this.dat_SalesDateTo = new System.Windows.Forms.DateTimePicker();
             this.dat_SalesDateFm = new System.Windows.Forms.DateTimePicker();
-            this.grd_detailExt = new DORLAVEX.DisplayDataGridView();
+            this.grd_detailExt = new DisplayDataGridView();
             this.rdo_Detail = new System.Windows.Forms.RadioButton();
             this.rdo_Sum = new System.Windows.Forms.RadioButton();
             this.txt_ProductModel = new System.Windows.Forms.TextBox();

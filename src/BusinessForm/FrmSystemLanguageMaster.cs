@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DORLAVEX;
 using DORLAVEX.Model;
-using DORLAVEX.Data;
-using CommonProject;
 using DORLAVEX.Business;
 
 namespace DORLAVEX.BusinessForm

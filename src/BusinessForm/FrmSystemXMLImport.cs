@@ -33,9 +33,9 @@ namespace DORLAVEX.BusinessForm
         public void UserDefine_RefreshScreen()
         {
             //本地化窗体
-            DORLAVEX.Common.FormControlSetText(this);
-            DORLAVEX.Common.FormControlSetFormat(this);
-            DORLAVEX.Common.FormControlSetToolTip(this, ttp_Title);
+            Common.FormControlSetText(this);
+            Common.FormControlSetFormat(this);
+            Common.FormControlSetToolTip(this, ttp_Title);
             //显示窗体
             lbl_Status.Text = "";
             // Starts in folder mode, matching the radio button checked in the designer, and clears
@@ -97,7 +97,7 @@ namespace DORLAVEX.BusinessForm
                 {
                     // When the file exists, its tables replace dsTables; otherwise the earlier
                     // data set is still used.
-                    dsTables = DORLAVEX.Common.XMLReadFileToDataSet(txt_ImportFile.Text);
+                    dsTables = Common.XMLReadFileToDataSet(txt_ImportFile.Text);
                 }
                 grd_Detail.AutoGenerateColumns = true;
                 // Expects at least one table; a data set with no tables makes Tables[0] throw.
@@ -198,7 +198,7 @@ namespace DORLAVEX.BusinessForm
 
                         // Every listed file is read again at import time, so the files must still
                         // exist on disk.
-                        dsNew = DORLAVEX.Common.XMLReadFileToDataSet(strFileName);
+                        dsNew = Common.XMLReadFileToDataSet(strFileName);
                         for (int j = 0; j < dsNew.Tables.Count; j++)
                         {
                             System.Windows.Forms.Application.DoEvents();

@@ -45,21 +45,6 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_EnableOtherObject(DORLAVEX.Const.OperateStatus enuOperate)
         {
-            switch (enuOperate)
-            {
-                case DORLAVEX.Const.OperateStatus.Browser:
-                    break;
-                case DORLAVEX.Const.OperateStatus.Display:
-                    break;
-                case DORLAVEX.Const.OperateStatus.Edit:
-                    break;
-                case DORLAVEX.Const.OperateStatus.Copy:
-                    break;
-                case DORLAVEX.Const.OperateStatus.New:
-                    break;
-                case DORLAVEX.Const.OperateStatus.Save:
-                    break;
-            }
         }
 
         public override void UserDefine_LoadDataEnd()

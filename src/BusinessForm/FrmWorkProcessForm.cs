@@ -262,7 +262,7 @@ namespace DORLAVEX.BusinessForm
                     grd_Total.Columns.Add(Common.DataGridView_TextBoxColumn("WorkQty", 20, DataGridViewContentAlignment.MiddleLeft, Variables.gstrQuantityFormat, true, 60, true, Color.White, true));
 
                     //标题 英文
-                    Common.DataGridView_ChangeHeaderText(grd_Total);
+                    Common.DataGridView_ChangeHeaderText(grd_Total, false);
                 }
 
             }
@@ -501,7 +501,7 @@ namespace DORLAVEX.BusinessForm
                     grd_Detail.Columns["WORKPROCESSNO"].Frozen = true;
 
                     //标题 英文
-                    Common.DataGridView_ChangeHeaderText(grd_Detail);
+                    Common.DataGridView_ChangeHeaderText(grd_Detail, false);
                     // The per-step totals are refreshed only after a detail query returns a table
                     // with columns. If it fails, grd_Total keeps its old counts.
                     LoadDataTotal();
@@ -615,7 +615,7 @@ namespace DORLAVEX.BusinessForm
                 i16Number = Convert.ToInt32(strRowNumber) + 1;
 
                 string thenumbershow = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(thenumbershow, e.InheritedRowStyle.Font, b,
+                e.Graphics.DrawString(thenumbershow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b,
                     e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
 
                 SolidBrush b1 = new SolidBrush(Color.Red);

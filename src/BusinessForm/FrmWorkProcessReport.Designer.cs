@@ -1,5 +1,3 @@
-using DORLAVEX.Controls.GridView;
-using DORLAVEX.BusinessFunction;
 
 namespace DORLAVEX.BusinessForm
 {

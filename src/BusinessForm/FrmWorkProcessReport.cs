@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;        
-using DORLAVEX.Controls.GridView; 
-using DORLAVEX.BusinessFunction;
 
 namespace DORLAVEX.BusinessForm
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-using WinFormControls;
 
 namespace DORLAVEX.BusinessForm
 {
