@@ -1282,7 +1282,7 @@ namespace DORLAVEX.BusinessForm
             dvCol.ReadOnly = blnReadOnly;
             if (intWidth != 0)
             {
-                dvCol.Width = intWidth;
+                dvCol.Width = Math.Max(intWidth, dvCol.MinimumWidth);
             }
 
             return dvCol;
