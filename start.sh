@@ -5,7 +5,7 @@ set -eu
 cd "$(dirname "$0")"
 out=src/bin/Debug/net48
 server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
-[ -f "$out/DORLAVEX.exe" ] || dotnet build src -nologo -clp:ErrorsOnly
+dotnet build src -nologo -clp:ErrorsOnly
 [ -f "$server" ] || dotnet build stubs/SqlServer -nologo -clp:ErrorsOnly
 config="$out/DORLAVEX.exe.config"
 [ -f "$config" ] || config=src/App.config

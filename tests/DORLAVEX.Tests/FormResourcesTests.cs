@@ -17,12 +17,7 @@ namespace DORLAVEX.Tests
             // As Program.Main: a database InitDatabase has set up, login as 001 with an empty password, the
             // licence check, the captions.
             Assert.Equal("", TestDatabase.Ready());
-            var login = new FrmSystemLogin();
-            login.Show();
-            login.Controls.Find("txt_UserID", true)[0].Text = "001";
-            login.Controls.Find("txt_Password", true)[0].Text = "";
-            ((Button)login.Controls.Find("btn_Login", true)[0]).PerformClick();
-            Assert.Equal(Variables.gstrAdmin, Variables.gstrUserID);
+            Assert.Equal(Variables.gstrAdmin, StartTests.Login("001", "", new List<string>()));
             Common.CheckRegisterHardWare();
             Assert.Equal("", Variables.gstrDemoMessage2);
             Common.LoadLanuageDictionary();

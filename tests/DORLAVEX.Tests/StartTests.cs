@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DORLAVEX.BusinessForm;
+using Xunit;
+
+namespace DORLAVEX.Tests
+{
+    /// <summary>The start's own path, as Program.Main joins it: a new database, the login, the licence check.</summary>
+    public class StartTests
+    {
+        internal static string Login(string strEmployeeNo, string strPassword, List<string> lstShown)
+        {
+            Variables.gstrUserID = "";
+            var login = new FrmSystemLogin();
+            var boxes = new Timer { Interval = 200 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != login).ToList())
+                {
+                    lstShown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
+                    box.Close();
+                }
+            };
+            boxes.Start();
+            login.Show();
+            login.Controls.Find("txt_UserID", true)[0].Text = strEmployeeNo;
+            login.Controls.Find("txt_Password", true)[0].Text = strPassword;
+            ((Button)login.Controls.Find("btn_Login", true)[0]).PerformClick();
+            boxes.Dispose();
+            login.Dispose();
+            return Variables.gstrUserID;
+        }
+
+        [Fact]
+        public void TheSeededAdministratorLogsInAndANewDatabaseStaysUnregisteredWithoutAStop()
+        {
+            Assert.Equal("", TestDatabase.Ready());
+            var lstShown = new List<string>();
+            Assert.Equal("", Login("001", "not-the-password", lstShown));
+            Assert.Equal(new[] { "密码错误" }, lstShown);
+            Assert.Equal(Variables.gstrAdmin, Login("001", "", lstShown));
+            Assert.Single(lstShown);
+
+            Common.CheckRegisterHardWare();
+            Assert.True(Variables.gblnDemoVersion);
+            Assert.Equal("", Variables.gstrDemoMessage2);
+        }
+    }
+}
