@@ -6,7 +6,8 @@ export MONO_IOMAP=all
 # ARTIFACTS=<folder> builds there instead of the projects' bin/ and obj/ (several builds side by side).
 if [ -n "${ARTIFACTS:-}" ]; then build=(--artifacts-path "$ARTIFACTS"); bin="$ARTIFACTS/bin/DORLAVEX.Tests/debug"
 else build=(); bin=tests/DORLAVEX.Tests/bin/Debug/net48; fi
-if ! dotnet build tests/DORLAVEX.Tests -nologo -clp:ErrorsOnly "${build[@]}" || ! dotnet build stubs/SqlServer -nologo -clp:ErrorsOnly "${build[@]}"; then
+if ! dotnet build tests/DORLAVEX.Tests -nologo -clp:ErrorsOnly "${build[@]}" || ! dotnet build stubs/SqlServer -nologo -clp:ErrorsOnly "${build[@]}" \
+    || ! dotnet build stubs/RemoteService -nologo -clp:ErrorsOnly "${build[@]}"; then
     echo "0 passed, 1 failed"; exit 1
 fi
 # The SQL Server stand-in (stubs/SqlServer) on a free port with a fresh data folder; the tests' config points at it.
@@ -15,12 +16,19 @@ port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0));
 data=$(mktemp -d)
 dotnet "$server" "$port" "$data" --init src/Database/BaseSchema.sql > "$data/server.log" 2>&1 &
 server_pid=$!
-trap 'kill $server_pid 2>/dev/null; rm -rf "$data"' EXIT
+# The web service stand-in of client mode (stubs/RemoteService) on a free port, on the same database.
+if [ -n "${ARTIFACTS:-}" ]; then web="$ARTIFACTS/bin/RemoteService/debug"; else web=stubs/RemoteService/bin/Debug/net48; fi
+webport=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+sed -i "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$port/" "$web/web.config"
+(cd "$web" && exec mono RemoteService.exe "$webport") > "$data/web.log" 2>&1 &
+web_pid=$!
+trap 'kill $server_pid $web_pid 2>/dev/null; rm -rf "$data"' EXIT
 for _ in $(seq 150); do (echo > "/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 if ! (echo > "/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
     cat "$data/server.log"; echo "0 passed, 1 failed"; exit 1
 fi
-sed "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$port/" src/App.config > "$bin/DORLAVEX.Tests.dll.config"
+for _ in $(seq 150); do (echo > "/dev/tcp/127.0.0.1/$webport") 2>/dev/null && break; sleep 0.2; done
+sed -e "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$port/" -e "s/127\.0\.0\.1:[0-9]*/127.0.0.1:$webport/" src/App.config > "$bin/DORLAVEX.Tests.dll.config"
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)

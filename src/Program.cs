@@ -28,7 +28,8 @@ namespace DORLAVEX
                 MessageBox.Show(strMsg, Const.SystemInfo.Version, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
-            new FrmSystemLogin().ShowDialog();
+            // Disposed: under Mono, an undisposed closed dialog's message boxes (a wrong password) crash the finalizer.
+            using (FrmSystemLogin frmLogin = new FrmSystemLogin()) frmLogin.ShowDialog();
             if (Variables.gstrUserID == "") return;
             Common.CheckRegisterHardWare();
             if (Variables.gstrDemoMessage2 != "")
