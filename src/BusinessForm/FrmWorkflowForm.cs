@@ -89,9 +89,8 @@ namespace DORLAVEX.BusinessForm
             DORLAVEX.IBusiness.IDepartmentMaster objDepartmentMaster = DORLAVEX.Business.Factory.DataAccess.CreateDepartmentMaster();
             dtComboBox = objDepartmentMaster.GetDataTableByWhere("DEPARTMENTID,DEPARTMENTNAME", "", "DEPARTMENTNAME");
             Common.FormComboBoxFill(this.cmb_DepartmentName, dtComboBox.Copy());
-            // SelectedIndex 1 is the second item; with only one department this index is out of
-            // range.
-            if (dtComboBox.Rows.Count > 0)
+            // SelectedIndex 1 is the second item; with only one department the first stays chosen.
+            if (dtComboBox.Rows.Count > 1)
                 this.cmb_DepartmentName.SelectedIndex = 1;
         }
 
