@@ -1178,7 +1178,21 @@ namespace DORLAVEX.BusinessForm
             dvCol.Width = 60;
             dvCol.MinimumWidth = 20;
             dvCol.ReadOnly = blnReadOnly;
+            dvCol.CellTemplate = new CheckBoxCell();
             return dvCol;
+        }
+
+        /// <summary>
+        /// Mono keeps the grid's text editing control after a text cell's edit ends and hands its text to a check box
+        /// cell being committed, which then fails; the check box's own state is taken instead.
+        /// </summary>
+        private class CheckBoxCell : DataGridViewCheckBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                if (formattedValue != null && formattedValue.GetType() != FormattedValueType) formattedValue = GetEditingCellFormattedValue(DataGridViewDataErrorContexts.Commit);
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
 
         /// <summary>
@@ -1267,6 +1281,7 @@ namespace DORLAVEX.BusinessForm
             , bool blnReadOnly)
         {
             DataGridViewComboBoxColumn dvCol = new DataGridViewComboBoxColumn();
+            dvCol.CellTemplate = new ComboBoxCell();
 
             dvCol.HeaderText = strColumName;
             dvCol.Name = strColumName;
@@ -1286,6 +1301,40 @@ namespace DORLAVEX.BusinessForm
             }
 
             return dvCol;
+        }
+
+        /// <summary>
+        /// Mono shows a combo cell's value, starts its edit on the first item and, when the edit ends, stores the
+        /// DisplayMember text as the value; as .NET does, the text shown and the item the edit starts on are looked up by
+        /// value, and the value stored by the text chosen.
+        /// </summary>
+        private class ComboBoxCell : DataGridViewComboBoxCell
+        {
+            object Lookup(object key, string strFrom, string strTo)
+            {
+                if (key != null && DataSource is DataTable dt)
+                    foreach (DataRow dr in dt.Rows)
+                        if (dr[strFrom].ToString() == key.ToString()) return dr[strTo];
+                return null;
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return Lookup(value, ValueMember, DisplayMember) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                return Lookup(formattedValue, DisplayMember, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                ComboBox cmbEdit = (ComboBox)DataGridView.EditingControl;
+                int intIndex = cmbEdit.FindStringExact(initialFormattedValue as string);
+                if (intIndex >= 0) cmbEdit.SelectedIndex = intIndex;
+            }
         }
 
         /// <summary>
@@ -1930,7 +1979,8 @@ namespace DORLAVEX.BusinessForm
             {
                 if (grd_Detail.Columns[i].Visible)
                 {
-                    grd_Detail.Columns[i].Width = Convert.ToInt16(Convert.ToDecimal(grd_Detail.Columns[i].Width) * decPercent);
+                    // Mono throws below MinimumWidth where .NET clamps.
+                    grd_Detail.Columns[i].Width = Math.Max(Convert.ToInt16(Convert.ToDecimal(grd_Detail.Columns[i].Width) * decPercent), grd_Detail.Columns[i].MinimumWidth);
                 }
             }
         
@@ -3188,7 +3238,7 @@ namespace DORLAVEX.BusinessForm
                 Common.LoadLanuageDictionary();
                 if (RtnInfo.RtnExecuteSuccess)
                 {
-                    return GetLanguageValue(Variables.gdicLanguage[strLanguageID.ToUpper()].Language01Name, Variables.gdicLanguage[strLanguageID.ToUpper()].Language03Name);
+                    return GetLanguageValue(Variables.gdicLanguage[strLanguageID.ToUpper()].Language01Name, Variables.gdicLanguage[strLanguageID.ToUpper()].Language02Name);
                 }
                 else
                 {
@@ -4699,9 +4749,10 @@ namespace DORLAVEX.BusinessForm
         /// <returns></returns>
         public static string GetFileName(string strFile)
         {
-            if (strFile.LastIndexOf("\\") > 0)
+            // Under Mono the file dialogs give paths with '/'.
+            if (strFile.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) > 0)
             {
-                return strFile.Substring(strFile.LastIndexOf("\\") + 1);
+                return strFile.Substring(strFile.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) + 1);
             }
             return "";
         }

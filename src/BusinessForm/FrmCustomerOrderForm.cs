@@ -1662,8 +1662,9 @@ namespace DORLAVEX.BusinessForm
                 if (!(dtRequest.DefaultView.Count < 1))
                 {
                     // The grid is bound to the view, so the grid row index is also the view index.
-                    // The row is marked Deleted and is removed on save.
-                    dtRequest.DefaultView.Delete(e.RowIndex);
+                    // The row is marked Deleted and is removed on save. It goes once Mono is done
+                    // with the click: it reads the clicked cell again after this handler.
+                    BeginInvoke(new Action<int>(dtRequest.DefaultView.Delete), e.RowIndex);
                 }
                 dtRequestBS.ResumeBinding();
             }
@@ -1799,12 +1800,13 @@ namespace DORLAVEX.BusinessForm
             dtRouterSBS.SuspendBinding();
             if (!(dtRouterS.DefaultView.Count < 1))
             {
-                dtRouterS.DefaultView.Delete(e.RowIndex);
+                // Once Mono is done with the click: it reads the clicked cell again after this handler.
+                BeginInvoke(new Action<int>(dtRouterS.DefaultView.Delete), e.RowIndex);
             }
             dtRouterSBS.ResumeBinding();
             // Recount after the delete so the request shading drops when a country's last route
             // goes.
-            LoadFindRouterS();
+            BeginInvoke(new MethodInvoker(LoadFindRouterS));
         }
         //选用 从置物车选路由
         private void btn_CORouterAddFmGlover_Click(object sender, EventArgs e)

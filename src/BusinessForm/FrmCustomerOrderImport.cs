@@ -1832,12 +1832,12 @@ namespace DORLAVEX.BusinessForm
 
       if (e.ColumnIndex == 0)
       {
-          // Binding is suspended so the grid does not redraw against a row being removed;
-          // e.RowIndex matches the view index only while the view is unsorted.
+          // e.RowIndex matches the view index only while the view is unsorted. The row goes once
+          // Mono is done with the click: it reads the clicked cell again after this handler.
           dtDetailBS.SuspendBinding();
           if (dtDetail.DefaultView.Count >= 1)
           {
-              dtDetail.DefaultView.Delete(e.RowIndex);
+              BeginInvoke(new Action<int>(dtDetail.DefaultView.Delete), e.RowIndex);
           }
 
           dtDetailBS.ResumeBinding();
@@ -1906,7 +1906,8 @@ namespace DORLAVEX.BusinessForm
           dtExcelBS.SuspendBinding();
           if (dtExcel.DefaultView.Count >= 1)
           {
-              dtExcel.DefaultView.Delete(e.RowIndex);
+              // Once Mono is done with the click: it reads the clicked cell again after this handler.
+              BeginInvoke(new Action<int>(dtExcel.DefaultView.Delete), e.RowIndex);
           }
 
           dtExcelBS.ResumeBinding();

@@ -186,7 +186,8 @@ namespace DORLAVEX.BusinessForm
                 // on failure the grid keeps its rows and a message shows only if one was returned.
                 if (blnExcuteSuccess)
                 {
-                    LoadData();
+                    // Once Mono is done with the click: it reads the clicked cell again after this handler.
+                    BeginInvoke(new MethodInvoker(LoadData));
                 }
                 else
                 {

@@ -901,7 +901,7 @@ namespace DORLAVEX.BusinessForm
             Common.DataTableInsertBlankRow(dtCombolist);
             Common.FormComboBoxFill(cmb_ItemLeasedTypeID, dtCombolist.Copy());
 
-            dtCombolist = CommonNet.GetTableByConnectRemote(" Select ITEMPRICETYPEENNAME,ITEMPRICETYPEENNAME+','+ITEMPRICETYPECHNAME From ITEMCOLUMNPRICETYPEMASTER Order By ITEMPRICETYPEENNAME");
+            dtCombolist = CommonNet.GetTableByConnectRemote(" Select ITEMPRICETYPEID,ITEMPRICETYPEENNAME+','+ITEMPRICETYPECHNAME From ITEMCOLUMNPRICETYPEMASTER Order By ITEMPRICETYPEENNAME");
             Common.DataTableInsertBlankRow(dtCombolist);
             Common.FormComboBoxFill(cmb_ItemPriceTypeID, dtCombolist.Copy());
 
@@ -947,10 +947,14 @@ namespace DORLAVEX.BusinessForm
 
             try
             {
-                // After the first run, the search button passes false, so later searches keep the
+                // The first run builds the grid columns, whichever button runs it (Add before any
+                // search too). After it, the search button passes false, so later searches keep the
                 // existing grid columns.
                 if (blnLoadFirst)
+                {
                     blnLoadFirst = false;
+                    blnFirst = true;
+                }
 
                 // Capture the sort before dtDetail is replaced by the new query result, which has
                 // no view sort.
@@ -1179,7 +1183,9 @@ namespace DORLAVEX.BusinessForm
                 dtDetail.DefaultView.AllowDelete = false;
 
                 // Clear the data source first so the binding source rebinds to the new table
-                // object instead of keeping the old instance.
+                // object instead of keeping the old instance. The cell being edited is let go
+                // first: under Mono, ending its edit after the list is gone throws.
+                grd_Detail.CurrentCell = null;
                 dtDetailBS.DataSource = null;
                 dtDetailBS.DataSource = dtDetail;
 

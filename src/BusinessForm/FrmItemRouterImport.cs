@@ -966,9 +966,7 @@ namespace DORLAVEX.BusinessForm
                             dw[strExistColumn] = strItemStatusReplace; //"替换";
 
                             if (dw["NETOPERATORID"].ToString() == "") dw["NETOPERATORID"] = oExistList[0].NetOperatorID;
-                            // This fallback copies the existing route's NetOperatorID into
-                            // TELECODE, not its TeleCode.
-                            if (dw["TELECODE"].ToString() == "") dw["TELECODE"] = oExistList[0].NetOperatorID;
+                            if (dw["TELECODE"].ToString() == "") dw["TELECODE"] = oExistList[0].TeleCode;
                             if (dw["ITEMASRRANGEID"].ToString() == "") dw["ITEMASRRANGEID"] = oExistList[0].ItemASRRangeID;
                             if (dw["ITEMACDRANGEID"].ToString() == "") dw["ITEMACDRANGEID"] = oExistList[0].ItemACDRangeID;
                             if (dw["ITEMCLEARTYPEID"].ToString() == "") dw["ITEMCLEARTYPEID"] = oExistList[0].ItemClearTypeID;
@@ -1145,9 +1143,9 @@ namespace DORLAVEX.BusinessForm
                 dtDetailBS.SuspendBinding();
                 if (dtDetail.DefaultView.Count >= 1)
                 {
-                    // The delete goes through DefaultView by the grid's row index, with binding
-                    // paused so the grid does not redraw halfway through the removal.
-                    dtDetail.DefaultView.Delete(e.RowIndex);
+                    // The delete goes through DefaultView by the grid's row index, once Mono is done
+                    // with the click: it reads the clicked cell again after this handler.
+                    BeginInvoke(new Action<int>(dtDetail.DefaultView.Delete), e.RowIndex);
                 }
                 dtDetailBS.ResumeBinding();
 
@@ -1234,7 +1232,8 @@ namespace DORLAVEX.BusinessForm
                 dtExcelBS.SuspendBinding();
                 if (dtExcel.DefaultView.Count >= 1)
                 {
-                    dtExcel.DefaultView.Delete(e.RowIndex);
+                    // Once Mono is done with the click: it reads the clicked cell again after this handler.
+                    BeginInvoke(new Action<int>(dtExcel.DefaultView.Delete), e.RowIndex);
                 }
                 dtExcelBS.ResumeBinding();
 
