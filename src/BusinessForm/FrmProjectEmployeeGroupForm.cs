@@ -410,7 +410,9 @@ namespace DORLAVEX.BusinessForm
 
             grd_detail.RowHeadersVisible = false;
             // Clearing DataSource first makes the BindingSource rebind to the new table object,
-            // not keep the old one.
+            // not keep the old one. Mono ends the current edit only after the list or the rows are gone (here and
+            // on Columns.Clear below), so the grid lets go of its rows and current cell first.
+            grd_detail.DataSource = null;
             dtDetailBS.DataSource = null;
             dtDetailBS.DataSource = dtDetail;
             grd_detail.DataSource = dtDetailBS;
@@ -420,6 +422,7 @@ namespace DORLAVEX.BusinessForm
 
             // The columns are rebuilt on each load, so only these four columns are shown. The ID
             // and audit columns stay in dtDetail but are hidden.
+            grd_detail.CurrentCell = null;
             grd_detail.Columns.Clear();
             grd_detail.Columns.Add(Common.DataGridView_TextBoxColumn("EMPLOYEENO", dtDetail.Columns["EMPLOYEENO"].MaxLength,
                                                         DataGridViewContentAlignment.MiddleLeft, "", true, 100, false, Color.White, true));

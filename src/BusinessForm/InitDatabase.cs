@@ -841,7 +841,7 @@ namespace DORLAVEX.BusinessForm
                     this.RunSQLCommandByConnectstringTry(strSQLCommand);
                     strSQLCommand = "if not exists ( SELECT  * FROM INFORMATION_SCHEMA.COLUMNS  WHERE TABLE_NAME='EmployeeMaster'  And COLUMN_NAME='VoteFlag') alter table EmployeeMaster add [VoteFlag]  bit null ";
                     this.RunSQLCommandByConnectstringTry(strSQLCommand);
-                    strSQLCommand = " Update EmployeeMaster Set TicketFlag=0  Where TicketFlag is null ";
+                    strSQLCommand = " Update EmployeeMaster Set CandidateFlag=0  Where CandidateFlag is null ";
                     this.RunSQLCommandByConnectstringTry(strSQLCommand);
                     strSQLCommand = " Update EmployeeMaster Set VoteFlag=0  Where VoteFlag is null ";
                     this.RunSQLCommandByConnectstringTry(strSQLCommand);
@@ -1004,7 +1004,9 @@ namespace DORLAVEX.BusinessForm
                 if(CheckParameterExist("Update20171226") == false)
                 {
                     //WorkflowDetail
-                    string strSQLCommand = "if not exists ( SELECT  * FROM INFORMATION_SCHEMA.COLUMNS  WHERE TABLE_NAME='WorkflowDetail'  And COLUMN_NAME='OrderEditFlag') alter table WorkflowDetail add [OrderEditFlag]  [bit]  null ";
+                    string strSQLCommand = "if not exists ( SELECT  * FROM INFORMATION_SCHEMA.COLUMNS  WHERE TABLE_NAME='WorkflowDetail'  And COLUMN_NAME='CurrencyID') alter table WorkflowDetail add [CurrencyID]  [nvarchar](50)  null ";
+                    this.RunSQLCommandByConnectstringTry(strSQLCommand);
+                    strSQLCommand = "if not exists ( SELECT  * FROM INFORMATION_SCHEMA.COLUMNS  WHERE TABLE_NAME='WorkflowDetail'  And COLUMN_NAME='OrderEditFlag') alter table WorkflowDetail add [OrderEditFlag]  [bit]  null ";
                     this.RunSQLCommandByConnectstringTry(strSQLCommand);
                     strSQLCommand = " Update WorkflowDetail Set OrderEditFlag=0  Where OrderEditFlag is null ";
                     this.RunSQLCommandByConnectstringTry(strSQLCommand);

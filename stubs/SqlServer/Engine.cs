@@ -55,6 +55,7 @@ sealed class Catalog
     {
         var m = Regex.Match(declared ?? "", @"^\s*([a-z0-9_ ]*?)\s*(?:\(\s*(\w+)\s*(?:,\s*(\d+)\s*)?\))?\s*$", RegexOptions.IgnoreCase);
         string type = m.Success ? m.Groups[1].Value.ToLowerInvariant() : "";
+        if (type.EndsWith(" real", StringComparison.Ordinal)) type = type[..^5]; // "money real": see Rewriter.ColumnDefinition
         var col = new Column { Type = type };
         string size = m.Groups[2].Value;
         if (Rewriter.IsTextType(type) || type is "varbinary" or "binary")

@@ -351,6 +351,9 @@ static class Rewriter
         {
             string type = def[i].Text.ToLowerInvariant();
             sb.Append(' ').Append(type);
+            // SQL Server computes with money and decimal values as exact numbers; SQLite's NUMERIC affinity would store
+            // 50.0000 as the integer 50 and divide it as an integer, so these columns get REAL affinity ("money real").
+            if (type is "money" or "smallmoney" or "decimal" or "numeric") sb.Append(" real");
             i++;
             if (i < def.Count && def[i].IsOp("("))
             {
