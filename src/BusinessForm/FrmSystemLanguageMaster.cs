@@ -177,9 +177,11 @@ namespace DORLAVEX.BusinessForm
                 Common.SetDataTableDefaultValue(dtRead, false);
 
                 grd_Detail.AutoGenerateColumns = false;
-                dtReadBS.DataSource = null;
+                // Under Mono: straight to the new table (a reset to null first leaves the grid's current row past the
+                // end of an empty list, "list position"), and no current cell left in edit while the columns are remade.
                 dtReadBS.DataSource = dtRead;
                 grd_Detail.DataSource = dtReadBS;
+                grd_Detail.CurrentCell = null;
                 Common.DataGridView_ChangeStyle(grd_Detail, dtRead, 120, false, Variables.m_RowStatus);
                 Common.DataGridView_ChangeHeaderText(grd_Detail, false);
 
@@ -203,6 +205,8 @@ namespace DORLAVEX.BusinessForm
             {
                 blnExcuteSuccess = true;
                 strSystemMessage = "";
+                // Mono's grid keeps its empty new-row line as added rows (.NET drops it when left untouched).
+                foreach (DataRow drNew in dtRead.Select("IsNull(ENGID,'') = ''", "", DataViewRowState.Added)) dtRead.Rows.Remove(drNew);
 
                 Common.Datatable_UpdatedInformation(dtRead);
 

@@ -15,7 +15,8 @@ namespace DORLAVEX
     {
         //程序目录与文件夹
         public static string gstrApplictionPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
-        public static string gstrExportPath = gstrApplictionPath + "Export" + Path.DirectorySeparatorChar;
+        //Export is where XML export, attachments and Excel files are written; it is there from the start, as installed
+        public static string gstrExportPath = Directory.CreateDirectory(gstrApplictionPath + "Export").FullName + Path.DirectorySeparatorChar;
         public static string gstrImportPath = gstrApplictionPath + "Import" + Path.DirectorySeparatorChar;
         public static bool gblnChooseExportPathFlag = false;
 
