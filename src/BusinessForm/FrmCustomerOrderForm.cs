@@ -969,8 +969,8 @@ namespace DORLAVEX.BusinessForm
                             , "ITEMPRICETYPEENNAME");
             Common.DataTableInsertBlankRow(dtTemp);
             Common.FormComboBoxFill(cmb_ItemPriceTypeID, dtTemp.Copy());
-            //
-            cmb_ItemPriceTypeID.SelectedIndex = 1;
+            // The first price type after the blank row; a new database has none yet.
+            if (cmb_ItemPriceTypeID.Items.Count > 1) cmb_ItemPriceTypeID.SelectedIndex = 1;
         }
         //8、打开查找窗口。从查找窗口返回主控制为用户按“是”。
         public override void UserDefine_FindData()

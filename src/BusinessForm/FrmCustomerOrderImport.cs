@@ -936,7 +936,7 @@ namespace DORLAVEX.BusinessForm
       DORLAVEX.IBusiness.IItemColumnPriceTypeMaster businessPriceTypeMaster = DORLAVEX.Business.Factory.DataAccess.CreateItemColumnPriceTypeMaster();
       System.Data.DataTable dataTablePriceTypeMaster = businessPriceTypeMaster.GetDataTableByWhere("ITEMPRICETYPEID,ITEMPRICETYPEENNAME+','+ITEMPRICETYPECHNAME", "", "ITEMPRICETYPEENNAME");
       Common.FormComboBoxFill(cmb_ItemPriceTypeID, dataTablePriceTypeMaster.Copy());
-      cmb_ItemPriceTypeID.SelectedIndex = 0;
+      if (cmb_ItemPriceTypeID.Items.Count > 0) cmb_ItemPriceTypeID.SelectedIndex = 0;
     }
 
 

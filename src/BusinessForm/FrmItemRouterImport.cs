@@ -54,8 +54,8 @@ namespace DORLAVEX.BusinessForm
             IItemColumnPriceTypeMaster obj = Factory.DataAccess.CreateItemColumnPriceTypeMaster();
             System.Data.DataTable dt = obj.GetDataTableByWhere("ITEMPRICETYPEID,ITEMPRICETYPEENNAME+','+ITEMPRICETYPECHNAME", "", "ITEMPRICETYPEENNAME");
             Common.FormComboBoxFill(cmb_ItemPriceTypeID, dt.Copy());
-            // Index 0 assumes the price-type table returned at least one row.
-            cmb_ItemPriceTypeID.SelectedIndex = 0;
+            // The first price type; a new database has none yet.
+            if (cmb_ItemPriceTypeID.Items.Count > 0) cmb_ItemPriceTypeID.SelectedIndex = 0;
 
 
             dat_BeforeDate.Format = DateTimePickerFormat.Custom;

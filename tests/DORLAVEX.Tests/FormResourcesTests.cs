@@ -21,14 +21,6 @@ namespace DORLAVEX.Tests
             Common.CheckRegisterHardWare();
             Assert.Equal("", Variables.gstrDemoMessage2);
             Common.LoadLanuageDictionary();
-            // The order and import screens preselect a price type: base data a user enters first.
-            var priceTypes = Business.Factory.DataAccess.CreateItemColumnPriceTypeMaster();
-            var priceType = priceTypes.View("T-PT");
-            priceType.ItemPriceTypeID = "T-PT";
-            priceType.ItemPriceTypeEnName = "Fixed";
-            priceType.ItemPriceTypeChName = "固定";
-            priceType.ActiveFlag = true;
-            Assert.True(priceTypes.Save(priceType).RtnExecuteSuccess);
 
             // Each form is created (its designer code reads its resources), shown (Load) and closed. A missing
             // resource, an error out of Load, or a message box while opening counts as a failure; message boxes
