@@ -79,14 +79,14 @@ namespace DORLAVEX.BusinessForm
                     fltWidth[c] = fltWidth[c] * rctArea.Width / Math.Max(fltTotal, 1);
                 }
 
-                fltTop = PrintRow(e.Graphics, null, fntHead, fltWidth, rctArea.Left, fltTop);
+                fltTop = PrintRow(e.Graphics, null, fntHead, fltWidth, rctArea.Left, fltTop, RowHeight(e.Graphics, null, fntHead, fltWidth));
                 float fltFirstRowTop = fltTop;
                 while (intNextRow < dtPrint.Rows.Count)
                 {
                     float fltHeight = RowHeight(e.Graphics, dtPrint.Rows[intNextRow], fntText, fltWidth);
                     // A row taller than a whole page is still printed, cut off at the bottom, so the printout always ends.
                     if (fltTop + fltHeight > rctArea.Bottom && fltTop > fltFirstRowTop) break;
-                    fltTop = PrintRow(e.Graphics, dtPrint.Rows[intNextRow], fntText, fltWidth, rctArea.Left, fltTop);
+                    fltTop = PrintRow(e.Graphics, dtPrint.Rows[intNextRow], fntText, fltWidth, rctArea.Left, fltTop, fltHeight);
                     intNextRow++;
                 }
                 e.Graphics.DrawString(intPage.ToString(), fntText, Brushes.Black, new RectangleF(rctArea.Left, rctArea.Bottom + 4, rctArea.Width, fntText.Height + 2), sfCenter);
@@ -106,11 +106,11 @@ namespace DORLAVEX.BusinessForm
         }
 
         /// <summary>
-        /// Prints one row (dr null: the column headings) with grid lines and returns the top of the next row.
+        /// Prints one row (dr null: the column headings) of the given height with grid lines and returns the top of
+        /// the next row.
         /// </summary>
-        private float PrintRow(Graphics g, DataRow dr, Font fntText, float[] fltWidth, float fltLeft, float fltTop)
+        private float PrintRow(Graphics g, DataRow dr, Font fntText, float[] fltWidth, float fltLeft, float fltTop, float fltHeight)
         {
-            float fltHeight = RowHeight(g, dr, fntText, fltWidth);
             for (int c = 0; c < fltWidth.Length; c++)
             {
                 string strText = dr == null ? dtPrint.Columns[c].Caption : dr[c].ToString();
