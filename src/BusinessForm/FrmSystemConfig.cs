@@ -206,6 +206,10 @@ namespace DORLAVEX.BusinessForm
             myConfig.Save(ConfigurationSaveMode.Modified);
             //刷新指定节点
             ConfigurationManager.RefreshSection("connectionStrings");
+            // Mono's RefreshSection does not read the file again, and its section stays writable: the new string is
+            // set there too (.NET's refreshed section already holds it and is read-only).
+            if (!ConfigurationManager.ConnectionStrings[newName].IsReadOnly())
+                ConfigurationManager.ConnectionStrings[newName].ConnectionString = newConString;
         }
 
         /// <summary>

@@ -33,6 +33,26 @@ namespace DORLAVEX.Tests
             return Variables.gstrUserID;
         }
 
+        /// <summary>Saves the string in FrmSystemConfig, as the start offers when it cannot connect; the string then in use.</summary>
+        static string SaveConnection(string strConnection)
+        {
+            using (var config = new FrmSystemConfig())
+            {
+                config.Show();
+                config.Controls.Find("txt_DatabaseConnection", true)[0].Text = strConnection;
+                ((Button)config.Controls.Find("btn_Save", true)[0]).PerformClick();
+            }
+            return DAL.Common.GetConnectionString();
+        }
+
+        [Fact]
+        public void AConnectionStringSavedAtTheStartIsInUseAtOnce()
+        {
+            string strConnection = DAL.Common.GetConnectionString();
+            try { Assert.Equal(strConnection + ";Application Name=DORLAVEX", SaveConnection(strConnection + ";Application Name=DORLAVEX")); }
+            finally { SaveConnection(strConnection); }
+        }
+
         [Fact]
         public void TheSeededAdministratorLogsInAndANewDatabaseStaysUnregisteredWithoutAStop()
         {
