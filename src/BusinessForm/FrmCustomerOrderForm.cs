@@ -1115,19 +1115,19 @@ namespace DORLAVEX.BusinessForm
             dtRouterS = CommonProject.GetTableByConnectString(strSql.ToString());
             Common.SetDataTableNullValue(dtRouterS);
             Common.DataTable_ChangeColumn_CanWrite(dtRouterS);
-            // Counts are computed here, before the grids are bound, so the first paint already has
-            // them.
-            LoadFindRouterS();
-            // Accept changes only after LoadFindRouterS has written the count column. Otherwise
-            // those count writes would leave every request row Modified, and the save would treat
-            // untouched rows as edits.
-            dtRequest.AcceptChanges();
             //
             Common.DataGridView_Init(grd_Request, DataGridViewSelectionMode.CellSelect, false, true);
             grd_Request.ColumnHeadersHeight = 30;
             dtRequestBS.DataSource = null;
             dtRequestBS.DataSource = dtRequest;
             this.grd_Request.DataSource = dtRequestBS;
+            // Counts are computed once the grid shows the new request rows: LoadFindRouterS repaints
+            // it, and the painting reads dtRequest by grid row index.
+            LoadFindRouterS();
+            // Accept changes only after LoadFindRouterS has written the count column. Otherwise
+            // those count writes would leave every request row Modified, and the save would treat
+            // untouched rows as edits.
+            dtRequest.AcceptChanges();
             // New rows come only from the Add dialog, never from the grid's new-row line.
             dtRequestBS.AllowNew = false;
             // Columns are rebuilt by hand in display order, and the Delete button must stay at

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DORLAVEX.Business.Factory;
 using DORLAVEX.BusinessForm;
@@ -619,18 +620,31 @@ namespace DORLAVEX.Tests
                 Assert.Matches("^C" + DateTime.Now.ToString("yyyyMMdd") + "[0-9]{4}$", strOrderNo);
                 Assert.Equal(new[] { "975|D8-BT", "679|D8-FJ" }, DataAccess.CreateOrderDetail().GetListByWhere("*", "ORDERID='" + frm.IOOrderID + "'", "PRICE").Select(d => d.TeleCode + "|" + d.CountryID));
 
-                // Found again from a new form through FrmCustomerOrderSearch, and previewed.
+                // Found again from a new form through FrmCustomerOrderSearch, and previewed. Opened before and after an
+                // order without lines, with the request grid on show: it repaints with no error.
+                var empty = new OrderHeader { OrderID = Guid.NewGuid().ToString(), OrderDate = DateTime.Today, PartnerID = "D8-CUS", UpdatedDate = DateTime.Now };
+                Assert.True(DataAccess.CreateStock().SaveOrder(new DataTable(), new DataTable(), empty, "C").RtnExecuteSuccess);
                 frm = ui.Open(new FrmCustomerOrderForm());
-                ui.When<FrmCustomerOrderSearch>(f =>
+                Ui.Get<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                var errors = new List<Exception>();
+                ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+                Application.ThreadException += onError;
+                foreach (string strNo in new[] { strOrderNo, DataAccess.CreateOrderHeader().View(empty.OrderID).OrderNo, strOrderNo })
                 {
-                    Ui.Set(f, "txt_PartnerInput", "D8-CUS");
-                    Ui.Enter(f, "txt_PartnerInput");
-                    Ui.Click(f, "btn_Search");
-                    var g = Ui.Get<DataGridView>(f, "grd_Detail");
-                    g.CurrentCell = g[0, ((DataTable)Ui.Field(f, "dtDetail")).DefaultView.Cast<DataRowView>().ToList().FindIndex(r => (string)r["ORDERNO"] == strOrderNo)];
-                    Ui.Click(f, "btn_ChooseReturn");
-                });
-                Ui.Click(frm, "btn_Search");
+                    ui.When<FrmCustomerOrderSearch>(f =>
+                    {
+                        Ui.Set(f, "txt_PartnerInput", "D8-CUS");
+                        Ui.Enter(f, "txt_PartnerInput");
+                        Ui.Click(f, "btn_Search");
+                        var g = Ui.Get<DataGridView>(f, "grd_Detail");
+                        g.CurrentCell = g[0, ((DataTable)Ui.Field(f, "dtDetail")).DefaultView.Cast<DataRowView>().ToList().FindIndex(r => (string)r["ORDERNO"] == strNo)];
+                        Ui.Click(f, "btn_ChooseReturn");
+                    });
+                    Ui.Click(frm, "btn_Search");
+                    Application.DoEvents();
+                }
+                Application.ThreadException -= onError;
+                Assert.Empty(errors);
                 Assert.Equal((strOrderNo, strRemark), (Ui.Get<TextBox>(frm, "txt_OrderNo").Text, Ui.Get<TextBox>(frm, "txt_OrderRemark").Text));
                 Assert.Equal(3, ((DataTable)Ui.Field(frm, "dtRouterS")).Rows.Count);
                 int intLines = -1;
