@@ -578,6 +578,8 @@ namespace DORLAVEX.BusinessForm
 
                 f.IOLanguageID = strSectionID;
                 f.ShowDialog();
+                // Disposed: under Mono, the finalizer of an undisposed closed dialog ends the program (GDI+ InvalidParameter).
+                f.Dispose();
                 if (f.IOSaveOk)
                 {
                     LoadLanuageDictionary();

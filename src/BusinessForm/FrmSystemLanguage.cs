@@ -143,7 +143,7 @@ namespace DORLAVEX.BusinessForm
 			}
 		}
 
-		private void FrmSystemLanguage_Activated(object sender, System.EventArgs e)
+		private void FrmSystemLanguage_Shown(object sender, System.EventArgs e)
 		{
 			DORLAVEX.IBusiness.ISysLanguageMaster objWorkType=DORLAVEX.Business.Factory.DataAccess.CreateSysLanguageMaster();
 			DORLAVEX.Model.SysLanguageMaster objSysLanguageMaster=new DORLAVEX.Model.SysLanguageMaster();
@@ -256,7 +256,7 @@ namespace DORLAVEX.BusinessForm
             this.Name = "FrmSystemLanguage";
             this.Text = "修改说明";
             this.Load += new System.EventHandler(this.FrmSystemLanguage_Load);
-            this.Activated += new System.EventHandler(this.FrmSystemLanguage_Activated);
+            this.Shown += new System.EventHandler(this.FrmSystemLanguage_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmSystemLanguage_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();

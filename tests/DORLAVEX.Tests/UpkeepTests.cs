@@ -286,17 +286,19 @@ namespace DORLAVEX.Tests
             // Ctrl+F12 on the serial number window's YearMonth box: its caption, then the window's labels follow it.
             var frm = Open(new FrmSystemTxAutoNo());
             frm.ActiveControl = Ctl<TextBox>(frm, "txt_YearMonth");
-            string strEnglish = DataAccess.CreateSysLanguageMaster().View("YearMonth").Language01Name;
-            var loaded = ("", "");
+            var names = DataAccess.CreateSysLanguageMaster().View("YearMonth");
+            var loaded = ("", "", "");
+            Form dialog = null;
             var shown = Dialogs(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { new KeyEventArgs(Keys.Control | Keys.F12) }), dlg =>
             {
-                // A window manager activates the dialog (Xvfb has none here), which loads the caption's names.
-                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { EventArgs.Empty });
-                loaded = (dlg.Text, Ctl<TextBox>(dlg, "txt_EnName").Text);
+                // The dialog opens with the caption's names (Mono raises no Activated here).
+                dialog = dlg;
+                loaded = (dlg.Text, Ctl<TextBox>(dlg, "txt_EnName").Text, Ctl<TextBox>(dlg, "txt_ChName").Text);
                 Ctl<TextBox>(dlg, "txt_ChName").Text = "U-年月";
                 Click(dlg, "btn_Save");
             });
-            Assert.Equal(("YearMonth", strEnglish), loaded);
+            Assert.Equal(("YearMonth", names.Language01Name, names.Language02Name), loaded);
+            Assert.True(dialog.IsDisposed);
             Assert.Equal(new[] { "重启此软件,当前设定将会生效" }, shown);
             Assert.Equal("U-年月", Ctl<Label>(frm, "lbl_YearMonth").Text);
             frm.Close();
