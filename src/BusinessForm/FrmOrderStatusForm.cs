@@ -454,7 +454,7 @@ namespace DORLAVEX.BusinessForm
             num_OrderStatusStepIndex.Value = objOrderStatusMaster.OrderStatusStepIndex;
             txt_OrderStatusEnName.Text = objOrderStatusMaster.OrderStatusEnName;
             txt_OrderStatusChName.Text = objOrderStatusMaster.OrderStatusChName;
-            chk_ActiveFlag.Enabled = objOrderStatusMaster.ActiveFlag;
+            chk_ActiveFlag.Checked = objOrderStatusMaster.ActiveFlag;
             txt_OrderStatusEnName.Focus();
 		}
 		

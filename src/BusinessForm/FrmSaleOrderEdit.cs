@@ -1303,16 +1303,16 @@ namespace DORLAVEX.BusinessForm
 
                 if (e.ColumnIndex == 0)
                 {
-                    // Binding is suspended around the delete so the grid does not redraw against a
-                    // row that is being removed.
                     dtDetailBS.SuspendBinding();
                     if (dtDetail.DefaultView.Count >= 1)
                     {
                         // The clicked row index is used as an index into DefaultView. This holds
                         // only while the grid shows the view in its own order with no sort
                         // applied. DefaultView.Delete marks the row deleted rather than removing
-                        // it, so the save still sees it and can remove it from the database.
-                        dtDetail.DefaultView.Delete(e.RowIndex);
+                        // it, so the save still sees it and can remove it from the database. It goes
+                        // once Mono is done with the click: it reads the clicked cell again after this
+                        // handler.
+                        BeginInvoke(new Action<int>(dtDetail.DefaultView.Delete), e.RowIndex);
                     }
                     dtDetailBS.ResumeBinding();
                 }
@@ -1340,7 +1340,8 @@ namespace DORLAVEX.BusinessForm
                     dtPaymentBS.SuspendBinding();
                     if (dtPayment.DefaultView.Count >= 1)
                     {
-                        dtPayment.DefaultView.Delete(e.RowIndex);
+                        // Once Mono is done with the click: it reads the clicked cell again after this handler.
+                        BeginInvoke(new Action<int>(dtPayment.DefaultView.Delete), e.RowIndex);
                     }
                     dtPaymentBS.ResumeBinding();
                 }

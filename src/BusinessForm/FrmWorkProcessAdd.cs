@@ -324,10 +324,11 @@ namespace DORLAVEX.BusinessForm
             //删除明细
             dtDetailBS.SuspendBinding();
             // The row is removed through the DefaultView by grid index, which holds only while the
-            // grid shows the view in the same order.
+            // grid shows the view in the same order. It goes once Mono is done with the click: it
+            // reads the clicked cell again after this handler.
             if (dtDetail.DefaultView.Count >= 1)
             {
-                dtDetail.DefaultView.Delete(e.RowIndex);
+                BeginInvoke(new Action<int>(dtDetail.DefaultView.Delete), e.RowIndex);
             }
 
             dtDetailBS.ResumeBinding();

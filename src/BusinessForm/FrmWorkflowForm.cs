@@ -392,30 +392,35 @@ namespace DORLAVEX.BusinessForm
             if (grd_detail[e.ColumnIndex, e.RowIndex].Value == null) return;
             if (e.ColumnIndex != 0) return;
 
-            dtDetailBS.SuspendBinding();
-
-            if (dtDetail.DefaultView.Count >= 1)
+            // The delete and the renumbering run once Mono is done with the click: it reads the
+            // clicked cell again after this handler.
+            BeginInvoke(new MethodInvoker(delegate
             {
-                // Deletes through the DefaultView by grid row index, so the index matches the
-                // visible sorted order rather than the order of dtDetail.Rows; binding is
-                // suspended so the grid does not redraw between the delete and the renumbering
-                // below.
-                dtDetail.DefaultView.Delete(e.RowIndex);
-            }
+                dtDetailBS.SuspendBinding();
 
-
-            // Renumbers SORTINDEX to a gapless 1..n after a delete; for steps 1,2,3,4 with step 2
-            // removed, the rows become 1,2,3. Only changed values are written, so untouched rows
-            // keep their row state.
-            for (int i = 0; i < dtDetail.DefaultView.Count; i++)
-            {
-                if (Convert.ToInt32(dtDetail.DefaultView[i]["SORTINDEX"]) != i + 1)
+                if (dtDetail.DefaultView.Count >= 1)
                 {
-                    dtDetail.DefaultView[i]["SORTINDEX"] = i + 1;
+                    // Deletes through the DefaultView by grid row index, so the index matches the
+                    // visible sorted order rather than the order of dtDetail.Rows; binding is
+                    // suspended so the grid does not redraw between the delete and the renumbering
+                    // below.
+                    dtDetail.DefaultView.Delete(e.RowIndex);
                 }
-            }
 
-            dtDetailBS.ResumeBinding();
+
+                // Renumbers SORTINDEX to a gapless 1..n after a delete; for steps 1,2,3,4 with step 2
+                // removed, the rows become 1,2,3. Only changed values are written, so untouched rows
+                // keep their row state.
+                for (int i = 0; i < dtDetail.DefaultView.Count; i++)
+                {
+                    if (Convert.ToInt32(dtDetail.DefaultView[i]["SORTINDEX"]) != i + 1)
+                    {
+                        dtDetail.DefaultView[i]["SORTINDEX"] = i + 1;
+                    }
+                }
+
+                dtDetailBS.ResumeBinding();
+            }));
         }
 
 

@@ -168,8 +168,9 @@ namespace DORLAVEX.Tests
         }
 
         /// <summary>
-        /// A workflow with its steps: departments added in order, a step renamed, the first step deleted (the rest
-        /// renumbered), and the steps go with the workflow.
+        /// A workflow with its steps: departments added in order, a step renamed, a step added and deleted again and
+        /// the first step deleted (the rest renumbered) by clicks on their delete cells, and the steps go with the
+        /// workflow.
         /// </summary>
         [Fact]
         public void AWorkflowKeepsItsStepsInOrder()
@@ -197,8 +198,9 @@ namespace DORLAVEX.Tests
 
             Choose(form, "B7W-Order");
             Click(form, "btn_Edit");
-            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            Click(form, "btn_Add");
+            Ui.ClickCell(form, "grd_detail", 0, 2);
+            Ui.ClickCell(form, "grd_detail", 0, 0);
             Click(form, "btn_Save");
             Assert.Equal(new[] { "1 B7W-Pay Check payment" }, steps());
 
@@ -209,7 +211,7 @@ namespace DORLAVEX.Tests
 
         /// <summary>
         /// The rules the base data windows keep alike: a record another user saved after it was loaded is not
-        /// overwritten, and No to the delete question keeps the record.
+        /// overwritten, No to the delete question keeps the record, and an active record shows so and cannot be deleted.
         /// </summary>
         [Fact]
         public void AChangeByAnotherUserIsNotOverwrittenAndNoKeepsTheRecord()
@@ -237,6 +239,14 @@ namespace DORLAVEX.Tests
             Click(form, "btn_Delete");
             Assert.Equal(2, boxes.Count);
             Assert.Equal(1, Count("TRANSPORTCOMPANYMASTER", "TRANSPORTCOMPANYNAME", "B7C-Ferry"));
+
+            var status = DataAccess.CreateOrderStatusMaster().View("B7C-ON");
+            (status.OrderStatusID, status.OrderStatusEnName, status.OrderStatusChName, status.ActiveFlag) = ("B7C-ON", "B7C-Open", "已开", true);
+            Assert.True(DataAccess.CreateOrderStatusMaster().Save(status).RtnExecuteSuccess);
+            form = Open("FrmOrderStatusForm");
+            Choose(form, "B7C-Open");
+            Assert.True(Get<CheckBox>(form, "chk_ActiveFlag").Checked);
+            Assert.False(Get<Button>(form, "btn_Delete").Enabled);
         }
     }
 }

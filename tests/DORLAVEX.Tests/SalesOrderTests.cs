@@ -32,6 +32,13 @@ namespace DORLAVEX.Tests
                     desk.Choose(strKey);
                     Desk.Click(frm, "btn_AddPayment");
                 }
+                // The last line and the last payment go by a click on their delete cells, and are added again.
+                Ui.ClickCell(frm, "grd_detail", 0, 1);
+                Ui.ClickCell(frm, "grd_Payment", 0, 1);
+                desk.Choose("W9-PR2");
+                Desk.Click(frm, "btn_AddProduct");
+                desk.Choose("PW9-RMB");
+                Desk.Click(frm, "btn_AddPayment");
                 Desk.Input(Desk.Get<DataGridView>(frm, "grd_detail"), "QUANTITY", 0, "2");
                 Desk.Input(Desk.Get<DataGridView>(frm, "grd_Payment"), "PAYMENTAMT", 0, "500");
                 Desk.Input(Desk.Get<DataGridView>(frm, "grd_Payment"), "PAYMENTAMT", 1, "1000");

@@ -241,6 +241,10 @@ namespace DORLAVEX.Tests
                 Desk.Pick(frm, "cmb_OperatorBy", "W9-E1");
                 desk.File(TempFile("W9-spec.txt"));
                 Desk.Click(frm, "btn_Add");
+                // A second file goes again by a click on its delete cell.
+                desk.File(TempFile("W9-old.txt"));
+                Desk.Click(frm, "btn_Add");
+                Ui.ClickCell(frm, "grd_Detail", 0, 1);
                 Desk.Click(frm, "btn_Finish");
                 Assert.True(frm.IsDisposed);
 
