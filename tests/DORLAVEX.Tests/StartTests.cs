@@ -39,8 +39,8 @@ namespace DORLAVEX.Tests
             using (var config = new FrmSystemConfig())
             {
                 config.Show();
-                config.Controls.Find("txt_DatabaseConnection", true)[0].Text = strConnection;
-                ((Button)config.Controls.Find("btn_Save", true)[0]).PerformClick();
+                Ui.Set(config, "txt_DatabaseConnection", strConnection);
+                Ui.Click(config, "btn_Save");
             }
             return DAL.Common.GetConnectionString();
         }
