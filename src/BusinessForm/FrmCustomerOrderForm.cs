@@ -1537,7 +1537,7 @@ namespace DORLAVEX.BusinessForm
                     m_oModel.OrderRemark = txt_OrderRemark.Text;
                     m_oModel.OrderStatusID = Common.FormComboBoxGetValue(cmb_OrderStatusID);
                     //
-                    if (m_oModel.RtnRowStatus != DORLAVEX.Model.ObjectRowStatus.New)
+                    if (m_oModel.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.New)
                     {
                         m_oModel.CreateBy = Variables.gstrUserID;
                         m_oModel.CreateDate = DateTime.Now;

@@ -619,6 +619,8 @@ namespace DORLAVEX.Tests
                 string strOrderNo = Ui.Get<TextBox>(frm, "txt_OrderNo").Text;
                 Assert.Matches("^C" + DateTime.Now.ToString("yyyyMMdd") + "[0-9]{4}$", strOrderNo);
                 Assert.Equal(new[] { "975|D8-BT", "679|D8-FJ" }, DataAccess.CreateOrderDetail().GetListByWhere("*", "ORDERID='" + frm.IOOrderID + "'", "PRICE").Select(d => d.TeleCode + "|" + d.CountryID));
+                var created = DataAccess.CreateOrderHeader().View(frm.IOOrderID);
+                Assert.Equal((Variables.gstrUserID, DateTime.Today), (created.CreateBy, created.CreateDate.Date));
 
                 // Found again from a new form through FrmCustomerOrderSearch, and previewed. Opened before and after an
                 // order without lines, with the request grid on show: it repaints with no error.
@@ -647,6 +649,12 @@ namespace DORLAVEX.Tests
                 Assert.Empty(errors);
                 Assert.Equal((strOrderNo, strRemark), (Ui.Get<TextBox>(frm, "txt_OrderNo").Text, Ui.Get<TextBox>(frm, "txt_OrderRemark").Text));
                 Assert.Equal(3, ((DataTable)Ui.Field(frm, "dtRouterS")).Rows.Count);
+                // Edited and saved again: the creator and creation date stay those of the first save.
+                Ui.Click(frm, "btn_Edit");
+                Ui.Set(frm, "txt_OrderRemark", strRemark + " again");
+                Ui.Click(frm, "btn_Save");
+                var saved = DataAccess.CreateOrderHeader().View(frm.IOOrderID);
+                Assert.Equal((strRemark + " again", created.CreateBy, created.CreateDate), (saved.OrderRemark, saved.CreateBy, saved.CreateDate));
                 int intLines = -1;
                 ui.When<FrmCustomerOrderFormPrint>(f => { intLines = ((DataTable)Ui.Field(f, "dtLines")).Rows.Count; Ui.Click(f, "btn_Exit"); });
                 Ui.Click(frm, "btn_Preview");
