@@ -72,7 +72,15 @@ namespace DORLAVEX.Tests
                 Desk.Get<NumericUpDown>(frm, "num_DeliveryAmt").Value = 200;
                 Assert.Equal(4425.60m - 3350m - 500m, Profit(frm));
                 bool blnPreview = false;
-                desk.On("PrintPreviewDialog", f => { blnPreview = f.Visible; f.Close(); });
+                // Mono ignores a close while the preview is disabled (its "No printers are installed." box is up):
+                // the close is tried again on the next ticks until the preview is gone.
+                desk.On("PrintPreviewDialog", f =>
+                {
+                    blnPreview = f.Visible;
+                    var retry = new Timer { Interval = 100 };
+                    retry.Tick += (s, e) => { if (f.Visible) f.Close(); else retry.Dispose(); };
+                    retry.Start();
+                });
                 Desk.Click(frm, "btn_Print");
                 Assert.True(blnPreview);
                 Desk.Click(frm, "btn_Save");
