@@ -3,12 +3,14 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-# A native abort (libgdiplus) still ends mono: its crash handler forks for gdb while the crashed thread holds
-# the malloc lock, and on aarch64 that fork waits for the lock forever.
+# So that a native abort (libgdiplus) on the finalizer thread ends mono: without it, its crash handler forks while
+# the crashed thread holds the malloc lock, and on aarch64 that fork waits for the lock forever.
 export MONO_DEBUG=no-gdb-backtrace
 # ARTIFACTS=<folder> builds there instead of the projects' bin/ and obj/ (several builds side by side).
 if [ -n "${ARTIFACTS:-}" ]; then build=(--artifacts-path "$ARTIFACTS"); bin="$ARTIFACTS/bin/DORLAVEX.Tests/debug"
-else build=(); bin=tests/DORLAVEX.Tests/bin/Debug/net48; fi
+    server="$ARTIFACTS/bin/SqlServer/debug/SqlServer.dll"; web="$ARTIFACTS/bin/RemoteService/debug"
+else build=(); bin=tests/DORLAVEX.Tests/bin/Debug/net48
+    server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll; web=stubs/RemoteService/bin/Debug/net48; fi
 if ! dotnet build tests/DORLAVEX.Tests -nologo -clp:ErrorsOnly "${build[@]}" || ! dotnet build stubs/SqlServer -nologo -clp:ErrorsOnly "${build[@]}" \
     || ! dotnet build stubs/RemoteService -nologo -clp:ErrorsOnly "${build[@]}"; then
     echo "0 passed, 1 failed"; exit 1
@@ -19,13 +21,11 @@ log=$(mktemp)
 # Fresh stand-ins and data folder, then the tests; a second attempt only after a native abort of mono.
 for attempt in 1 2; do
     # The SQL Server stand-in (stubs/SqlServer) on a free port with a fresh data folder; the tests' config points at it.
-    if [ -n "${ARTIFACTS:-}" ]; then server="$ARTIFACTS/bin/SqlServer/debug/SqlServer.dll"; else server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll; fi
     port=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
     data=$(mktemp -d)
     dotnet "$server" "$port" "$data" --init src/Database/BaseSchema.sql > "$data/server.log" 2>&1 &
     server_pid=$!
     # The web service stand-in of client mode (stubs/RemoteService) on a free port, on the same database.
-    if [ -n "${ARTIFACTS:-}" ]; then web="$ARTIFACTS/bin/RemoteService/debug"; else web=stubs/RemoteService/bin/Debug/net48; fi
     webport=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
     sed -i "s/127\.0\.0\.1,[0-9]*/127.0.0.1,$port/" "$web/web.config"
     (cd "$web" && exec mono RemoteService.exe "$webport") > "$data/web.log" 2>&1 &
