@@ -39,15 +39,15 @@ namespace DORLAVEX.Business
             ItemRouterMaster_Entity objItemRouterMasterObj = new ItemRouterMaster_Entity();
             for (int i = 0; i < ListItemRouterID.Count; i++)
             {
-                rtn = objGloveCarOrderObj.DeleteByWhere("ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]));
+                rtn = objGloveCarOrderObj.DeleteByWhere(Conn, "ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]), Trans);
                 if (rtn.RtnExecuteSuccess == false)
                     break;
 
-                rtn = objItemRouterAttentionObj.DeleteByWhere("ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]));
+                rtn = objItemRouterAttentionObj.DeleteByWhere(Conn, "ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]), Trans);
                 if (rtn.RtnExecuteSuccess == false)
                     break;
 
-                rtn = objItemRouterMasterObj.DeleteByWhere("ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]));
+                rtn = objItemRouterMasterObj.DeleteByWhere(Conn, "ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]), Trans);
                 if (rtn.RtnExecuteSuccess == false)
                     break;
             }
@@ -70,12 +70,12 @@ namespace DORLAVEX.Business
             WorkProcessFiles_Entity objWorkProcessFilesObj = new WorkProcessFiles_Entity();
             WorkProcessDetail_Entity objWorkProcessDetailObj = new WorkProcessDetail_Entity();
             WorkProcessMaster_Entity objWorkProcessMasterObj = new WorkProcessMaster_Entity();
-            rtn = objWorkProcessFilesObj.DeleteByWhere("WORKPROCESSID=" + DBHelper.FormatString(strWorkProcessID));
+            rtn = objWorkProcessFilesObj.DeleteByWhere(Conn, "WORKPROCESSID=" + DBHelper.FormatString(strWorkProcessID), Trans);
             if (rtn.RtnExecuteSuccess == true)
-                rtn = objWorkProcessDetailObj.DeleteByWhere("WORKPROCESSID=" + DBHelper.FormatString(strWorkProcessID));
+                rtn = objWorkProcessDetailObj.DeleteByWhere(Conn, "WORKPROCESSID=" + DBHelper.FormatString(strWorkProcessID), Trans);
 
             if (rtn.RtnExecuteSuccess == true)
-                rtn = objWorkProcessMasterObj.DeleteByWhere("WORKPROCESSID=" + DBHelper.FormatString(strWorkProcessID));
+                rtn = objWorkProcessMasterObj.DeleteByWhere(Conn, "WORKPROCESSID=" + DBHelper.FormatString(strWorkProcessID), Trans);
 
             objWorkProcessDetailObj = null;
             objWorkProcessMasterObj = null;
@@ -99,15 +99,15 @@ namespace DORLAVEX.Business
             
             for (int i = 0; i < ListOrder.Count; i++)
             {
-                rtn = objOrderDetailRouterSObj.DeleteByWhere("ORDERID="+DBHelper.FormatString(ListOrder[i]));
+                rtn = objOrderDetailRouterSObj.DeleteByWhere(Conn, "ORDERID="+DBHelper.FormatString(ListOrder[i]), Trans);
                 if (rtn.RtnExecuteSuccess == false)
                     break;
 
-                rtn = objOrderDetailObj.DeleteByWhere("ORDERID="+DBHelper.FormatString(ListOrder[i]));
+                rtn = objOrderDetailObj.DeleteByWhere(Conn, "ORDERID="+DBHelper.FormatString(ListOrder[i]), Trans);
                 if (rtn.RtnExecuteSuccess == false)
                     break;
 
-                rtn = objOrderHeaderObj.DeleteByWhere("ORDERID=" + DBHelper.FormatString(ListOrder[i]));
+                rtn = objOrderHeaderObj.DeleteByWhere(Conn, "ORDERID=" + DBHelper.FormatString(ListOrder[i]), Trans);
                 if (rtn.RtnExecuteSuccess == false)
                     break;
             }
@@ -131,13 +131,13 @@ namespace DORLAVEX.Business
             GloveCarOrder objGloveCarOrderStruct;
             for (int i = 0; i < ListItemRouterID.Count; i++)
             {
-                objGloveCarOrderStruct = objGloveCarOrderObj.View(strOperatorBy, strGloveCarName, ListItemRouterID[i]);
+                objGloveCarOrderStruct = objGloveCarOrderObj.View(Conn, strOperatorBy, strGloveCarName, ListItemRouterID[i], Trans);
                 objGloveCarOrderStruct.GloveCarName = strGloveCarName;
                 objGloveCarOrderStruct.OperatorBy = strOperatorBy;
                 objGloveCarOrderStruct.ItemRouterID = ListItemRouterID[i];
                 objGloveCarOrderStruct.UpdatedBy = strOperatorBy;
                 objGloveCarOrderStruct.UpdatedDate = System.DateTime.Now;
-                rtn = objGloveCarOrderObj.Save(objGloveCarOrderStruct);
+                rtn = objGloveCarOrderObj.Save(Conn, objGloveCarOrderStruct, Trans);
                 if (rtn.RtnExecuteSuccess == false)
                 {
                     break;
@@ -168,12 +168,12 @@ namespace DORLAVEX.Business
                 // A fresh GUID is used per entry, so the View below returns a new row. Repeated
                 // calls add another watch entry for the same operator each time.
                 strAttentionID = Common.GetGUID();
-                objItemRouterMasterStruct = objItemRouterMasterObj.View(ListItemRouterID[i]);
+                objItemRouterMasterStruct = objItemRouterMasterObj.View(Conn, ListItemRouterID[i], Trans);
                 // A row status of New means View found no stored route.
                 if (objItemRouterMasterStruct.RtnRowStatus != ObjectRowStatus.New)
                 {
                     objItemRouterMasterStruct.AttentionTimes += 1;
-                    rtn = objItemRouterMasterObj.Save(objItemRouterMasterStruct);
+                    rtn = objItemRouterMasterObj.Save(Conn, objItemRouterMasterStruct, Trans);
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace DORLAVEX.Business
                 objItemRouterAttentionStruct.OperatorBy = strOperatorBy;
                 objItemRouterAttentionStruct.ItemRouterID = ListItemRouterID[i];
                 objItemRouterAttentionStruct.AttentionDate = System.DateTime.Now;
-                rtn = objItemRouterAttentionObj.Save(objItemRouterAttentionStruct);
+                rtn = objItemRouterAttentionObj.Save(Conn, objItemRouterAttentionStruct, Trans);
                 if (rtn.RtnExecuteSuccess == false)
                 {
                     break;
@@ -221,11 +221,11 @@ namespace DORLAVEX.Business
 
                 for (int i = 0; i < ListItemRouterID.Count; i++)
                 {
-                    rtn = objItemRouterAttentionObj.DeleteByWhere("ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]) + " And OPERATORBY=" + DBHelper.FormatString(strOperatorBy));
+                    rtn = objItemRouterAttentionObj.DeleteByWhere(Conn, "ITEMROUTERID=" + DBHelper.FormatString(ListItemRouterID[i]) + " And OPERATORBY=" + DBHelper.FormatString(strOperatorBy), Trans);
                     if (rtn.RtnExecuteSuccess == false)
                         break;
 
-                    objItemRouterMasterStruct = objItemRouterMasterObj.View(ListItemRouterID[i]);
+                    objItemRouterMasterStruct = objItemRouterMasterObj.View(Conn, ListItemRouterID[i], Trans);
                     if (objItemRouterMasterStruct.RtnRowStatus != ObjectRowStatus.New)
                     {
                         // The delete's RtnRecordCount is the number of entries removed. For
@@ -236,7 +236,7 @@ namespace DORLAVEX.Business
                         if (objItemRouterMasterStruct.AttentionTimes < 0)
                             objItemRouterMasterStruct.AttentionTimes = 0;
 
-                        rtn = objItemRouterMasterObj.Save(objItemRouterMasterStruct);
+                        rtn = objItemRouterMasterObj.Save(Conn, objItemRouterMasterStruct, Trans);
                     }
                     else
                     {
@@ -421,6 +421,8 @@ namespace DORLAVEX.Business
                     rtn = objItemRouterMasterEntity.DeleteByWhere(Conn, "PARTNERID=" + DBHelper.FormatString(strPartnerID) + 
                                                                         " And LASTUPDATEDDATE < " + DBHelper.FormatDate(dtBeforeDate), Trans);
                 }
+                try
+                {
                 for (int i = 0; i < dtDetail.Rows.Count; i++)
                 {
                     // If the bulk delete failed, no rows are processed.
@@ -452,8 +454,8 @@ namespace DORLAVEX.Business
                             objItemRouterMasterStruct.ItemLeasedTypeID = dtDetail.Rows[i]["ITEMLEASEDTYPEID"].ToString();
                             objItemRouterMasterStruct.OperatorBy = dtDetail.Rows[i]["OPERATORBY"].ToString();
                             // Convert.ToDateTime and Convert.ToBoolean throw on DBNull or on text
-                            // they cannot parse. That exception leaves the transaction open with
-                            // no rollback call here.
+                            // they cannot parse. That exception rolls the transaction back and is
+                            // passed on to the caller.
                             objItemRouterMasterStruct.LastUpdatedDate = Convert.ToDateTime(dtDetail.Rows[i]["LASTUPDATEDDATE"]);
                             objItemRouterMasterStruct.ItemStatusID = dtDetail.Rows[i]["ITEMSTATUSID"].ToString();
                             objItemRouterMasterStruct.ItemRouterRemark = dtDetail.Rows[i]["ITEMROUTERREMARK"].ToString();
@@ -466,9 +468,18 @@ namespace DORLAVEX.Business
                     if (rtn.RtnExecuteSuccess == false)
                         break;
                 }
-                objItemRouterMasterEntity = null;
-                DBHelper.CloseTransaction(Trans, rtn.RtnExecuteSuccess);
-                DBHelper.CloseConnection(Conn);
+                }
+                catch
+                {
+                    rtn.RtnExecuteSuccess = false;
+                    throw;
+                }
+                finally
+                {
+                    objItemRouterMasterEntity = null;
+                    DBHelper.CloseTransaction(Trans, rtn.RtnExecuteSuccess);
+                    DBHelper.CloseConnection(Conn);
+                }
                 return rtn;
             }
 
@@ -880,6 +891,7 @@ namespace DORLAVEX.Business
                             objWorkProcessMasterStruct.EffectiveDate = dtEffectiveDate;
                             objWorkProcessMasterStruct.UrgentFlag = intUrgentFlag;
                             intCurIndex = i;
+                            objWorkProcessMasterStruct.UpdatedDate = datNow;
                             objWorkProcessMasterStruct.FinishFlag = false;
                             objWorkProcessMasterStruct.FinishDateTime = new System.DateTime(1900, 1, 1);
                             objWorkProcessMasterStruct.CurrentSeqGuid = objWorkProcessDetailStructList[i].SeqGuid;
@@ -994,6 +1006,8 @@ namespace DORLAVEX.Business
                                 objWorkProcessDetailStructList[i].ProcessDateTime = datNow;
                                 objWorkProcessDetailStructList[i].UpdatedDate = datNow;
                                 rtn = objWorkProcessDetailEntity.Save(Conn, objWorkProcessDetailStructList[i], Trans);
+                                if (rtn.RtnExecuteSuccess == false)
+                                    break;
                             }
                         }
                     }
@@ -1009,6 +1023,7 @@ namespace DORLAVEX.Business
                         if (objWorkProcessDetailStructList[i].ProcessFlag != 1)
                         {
                             intCurIndex = i;
+                            objWorkProcessMasterStruct.UpdatedDate = datNow;
                             objWorkProcessMasterStruct.FinishFlag = false;
                             objWorkProcessMasterStruct.FinishDateTime = new System.DateTime(1900, 1, 1);
                             objWorkProcessMasterStruct.CurrentSeqGuid = objWorkProcessDetailStructList[i].SeqGuid;
