@@ -179,6 +179,7 @@ namespace DORLAVEX.BusinessForm
         case Keys.F4:
           if (!this.btn_Save.Enabled || !this.btn_Save.Visible)
             break;
+          this.grd_Detail.EndEdit();
           this.btn_Save_Click((object) null, (EventArgs) null);
           break;
         case Keys.F5:
