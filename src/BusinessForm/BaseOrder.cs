@@ -303,6 +303,7 @@ namespace DORLAVEX.BusinessForm
 						btn_Delete.Enabled = false;
 						btn_Operate.Enabled = false;
 						btn_Post.Enabled = false;
+						btn_Approvel.Enabled = false;
 						// Body controls are switched by the tag strings passed to
 						// Common.FormControlEnable. The "K" group is disabled first and then the
 						// "N" group is enabled, so a control matching both ends up enabled.
