@@ -193,8 +193,19 @@ namespace DORLAVEX.BusinessForm
             // While the hook runs the button is off, and F8 checks Enabled, so a second press
             // cannot start another print.
             btn_Preview.Enabled = false;
-            UserDefine_PrintData();
-            btn_Preview.Enabled = true;
+            try
+            {
+                UserDefine_PrintData();
+            }
+            catch (Exception ex)
+            {
+                blnExcuteSuccess = false;
+                strSystemMessage = ex.Message;
+            }
+            finally
+            {
+                btn_Preview.Enabled = true;
+            }
             if (blnExcuteSuccess)
             {
                 Tssl_SoftVendorName.Text = System.DateTime.Now.ToString(Variables.gstrDateTimeFormat);
