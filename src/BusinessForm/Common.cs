@@ -831,8 +831,8 @@ namespace DORLAVEX.BusinessForm
                         break;
                     case "integer":
                     case "decimal":
-                        int intRtn;
-                        if (!int.TryParse(strValue, out intRtn))
+                        decimal decRtn;
+                        if (!decimal.TryParse(strValue, out decRtn))
                         {
                             strRtn = TextChange("PleaseEnterNumeric", "输入的条件要求是数字型,如:10.0", "Please Input conditions and requirements of the digital type");
                         }
@@ -847,7 +847,7 @@ namespace DORLAVEX.BusinessForm
                         break;
 
                     case "boolean":
-                        if (!((strValue == "-1") || (strValue == "0")))
+                        if (!((strValue == "-1") || (strValue == "1") || (strValue == "0")))
                         {
                             strRtn = TextChange("PleaseEnterbool", "输入的条件要求是布尔型,如:1表示是,0表示否", "The input condition is Boolean");
                         }
@@ -5269,6 +5269,7 @@ namespace DORLAVEX.BusinessForm
             {
                 string strLineValue;
                 IList<string> strLinesValue = new List<string>();
+                bool blnFound = false;
                 if (System.IO.File.Exists(strFile))
                 {
                     System.IO.StreamReader f = new System.IO.StreamReader(strFile, System.Text.Encoding.Default);
@@ -5280,15 +5281,24 @@ namespace DORLAVEX.BusinessForm
                             if (strLineValue.Trim().ToUpper().Substring(0, strLineValue.IndexOf("=")).Trim() == strParameter.Trim().ToUpper())
                             {
                                 strLinesValue.Add(strParameter + "=" + strValue);
+                                blnFound = true;
                             }
                             else
                             {
                                 strLinesValue.Add(strLineValue);
                             }
                         }
+                        else
+                        {
+                            strLinesValue.Add(strLineValue);
+                        }
                     }
                     while (f.Peek() != -1);
                     f.Close();
+                }
+                if (!blnFound)
+                {
+                    strLinesValue.Add(strParameter + "=" + strValue);
                 }
                 if (System.IO.File.Exists(strFile))
                 {
