@@ -35,7 +35,7 @@ namespace DORLAVEX.BusinessForm
                         objReturnInfo = objCommon.DBUpdate(podsFile.Tables[j].TableName, podsFile.Tables[j], false, false, false);
                         if (objReturnInfo.RtnExecuteSuccess)
                         {
-                            if (File.Exists(FileArray[i]))
+                            if (j == podsFile.Tables.Count - 1 && File.Exists(FileArray[i]))
                             {
                                 File.Delete(FileArray[i]);
                             }
@@ -43,6 +43,7 @@ namespace DORLAVEX.BusinessForm
                         else
                         {
                             Directory.Move(FileArray[i], strMoveFileName);
+                            break;
                         }
                     }
                 }
@@ -73,7 +74,7 @@ namespace DORLAVEX.BusinessForm
                     do
                     {
                         strLine = objStreamLine.ReadLine();
-                        if (strLine != null) strStoreProcedureName += strLine.Trim();
+                        if (strLine != null) strStoreProcedureName += strLine.Trim() + Environment.NewLine;
                     } while (objStreamLine.Peek() != -1);
                     objStreamLine.Close();
                     strMoveFileName = Common.GetFileName(FileArray[i]);
