@@ -239,10 +239,8 @@ namespace DORLAVEX.BusinessForm
                 excel.AlertBeforeOverwriting = false;
 
                 //保存Excel文档
-                wb.Save(); 
-
-                excel.Save(filePath);
-                excel.SaveWorkspace(filePath);
+                wb.SaveAs(filePath, NULL, NULL, NULL, NULL, NULL, Excel.XlSaveAsAccessMode.xlNoChange, NULL, NULL, NULL, NULL, NULL);
+                wb.Close(false, NULL, NULL);
                 //退出Excel
                 excel.Quit();
                 excel = null;               
@@ -277,9 +275,13 @@ namespace DORLAVEX.BusinessForm
                     throw new Exception(strExcelFile + " No exist the sample Excel File!");
                 }
                 object lpNULL = Missing.Value;
-                // The recorded process id still refers to the instance started in the constructor,
-                // not to this one.
+                // The instance held so far is ended, and the process id of the new one is recorded.
+                KillProcess();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("ID", typeof(int));
+                bool blnResult = GetProcessIDS(ref dt);
                 XLApplication = new Excel.ApplicationClass();
+                intProcessID = blnResult ? GetProcessID(ref dt) : 0;
                 this.XLApplication.Visible = blnVisible;
                 this.XLApplication.Caption = strXLAppCaption;
 

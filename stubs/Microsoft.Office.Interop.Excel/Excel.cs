@@ -31,14 +31,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public Application() { Workbooks = new Workbooks(this); }
 
-        // The workspace is the open workbooks; the one opened last is written to Filename.
-        public void Save(object Filename)
-        {
-            if (Workbooks.Count > 0) Workbooks.Last.SaveAs(Filename);
-        }
-
-        public void SaveWorkspace(object Filename) { Save(Filename); }
-
         public void Quit() { Workbooks.Close(); }
     }
 
@@ -52,9 +44,6 @@ namespace Microsoft.Office.Interop.Excel
         internal Application App { get; }
 
         internal Workbooks(Application app) { App = app; }
-
-        internal int Count => books.Count;
-        internal Workbook Last => books[books.Count - 1];
 
         // A new workbook has one sheet, Sheet1, and no file until it is saved under a name.
         public Workbook Add(object Template)
