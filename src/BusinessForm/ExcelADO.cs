@@ -73,17 +73,20 @@ namespace DORLAVEX.BusinessForm
 
                         case "system.double":
                         case "system.decimal":
+                        case "double":
+                        case "decimal":
+                        case "system.int64":
+                        case "int64":
+                            strCommand = strCommand + "[" + dtExcel.Columns[i].ColumnName + "] DOUBLE  ,";
+                            break;
+
                         case "system.integer":
                         case "system.int":
                         case "system.int32":
-                        case "system.int64":
                         case "system.int16":
-                        case "double":
-                        case "decimal":
                         case "integer":
                         case "int":
                         case "int32":
-                        case "int64":
                         case "int16":
                             strCommand = strCommand + "[" + dtExcel.Columns[i].ColumnName + "] INTEGER  ,";
                             break;
@@ -164,7 +167,7 @@ namespace DORLAVEX.BusinessForm
                                 }
                                 else
                                 {
-                                    strCommand = strCommand + dtExcel.Rows[j][index].ToString() + " ,";
+                                    strCommand = strCommand + Convert.ToString(dtExcel.Rows[j][index], System.Globalization.CultureInfo.InvariantCulture) + " ,";
                                 }
                                 break;
 
