@@ -184,8 +184,8 @@ namespace DORLAVEX.BusinessForm
             dtFilterAllRecords = objCommon.GetTableByConnectString(strBld.ToString(), false);
             int intSelectedIndex = 0;
             // Keeps the previously focused row index when the list is reloaded. The index is only
-            // read when the list already has items.
-            if (Lvw_AllRecords.Items.Count > 0)
+            // read when the list already has items and one of them is focused.
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 intSelectedIndex = Lvw_AllRecords.FocusedItem.Index;
             }
