@@ -214,9 +214,9 @@ namespace DORLAVEX.BusinessForm
                 strSql.Append(" Values (");
                 strSql.Append(DBHelper.FormatString(txt_CurrencyID.Text) + ", ");
                 strSql.Append(DBHelper.FormatString(txt_CurrencyName.Text) + ", ");
-                // The decimal is appended with ToString() under the current culture; the control
+                // The decimal is appended with ToString() under the invariant culture; the control
                 // allows up to 4 decimal places, for example 6.8254.
-                strSql.Append(num_CurrencyRate.Value.ToString() + ", ");
+                strSql.Append(num_CurrencyRate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", ");
 
                 strSql.Append(DBHelper.FormatString(Variables.gstrUserName) + ", ");
                 strSql.Append(DBHelper.FormatDate(DateTime.Now) + ")");
@@ -226,7 +226,7 @@ namespace DORLAVEX.BusinessForm
                 strSql.Append(" Update CURRENCYMASTER");
                 strSql.Append(" Set ");
                 strSql.Append("CURRENCYNAME=" + DBHelper.FormatString(txt_CurrencyName.Text) + ",");
-                strSql.Append("CURRENCYRATE=" + num_CurrencyRate.Value.ToString() + ", ");
+                strSql.Append("CURRENCYRATE=" + num_CurrencyRate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", ");
                 strSql.Append("UPDATEDBY=" + DBHelper.FormatString(Variables.gstrUserName) + ", ");
                 strSql.Append("UPDATEDDATE=" + DBHelper.FormatDate(DateTime.Now));
                 strSql.Append(" Where ");
