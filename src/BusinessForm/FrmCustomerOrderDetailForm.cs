@@ -320,12 +320,14 @@ namespace DORLAVEX.BusinessForm
             {
                 sqlSelect.Append(" And ORDERHEADER.ORDERDATE <= " + DORLAVEX.DAL.DBHelper.FormatDate(dat_OrderDateTo.Value));
             }
-            // When either price is non-zero, both bounds are applied together. Each value is
+            // When either price is non-zero, the price filter applies; a zero maximum leaves the
+            // upper bound open. Each value is
             // written with four decimals; for example, 1.5 becomes "1.5000".
             if (num_PriceFm.Value != 0 || num_PriceTo.Value != 0)
             {
-                sqlSelect.Append(" And ORDERDETAIL.PRICE >= " + DORLAVEX.DAL.DBHelper.FormatString(num_PriceFm.Value.ToString("###0.0000")));
-                sqlSelect.Append(" And ORDERDETAIL.PRICE <= " + DORLAVEX.DAL.DBHelper.FormatString(num_PriceTo.Value.ToString("###0.0000")));
+                sqlSelect.Append(" And ORDERDETAIL.PRICE >= " + DORLAVEX.DAL.DBHelper.FormatString(num_PriceFm.Value.ToString("###0.0000", System.Globalization.CultureInfo.InvariantCulture)));
+                if (num_PriceTo.Value != 0)
+                    sqlSelect.Append(" And ORDERDETAIL.PRICE <= " + DORLAVEX.DAL.DBHelper.FormatString(num_PriceTo.Value.ToString("###0.0000", System.Globalization.CultureInfo.InvariantCulture)));
             }
 
             sqlSelect.Append(" Order By ");
