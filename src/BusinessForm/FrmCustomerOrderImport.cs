@@ -1267,6 +1267,12 @@ namespace DORLAVEX.BusinessForm
 
     private void btn_ReadExcelCheckToDB_Click(object sender, System.EventArgs e)
     {
+      if (dtDetail.DefaultView.Count == 0)
+      {
+        //请输入数据
+        MessageBox.Show(Common.TextChange("PleaseInputData", "请输入数据", "Please Input Data"), btn_ReadExcelCheckToDB.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        return;
+      }
       DORLAVEX.Model.ReturnInfo retInfo = new DORLAVEX.Model.ReturnInfo();
       
       //表头
@@ -1317,6 +1323,8 @@ namespace DORLAVEX.BusinessForm
       if (retInfo.RtnExecuteSuccess)
       {
         MessageBox.Show("OK", btn_ReadExcelCheckToDB.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        //已保存，不重复提交
+        dtDetail.Rows.Clear();
       }
       else
       {
