@@ -103,9 +103,9 @@ namespace DORLAVEX.BusinessForm
             ICommon common = Factory.DataAccess.CreateCommon();
             this.dtFilterAllRecords = common.GetTableByConnectString(strSql.ToString(), false);
             int num = 0;
-            // Keeps the focused row across reloads. This reads FocusedItem.Index whenever items
-            // exist, so it expects an item to have focus.
-            if (this.Lvw_AllRecords.Items.Count > 0)
+            // Keeps the focused row across reloads. When no item has focus, the first row is
+            // used.
+            if ((this.Lvw_AllRecords.Items.Count > 0) && (this.Lvw_AllRecords.FocusedItem != null))
             {
                 num = this.Lvw_AllRecords.FocusedItem.Index;
             }
