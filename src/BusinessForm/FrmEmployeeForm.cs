@@ -602,6 +602,10 @@ namespace DORLAVEX.BusinessForm
             {
                 btn_FrmEmployeeTree.Enabled = btn_Edit.Enabled;
             }
+            else
+            {
+                btn_FrmEmployeeTree.Enabled = false;
+            }
         }
 
         public override void UserDefine_LoadDataEnd()
