@@ -207,6 +207,11 @@ namespace DORLAVEX.BusinessForm
                 blnExcuteSuccess = objRtnInfo.RtnExecuteSuccess;
                 // Appended, so any earlier message is kept in front of the save result.
                 strSystemMessage = strSystemMessage + objRtnInfo.RtnLastOperateInfo;
+                if (blnExcuteSuccess)
+                {
+                    objItemExcelColumnMaster = objBusiItemExcelColumnMaster.View(strItemColumnID);
+                    datUpdatedDate = objItemExcelColumnMaster.UpdatedDate;
+                }
             }
         }
         #endregion
