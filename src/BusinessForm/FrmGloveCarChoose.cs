@@ -171,9 +171,9 @@ namespace DORLAVEX.BusinessForm
 
                 DORLAVEX.IBusiness.IGloveCarOrder Tool = DORLAVEX.Business.Factory.DataAccess.CreateGloveCarOrder();
 
-                // The delete filters by GLOVECARNAME alone, not by operator, so it removes every
-                // GLOVECARORDER row with that name.
-                DORLAVEX.Model.ReturnInfo retModel = Tool.DeleteByWhere("GLOVECARNAME=" + DORLAVEX.DAL.DBHelper.FormatString(strGloveCarName));
+                // The delete filters by GLOVECARNAME and operator, so it removes only this operator's
+                // GLOVECARORDER rows with that name.
+                DORLAVEX.Model.ReturnInfo retModel = Tool.DeleteByWhere("GLOVECARNAME=" + DORLAVEX.DAL.DBHelper.FormatString(strGloveCarName) + " And OPERATORBY=" + DORLAVEX.DAL.DBHelper.FormatString(Variables.gstrUserID));
                 strSystemMessage = retModel.RtnLastOperateInfo;
                 blnExcuteSuccess &= retModel.RtnExecuteSuccess;
 
@@ -231,10 +231,10 @@ namespace DORLAVEX.BusinessForm
         {
             if (grd_Detail.RowCount == 0) return;
 
-            strGloveCarName = dtDetail.DefaultView[grd_Detail.CurrentCell.RowIndex]["GLOVECARNAME"].ToString();
+            string strViewName = dtDetail.DefaultView[grd_Detail.CurrentCell.RowIndex]["GLOVECARNAME"].ToString();
 
             FrmGloveCarView frm = new FrmGloveCarView();
-            frm.IOGloveCarName = strGloveCarName;
+            frm.IOGloveCarName = strViewName;
             frm.ShowDialog();
 
         }
