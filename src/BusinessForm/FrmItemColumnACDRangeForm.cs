@@ -150,7 +150,7 @@ namespace DORLAVEX.BusinessForm
             // The focused row index is remembered before the list is rebuilt, so the same position
             // stays selected after filtering or saving.
             int index = 0;
-            if (Lvw_AllRecords.Items.Count > 0)
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 index = Lvw_AllRecords.FocusedItem.Index;
             }
