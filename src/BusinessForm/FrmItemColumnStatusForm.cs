@@ -140,7 +140,7 @@ namespace DORLAVEX.BusinessForm
             // The focused position is remembered so the same row stays selected after the list is
             // reloaded.
             int intFoucusIndex = 0;
-            if (Lvw_AllRecords.Items.Count > 0)
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 intFoucusIndex = Lvw_AllRecords.FocusedItem.Index;
             }
