@@ -362,6 +362,7 @@ namespace DORLAVEX.BusinessForm
                     // in UserDefine_CheckBeforeSaveData, so a throw here is not expected.
                     objItemRouterMaster.Price = CommonProject.CheckPrice(txt_Price.Text);
                     objItemRouterMaster.LastUpdatedDate = dat_LastUpdatedDate.Value;
+                    objItemRouterMaster.ActiveFlag = chk_ActiveFlag.Checked;
 
                     //记录操作信息
                     if (objItemRouterMaster.RtnRowStatus != ObjectRowStatus.Unchanged)
