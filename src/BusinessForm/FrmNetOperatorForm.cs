@@ -616,11 +616,11 @@ namespace DORLAVEX.BusinessForm
                     if (!blnCreate)
                     {
                         strNetOperatorID = Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text;
-                        strCountryID = Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[1].Text;
+                        strCountryID = Factory.DataAccess.CreateNetOperatorMaster().View(Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text).CountryID;
                     }
                     else
                     {
-                        strCountryID = Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[1].Text;
+                        strCountryID = Factory.DataAccess.CreateNetOperatorMaster().View(Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text).CountryID;
                     }
                 }
             }
