@@ -24,6 +24,7 @@ namespace DORLAVEX.BusinessForm
         private ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster = new ProjectEmployeeGroupMaster();
         private DataTable dtDetail = new DataTable();
         private BindingSource dtDetailBS = new BindingSource();
+        private bool blnDistributionEntered = false;
 
         private Label lbl_ProjectEmployeeGroupName;
         private TextBox txt_ProjectEmployeeGroupName;
@@ -288,8 +289,8 @@ namespace DORLAVEX.BusinessForm
 
             int intRowIndex = 0;
             // The focused row index is kept so the same position stays selected after the list is
-            // rebuilt. When the list is empty, the first row (index 0) is used.
-            if (Lvw_AllRecords.Items.Count > 0)
+            // rebuilt. When the list is empty or no row is focused, the first row (index 0) is used.
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 intRowIndex = Lvw_AllRecords.FocusedItem.Index;
             }
@@ -645,6 +646,10 @@ namespace DORLAVEX.BusinessForm
             try
             {
                 decimal decRate = InputDistribution();
+                if (!blnDistributionEntered)
+                {
+                    return;
+                }
                 // Binding is suspended during the bulk assignment so the grid is not updated once
                 // per row. It is refreshed once at the end.
                 dtDetailBS.SuspendBinding();
@@ -663,21 +668,28 @@ namespace DORLAVEX.BusinessForm
 
         /// <summary>
         /// Asks for one rate and returns it as a decimal. The dialog starts at "0", so accepting it
-        /// unchanged gives rate 0. Text that cannot be converted shows the error and also returns
-        /// 0.
+        /// unchanged gives rate 0. A cancel, or text that cannot be converted (the error is shown),
+        /// leaves blnDistributionEntered false, so the caller keeps the rates as they are.
         /// </summary>
         private decimal InputDistribution()
         {
             try
             {
                 decimal decimalInput = 0;
+                blnDistributionEntered = false;
 
                 FrmInputBox objInputData = new FrmInputBox();
                 objInputData.InputData = "0";
                 objInputData.TitleData = Common.TextChange("InputDistributionRate", "请输入分配比率", "Enter Distribution Rate");
                 objInputData.ShowDialog();
+                // The input box sets no DialogResult; a cancel leaves its InputData empty.
+                if (objInputData.InputData.Length == 0)
+                {
+                    return 0;
+                }
 
                 decimalInput = Convert.ToDecimal(objInputData.InputData);
+                blnDistributionEntered = true;
 
                 return decimalInput;
             }
