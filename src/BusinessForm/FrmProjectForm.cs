@@ -145,7 +145,7 @@ namespace DORLAVEX.BusinessForm
             int intCurrentPosition = 0;
             // FocusedItem is read only when the list already has rows, so the previous focus
             // position is kept across a reload.
-            if (Lvw_AllRecords.Items.Count > 0)
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 intCurrentPosition = Lvw_AllRecords.FocusedItem.Index;
             }
