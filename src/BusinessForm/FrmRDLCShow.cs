@@ -127,8 +127,9 @@ namespace DORLAVEX.BusinessForm
         }
 
         /// <summary>
-        /// The data sources come only from the DataSet passed in, each registered under its table's
-        /// TableName. Those names must match the dataset names in the report.
+        /// The data sources come from the DataSet passed in, each registered under its table's
+        /// TableName, and from the tables added through AddDataSources under their given names.
+        /// Those names must match the dataset names in the report.
         /// </summary>
         public bool init(System.Data.DataSet dsData)
         {
@@ -141,6 +142,10 @@ namespace DORLAVEX.BusinessForm
                 for (int i = 0; i < dsData.Tables.Count; i++)
                 {
                     this.rpv_Report.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource(dsData.Tables[i].TableName, dsData.Tables[i]));
+                }
+                for (int i = 0; i <= this.intDataSources; i++)
+                {
+                    this.rpv_Report.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource(this.strTableNames[i], this.dtTables[i]));
                 }
                 // Parameters are set only if at least one was added. They must be added before
                 // this call, and each name must exist in the report.
