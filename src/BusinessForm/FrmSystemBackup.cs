@@ -50,8 +50,8 @@ namespace DORLAVEX.BusinessForm
             // only to the server, so its button is hidden here.
             if (Variables.gblnAccessVersionFlag)
             {
-                // The timestamp is fixed when the form loads, so a second default-path backup in
-                // the same session reuses this name unless the text is edited.
+                // The timestamp is set when the form loads and renewed after each successful
+                // default-path backup, so a later backup in the same session gets a new name.
                 this.txt_Backupfile.Text = Variables.gstrApplictionPath + "DORLAVEX." + System.DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".mdb";
                 btn_ShrinkDatabase.Visible = false;
             }
@@ -82,6 +82,7 @@ namespace DORLAVEX.BusinessForm
                         // the timestamp in the name, which changes each second, keeps repeated
                         // backups from colliding.
                         System.IO.File.Copy(Variables.gstrServerDatabaseName, this.txt_Backupfile.Text);
+                        this.txt_Backupfile.Text = Variables.gstrApplictionPath + "DORLAVEX." + System.DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".mdb";
                     }
                     else
                     {
