@@ -266,9 +266,8 @@ namespace DORLAVEX.BusinessForm
             // Loads with no resolver, so external DTD or entity references in the file are not
             // fetched while parsing.
             cXML.XmlResolver = null;
-            // BaseDirectory already ends with a separator, so plain concatenation yields a path
-            // inside the program folder.
-            string sFile = AppDomain.CurrentDomain.BaseDirectory + @"App.config";
+            // The path of the configuration file the runtime actually reads for this program.
+            string sFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             //open the xml file
             cXML.Load(sFile);
             //find the node by element tag name
