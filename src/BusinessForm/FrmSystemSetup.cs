@@ -60,8 +60,8 @@ namespace DORLAVEX.BusinessForm
         {
             Common.SetSetupValue("MaterialQuantityRate", num_MaterialQuantityRate.Value.ToString());
             Common.SetSetupValue("MaterialPriceRate", num_MaterialPriceRate.Value.ToString());
-            Variables.gdecMaterialQuantityRate = Convert.ToInt16(Common.GetSetupValue("MaterialQuantityRate", Variables.gdecMaterialQuantityRate.ToString()));
-            Variables.gdecMaterialPriceRate = Convert.ToInt16(Common.GetSetupValue("MaterialPriceRate", Variables.gdecMaterialPriceRate.ToString()));
+            Variables.gdecMaterialQuantityRate = Convert.ToDecimal(Common.GetSetupValue("MaterialQuantityRate", Variables.gdecMaterialQuantityRate.ToString()));
+            Variables.gdecMaterialPriceRate = Convert.ToDecimal(Common.GetSetupValue("MaterialPriceRate", Variables.gdecMaterialPriceRate.ToString()));
             MessageBox.Show(Common.TextChange("SaveModifySuccess", "保存成功", "保存成功"), btn_Save.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }   
    
