@@ -142,7 +142,7 @@ namespace DORLAVEX.BusinessForm
             // Clearing resets only the upper date and the workflow. The other filters keep their
             // values.
             dat_WorkStartDateTimeTo.Checked = true;
-            dat_WorkStartDateTimeTo.Value = System.DateTime.Now.Date;
+            dat_WorkStartDateTimeTo.Value = Variables.gblnTechFlag ? System.DateTime.Now.Date : System.DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
 
             Common.FormComboBoxSetValue(cmb_WorkflowID, "");
         }
@@ -669,6 +669,8 @@ namespace DORLAVEX.BusinessForm
             if(Variables.gblnSoftClientFlag)
             {
                 rtn = CommonWeb.DeleteWorkProcess(strWorkProcessID);
+                strSystemMessage = rtn.RtnLastOperateInfo;
+                blnExcuteSuccess = (blnExcuteSuccess && rtn.RtnExecuteSuccess);
             }
             else
             {
