@@ -81,7 +81,7 @@ namespace DORLAVEX.BusinessForm
         private void btn_ClearCondition_Click(object sender, EventArgs e)
         {
             dat_ProcessDateTimeTo.Checked = true;
-            dat_ProcessDateTimeTo.Value = System.DateTime.Now.Date;
+            dat_ProcessDateTimeTo.Value = System.DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
 
             Common.FormComboBoxSetValue(cmb_EmployeeID, "");
             Common.FormComboBoxSetValue(cmb_DepartmentID, "");
