@@ -1022,7 +1022,7 @@ namespace DORLAVEX.BusinessForm
 
                     // Builds a list of unique names ending in semicolons, compared without regard
                     // to case. Example: "a.pdf", "A.PDF", "b.doc" give "a.pdf;b.doc;".
-                    if (strFileList.ToLower().IndexOf(strTempFile.ToLower() + ";") < 0)
+                    if ((";" + strFileList.ToLower()).IndexOf(";" + strTempFile.ToLower() + ";") < 0)
                     {
                         strFileList = strFileList + strTempFile + ";";
                     }
@@ -1198,7 +1198,7 @@ namespace DORLAVEX.BusinessForm
                 {
                     strTempFile = dtDetail.DefaultView[i]["FILENAME"].ToString();
 
-                    if (strFileList.ToLower().IndexOf(strTempFile.ToLower() + ";") < 0)
+                    if ((";" + strFileList.ToLower()).IndexOf(";" + strTempFile.ToLower() + ";") < 0)
                     {
                         strFileList = strFileList + strTempFile + ";";
                     }
