@@ -58,18 +58,18 @@ namespace DORLAVEX.BusinessForm
 
         /// <summary>
         /// Turns a cell into literal SQL number text. String cells are parsed as decimals with the
-        /// current culture, allowing an exponent and group separators, so under an English culture
-        /// "1,234.50" becomes "1234.50". Text that is not a number throws a FormatException here.
-        /// Values that are not strings are converted with Convert.ToString.
+        /// invariant culture, as DataSet.WriteXml writes them, allowing an exponent and group
+        /// separators, so "1,234.50" becomes "1234.50". Text that is not a number throws a
+        /// FormatException here. Values that are not strings are converted with Convert.ToString.
         /// </summary>
         private static string FormatNumber(object objValue)
         {
             string strValue = objValue as string;
             if (strValue != null)
             {
-                return decimal.Parse(strValue, NumberStyles.Float | NumberStyles.AllowThousands).ToString();
+                return decimal.Parse(strValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
             }
-            return Convert.ToString(objValue);
+            return Convert.ToString(objValue, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace DORLAVEX.BusinessForm
                                         // In this WHERE the key value is converted with
                                         // Convert.ToDecimal instead of FormatNumber, so string
                                         // cells are parsed without the thousands-separator style.
-                                        strSqlWhere = strSqlWhere + Convert.ToDecimal(dtTable.Rows[intCount][strColumnName]).ToString();
+                                        strSqlWhere = strSqlWhere + Convert.ToDecimal(dtTable.Rows[intCount][strColumnName], CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                                     }
                                     else
                                     {
@@ -416,6 +416,7 @@ namespace DORLAVEX.BusinessForm
                                     case "system.int32":
                                     case "system.int64":
                                     case "system.int16":
+                                    case "system.double":
                                         if (dtTable.Rows[intCount][strColumnName] != System.DBNull.Value)
                                         {
                                             strSql = strSql + FormatNumber(dtTable.Rows[intCount][strColumnName]);
@@ -510,13 +511,13 @@ namespace DORLAVEX.BusinessForm
                     }
                     for (int CntLoop = 0; CntLoop <= dtTableInfo.Rows.Count - 1; CntLoop++)
                     {
-                        if (dtTable.Columns.Contains(dtTableInfo.Columns[CntLoop].ColumnName) == true)
+                        if (dtTable.Columns.Contains(dtTableInfo.Rows[CntLoop][0].ToString()) == true)
                         {
-                            dtTable.Columns.Remove(dtTable.Columns[dtTableInfo.Columns[CntLoop].ColumnName]);
+                            dtTable.Columns.Remove(dtTable.Columns[dtTableInfo.Rows[CntLoop][0].ToString()]);
                         }
-                        if (dtColumn.Columns.Contains(dtTableInfo.Columns[CntLoop].ColumnName) == true)
+                        if (dtColumn.Columns.Contains(dtTableInfo.Rows[CntLoop][0].ToString()) == true)
                         {
-                            dtColumn.Columns.Remove(dtColumn.Columns[dtTableInfo.Columns[CntLoop].ColumnName]);
+                            dtColumn.Columns.Remove(dtColumn.Columns[dtTableInfo.Rows[CntLoop][0].ToString()]);
                         }
                     }
 
@@ -598,11 +599,11 @@ namespace DORLAVEX.BusinessForm
                                 case "system.int32":
                                 case "system.int64":
                                 case "system.int16":
+                                case "system.double":
                                     if (dtTable.Rows[intCount][strColumnName] != System.DBNull.Value)
                                     {
                                         // Unlike the SQLite WHERE, key values here go through
-                                        // FormatNumber. Double is not among these cases, so a
-                                        // double key column falls to the default message box.
+                                        // FormatNumber, double key columns included.
                                         strSqlWhere = strSqlWhere + FormatNumber(dtTable.Rows[intCount][strColumnName]);
                                     }
                                     else
@@ -703,6 +704,7 @@ namespace DORLAVEX.BusinessForm
                                 case "system.int32":
                                 case "system.int64":
                                 case "system.int16":
+                                case "system.double":
                                     if (dtTable.Rows[intCount][strColumnName] != System.DBNull.Value)
                                     {
                                         strSql = strSql + FormatNumber(dtTable.Rows[intCount][strColumnName]);
@@ -816,6 +818,7 @@ namespace DORLAVEX.BusinessForm
                                 case "system.int32":
                                 case "system.int64":
                                 case "system.int16":
+                                case "system.double":
                                     if (dtTable.Rows[intCount][strColumnName] != System.DBNull.Value)
                                     {
                                         strSql = strSql + FormatNumber(dtTable.Rows[intCount][strColumnName]);
