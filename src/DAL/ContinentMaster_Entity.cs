@@ -894,7 +894,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return objReturnInfo;
                 }
@@ -986,7 +986,7 @@ namespace DORLAVEX.DAL
 
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return objReturnInfo;
@@ -1289,6 +1289,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Max  ( CONTINENTID )  as CONTINENTID");
                 strSql.Append(" From CONTINENTMASTER");
+                strSql.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -1319,6 +1320,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Min  ( CONTINENTID )  as CONTINENTID");
                 strSql.Append(" From CONTINENTMASTER");
+                strSql.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
