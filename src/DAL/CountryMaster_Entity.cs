@@ -1144,7 +1144,7 @@ namespace DORLAVEX.DAL
 		            {
 						IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					    rtnInfo =  SaveDataTable(CnObject,dtSave,TxObject);
-			  		    DBHelper.CloseTransaction(TxObject, true);
+			  		    DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
 			  		    DBHelper.CloseConnection(CnObject);			  
 			  		    return rtnInfo;			
 		            }
@@ -1250,7 +1250,7 @@ namespace DORLAVEX.DAL
 		            {
 						IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					    rtnInfo = SaveList(CnObject,lstData,TxObject);
-			  		    DBHelper.CloseTransaction(TxObject, true);
+			  		    DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
 			  		    DBHelper.CloseConnection(CnObject);			  
 		            }
 				 return rtnInfo;			
@@ -1604,6 +1604,7 @@ namespace DORLAVEX.DAL
             {
                 strSQL.Append(" Select  Max  ( COUNTRYID )  as COUNTRYID");
   		  		strSQL.Append(" From COUNTRYMASTER");
+  		  		strSQL.Append(" Where 1 = 1");
             }
             dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSQL.ToString() + strAndWhere);
             if (dt.Rows.Count == 0)
@@ -1638,6 +1639,7 @@ namespace DORLAVEX.DAL
             {
                 strSQL.Append(" Select  Min  ( COUNTRYID )  as COUNTRYID");
   		  		strSQL.Append(" From COUNTRYMASTER");
+  		  		strSQL.Append(" Where 1 = 1");
             }
             dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSQL.ToString() + strAndWhere);
             if (dt.Rows.Count == 0)
