@@ -897,7 +897,7 @@ else
                 {
                     IDbTransaction txObject = DBHelper.OpenTransaction(cnObject);
                     objReturnInfo = SaveDataTable(cnObject,dtSave,txObject);
-                    DBHelper.CloseTransaction(txObject,true);
+                    DBHelper.CloseTransaction(txObject,objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(cnObject);
                     return objReturnInfo;
                 }
@@ -983,7 +983,7 @@ else
                 {
                     IDbTransaction txObject = DBHelper.OpenTransaction(cnObject);
                     objReturnInfo = SaveList(cnObject, lstData,txObject);
-                    DBHelper.CloseTransaction(txObject,true);
+                    DBHelper.CloseTransaction(txObject,objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(cnObject);
                 }
                 return objReturnInfo;
@@ -1319,6 +1319,7 @@ else
             {
                 stbSQLCommand.Append(" Select  Max  ( CURRENCYID )  as CURRENCYID");
                 stbSQLCommand.Append(" From CURRENCYMASTER");
+                stbSQLCommand.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), (stbSQLCommand.ToString() + strAndWhere));
             if (dtTmp.Rows.Count == 0)
@@ -1354,6 +1355,7 @@ else
             {
                 stbSQLCommand.Append(" Select  Min  ( CURRENCYID )  as CURRENCYID");
                 stbSQLCommand.Append(" From CURRENCYMASTER");
+                stbSQLCommand.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), (stbSQLCommand.ToString() + strAndWhere));
             if (dtTmp.Rows.Count == 0)
