@@ -931,7 +931,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objRT = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objRT.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return objRT;
                 }
@@ -1031,7 +1031,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objRT = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objRT.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return objRT;
@@ -1395,6 +1395,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Max  ( LOGID )  as LOGID");
                 sbSql.Append(" From CUSTOMERSEARCHLOG");
+                sbSql.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
 
@@ -1430,6 +1431,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Min  ( LOGID )  as LOGID");
                 sbSql.Append(" From CUSTOMERSEARCHLOG");
+                sbSql.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
 
