@@ -707,7 +707,7 @@ namespace DORLAVEX.DAL
 					IDbTransaction objTransaction;
 					objTransaction = DBHelper.OpenTransaction(objConnection);
 					objReturnInfo = SaveDataTable(objConnection, dtSave, objTransaction);
-                    DBHelper.CloseTransaction(objTransaction, true);
+                    DBHelper.CloseTransaction(objTransaction, objReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(objConnection);
                     return objReturnInfo;
 				}
@@ -783,7 +783,7 @@ namespace DORLAVEX.DAL
 					IDbTransaction  objTransaction;
 					objTransaction = DBHelper.OpenTransaction( objConnection);
 					objReturnInfo = SaveList(objConnection, lstData, objTransaction);
-					DBHelper.CloseTransaction( objTransaction,true);
+					DBHelper.CloseTransaction( objTransaction,objReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(objConnection);
 				}
 				return objReturnInfo;
@@ -1041,6 +1041,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Max  ( CUSTOMERSOURCEID )  as CUSTOMERSOURCEID");
                 sbSql.Append(" From CUSTOMERSOURCEMASTER");
+                sbSql.Append(" Where 1=1");
             }
 			string strConnString = Common.GetConnectionString();
             dtTmp = DBHelper.GetTableByConnectString(strConnString, sbSql.ToString() + strAndWhere);
@@ -1067,6 +1068,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Min  ( CUSTOMERSOURCEID )  as CUSTOMERSOURCEID");
                 sbSql.Append(" From CUSTOMERSOURCEMASTER");
+                sbSql.Append(" Where 1=1");
             }
 			string strConnString = Common.GetConnectionString();
             dtTmp = DBHelper.GetTableByConnectString(strConnString, sbSql.ToString() + strAndWhere);
