@@ -230,17 +230,17 @@ namespace DORLAVEX.DAL
                 // still returns true.
                 if (strServer.ToUpper().IndexOf("ASCII") >= 0)
                 {
-                    idbConn = new OdbcConnection(strServer);
+                    idbConn.ConnectionString = strServer;
                     idbConn.Open();
                 }
                 else if (strServer.ToUpper().IndexOf("JET.OLEDB") >= 0)
                 {
-                    idbConn = new OleDbConnection(strServer);
+                    idbConn.ConnectionString = strServer;
                     idbConn.Open();
                 }
                 else if (strServer.ToUpper().IndexOf("SERVER") >= 0)
                 {
-                    idbConn = new SqlConnection(strServer);
+                    idbConn.ConnectionString = strServer;
                     idbConn.Open();
                 }
 
@@ -1103,17 +1103,19 @@ namespace DORLAVEX.DAL
         /// <returns>返回DataSet</returns>
         public static DataSet RunStoreProcedureByConnectStringOutputDataSet(string strConnect, string strStoreProcedureName, ArrayList arlInput, int intTimeOut)
         {
+            IDbConnection idbConn = null;
+            IDbTransaction idbTx = null;
             try
             {
                 DataSet dstSet;
-                IDbConnection idbConn = OpenConnection(strConnect);
+                idbConn = OpenConnection(strConnect);
                 // The whole procedure call runs inside its own transaction, which is committed
                 // only after the DataSet has been filled.
-                IDbTransaction idbTx = OpenTransaction(idbConn);
+                idbTx = OpenTransaction(idbConn);
 
                 dstSet = RunStoreProcedureByConnectionOutputDataSet(idbConn, strStoreProcedureName, arlInput, idbTx, intTimeOut);
-                // The transaction is committed only after the procedure succeeds. On failure the
-                // error is logged and rethrown without a rollback here.
+                // The transaction is committed only after the procedure succeeds. On failure it is
+                // rolled back and the connection released before the error is logged and rethrown.
                 CloseTransaction(idbTx, true);
                 CloseConnection(idbConn);
                 return dstSet;
@@ -1122,6 +1124,21 @@ namespace DORLAVEX.DAL
             {
                 string strError = "";
                 strError = "RunStoreProcedureByConnectStringOutputDataSet" + strEnter + ex.Message + "Command line:" + strEnter + strStoreProcedureName;
+                if (idbTx != null)
+                {
+                    try
+                    {
+                        idbTx.Rollback();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    idbTx.Dispose();
+                }
+                if (idbConn != null)
+                {
+                    idbConn.Dispose();
+                }
                 Common.WriteLog(strError);
                 throw new Exception(strError, ex);
             }
@@ -1160,8 +1177,6 @@ namespace DORLAVEX.DAL
 
                 //定义Parameters
                 BuildMemoryParameters(idbCmd, arlInput);
-
-                idbCmd.ExecuteNonQuery();
 
                 // A SqlDataAdapter is always used here, so this method only works with SqlCommand
                 // instances, meaning SQL Server connections.
