@@ -325,7 +325,7 @@ namespace DORLAVEX.DAL
                     strSQL = "";
 
                     //增加Delete
-                    if ((dtData.Rows[intI][strRowStatus].ToString().ToUpper() == "DEL" && blnDelete == true))
+                    if ((dtData.DefaultView[intI][strRowStatus].ToString().ToUpper() == "DEL" && blnDelete == true))
                     {
                         strSQL = " Delete From " + strTableName;
 
@@ -335,7 +335,7 @@ namespace DORLAVEX.DAL
 
 
                     //增加Update
-                    if (dtData.Rows[intI][strRowStatus].ToString().ToUpper() == "UPD")
+                    if (dtData.DefaultView[intI][strRowStatus].ToString().ToUpper() == "UPD")
                     {
                         strSQL = " Update " + strTableName;
                         strSQL = strSQL + " Set ";
@@ -425,7 +425,7 @@ namespace DORLAVEX.DAL
                     }
 
                     //增加Insert
-                    if (dtData.Rows[intI][strRowStatus].ToString().ToUpper() == "ADD")
+                    if (dtData.DefaultView[intI][strRowStatus].ToString().ToUpper() == "ADD")
                     {
                         strSQL = " Insert Into " + strTableName.Trim() + " (";
                         for (intJ = 0; intJ < objInsertList.Count; intJ++)
@@ -525,7 +525,7 @@ namespace DORLAVEX.DAL
             {
                 Common.WriteLog("GetTableSQL:" + ex.Message + "\n\r" + strSQL);
                 objSQLList.Clear();
-                return objSQLList;
+                throw;
             }
         }
 
@@ -938,7 +938,7 @@ namespace DORLAVEX.DAL
             {
                 Common.WriteLog("GetSaveSQL:" + ex.Message + "\n\r" + strSQL);
                 objSQLList.Clear();
-                return objSQLList;
+                throw;
             }
         }
 
@@ -976,6 +976,7 @@ namespace DORLAVEX.DAL
 
             IDbConnection objServer;
             IDbTransaction objTx;
+            bool blnTxOpen = false;
 
 
             objServer = DBHelper.OpenConnection(strConnect);
@@ -1036,6 +1037,10 @@ namespace DORLAVEX.DAL
                     sqlbulkcopy.BulkCopyTimeout = 60;
                     sqlbulkcopy.NotifyAfter = 10000;
                     sqlbulkcopy.DestinationTableName = strOut;
+                    for (intI = 0; intI < objInsertList.Count; intI++)
+                    {
+                        sqlbulkcopy.ColumnMappings.Add(dtDataTemp.Columns[objInsertList[intI].ColumnName].ColumnName, objInsertList[intI].ColumnName);
+                    }
                     sqlbulkcopy.WriteToServer(dtDataTemp);
                 }
 
@@ -1043,6 +1048,7 @@ namespace DORLAVEX.DAL
 
                 objServer = DBHelper.OpenConnection(strConnect);
                 objTx = DBHelper.OpenTransaction(objServer);
+                blnTxOpen = true;
                 //修改部分
                 strSQL = " Update " + strTableName + " Set ";
                 for (intI = 0; intI < objUpdateList.Count; intI++)
@@ -1100,6 +1106,7 @@ namespace DORLAVEX.DAL
 
                 DBHelper.CloseTransaction(objTx, true);
                 DBHelper.CloseConnection(objServer);
+                blnTxOpen = false;
 
 
                 strSQL = "if   object_id('" + strOut + "') is not null  drop table " + strOut;
@@ -1114,6 +1121,11 @@ namespace DORLAVEX.DAL
             catch (Exception ex)
             {
                 Common.WriteLog("UpdateRecordsSqlBulkCopy:" + ex.Message + "\n\r" + strSQL);
+                if (blnTxOpen)
+                {
+                    DBHelper.CloseTransaction(objTx, false);
+                    DBHelper.CloseConnection(objServer);
+                }
 
                 strSQL = "if   object_id('" + strOut + "') is not null  drop table " + strOut;
                 DBHelper.RunSQLCommandByConnectString(strConnect, strSQL);
