@@ -783,7 +783,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);  // 釋放 Transaction
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);  // 釋放 Transaction
                     DBHelper.CloseConnection(CnObject);
  
                     return cllReturnInfo; 
@@ -874,7 +874,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);  // 釋放 Transaction
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);  // 釋放 Transaction
                     DBHelper.CloseConnection(CnObject);
                 }
 		        return cllReturnInfo;
@@ -1173,6 +1173,7 @@ namespace DORLAVEX.DAL
 	        {
 				strSqlCommand.Append(" Select " + " Max " + " ( DELIVERYTYPEID ) " + " as DELIVERYTYPEID");
 				strSqlCommand.Append(" From DELIVERYTYPEMASTER");
+				strSqlCommand.Append(" Where 1 = 1");
 	        }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSqlCommand.ToString() + strAndWhere);
@@ -1197,6 +1198,7 @@ namespace DORLAVEX.DAL
 	        {
 				strSqlCommand.Append(" Select " + " Min " + " ( DELIVERYTYPEID ) " + " as DELIVERYTYPEID");
 				strSqlCommand.Append(" From DELIVERYTYPEMASTER");
+				strSqlCommand.Append(" Where 1 = 1");
 	        }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSqlCommand.ToString() + strAndWhere);
