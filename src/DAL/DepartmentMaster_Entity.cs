@@ -835,7 +835,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					objReturn = SaveDataTable(CnObject, dtSave, TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, objReturn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return objReturn;
 				}
@@ -933,7 +933,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					objReturn = SaveList(CnObject, lstData, TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, objReturn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return objReturn;
@@ -1213,6 +1213,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Max " + " ( " + "DEPARTMENTID" + " ) " + " as " + "DEPARTMENTID");
 				strSql.Append(" From " + "DEPARTMENTMASTER");
+				strSql.Append(" Where 1 = 1 ");
 			}
 			dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
 
@@ -1241,6 +1242,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Min " + " ( " + "DEPARTMENTID" + " ) " + " as " + "DEPARTMENTID");
 				strSql.Append(" From " + "DEPARTMENTMASTER");
+				strSql.Append(" Where 1 = 1 ");
 			}
 			dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
 
