@@ -1514,7 +1514,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction Tx = DBHelper.OpenTransaction(Cn);
 					objReturnInfo = SaveDataTable(Cn, dtSave, Tx);
-					DBHelper.CloseTransaction(Tx, true);
+					DBHelper.CloseTransaction(Tx, objReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(Cn);
 					return objReturnInfo;
 				}
@@ -1608,7 +1608,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction Tx = DBHelper.OpenTransaction(Cn);
 					objReturnInfo = SaveList(Cn, lstData, Tx);
-					DBHelper.CloseTransaction(Tx, true);
+					DBHelper.CloseTransaction(Tx, objReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(Cn);
 				}
 				return objReturnInfo;
@@ -1933,6 +1933,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select " + " Max " + " ( " + "EMPLOYEEID" + " ) " + " as EMPLOYEEID");
 				strSql.Append(" From EMPLOYEEMASTER");
+				strSql.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
 			if (dtTmp.Rows.Count == 0)
@@ -1966,6 +1967,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select " + " Min " + " ( " + "EMPLOYEEID" + " ) " + " as EMPLOYEEID");
 				strSql.Append(" From EMPLOYEEMASTER");
+				strSql.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
 			if (dtTmp.Rows.Count == 0)
