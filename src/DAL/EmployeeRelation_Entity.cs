@@ -746,7 +746,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return objReturnInfo;
                 }
@@ -841,7 +841,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject=DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveList(CnObject, lstData,TxObject);
-                    DBHelper.CloseTransaction(TxObject,true);
+                    DBHelper.CloseTransaction(TxObject,objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return objReturnInfo;
@@ -1154,7 +1154,7 @@ namespace DORLAVEX.DAL
             {
                 strCmd.Append(" Select " + " Max " + " ( RELATIONEMPLOYEEID ) " + " as RELATIONEMPLOYEEID");
                 strCmd.Append(" From EMPLOYEERELATION");
-                strAndWhere = strAndWhere + " Where EMPLOYEEID = " + DBHelper.FormatString(strEmployeeID).ToString();
+                strAndWhere = " Where EMPLOYEEID = " + DBHelper.FormatString(strEmployeeID).ToString() + strAndWhere;
             }
             dtbTemp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strCmd.ToString()+ strAndWhere);
 
@@ -1177,7 +1177,7 @@ namespace DORLAVEX.DAL
             {
                 strCmd.Append(" Select " + " Min " +  " ( RELATIONEMPLOYEEID ) " +" as RELATIONEMPLOYEEID");
                 strCmd.Append(" From EMPLOYEERELATION");
-                strAndWhere = strAndWhere + " Where EMPLOYEEID = " + DBHelper.FormatString(strEmployeeID).ToString();
+                strAndWhere = " Where EMPLOYEEID = " + DBHelper.FormatString(strEmployeeID).ToString() + strAndWhere;
             }
             dtbTemp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strCmd.ToString()+ strAndWhere); 
 
