@@ -785,7 +785,7 @@ public class EmployeeTemplate_Entity :IDisposable
                 IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 				cllReturnInfo = SaveDataTable(CnObject ,dtSave,TxObject);
 				
-				DBHelper.CloseTransaction(TxObject, true);
+				DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 				DBHelper.CloseConnection(CnObject);
                 return cllReturnInfo;
             }
@@ -889,7 +889,7 @@ public class EmployeeTemplate_Entity :IDisposable
             {
                 IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                 cllReturnInfo = SaveList(CnObject ,lstData ,TxObject);
-				DBHelper.CloseTransaction(TxObject,true );
+				DBHelper.CloseTransaction(TxObject,cllReturnInfo.RtnExecuteSuccess );
 				DBHelper.CloseConnection(CnObject);
             }
             return cllReturnInfo;
@@ -1247,7 +1247,7 @@ public class EmployeeTemplate_Entity :IDisposable
         {
             strSelect.Append(" Select  Max  ( TEMPLATEID )  as TEMPLATEID" );
             strSelect.Append(" From EMPLOYEETEMPLATE");
-            strAndWhere = strAndWhere + " Where EMPLOYEEID" + " = " + DBHelper.FormatString(strEmployeeID);
+            strAndWhere = " Where EMPLOYEEID" + " = " + DBHelper.FormatString(strEmployeeID) + strAndWhere;
         }
         dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSelect.ToString() + strAndWhere);
         if (dt.Rows.Count == 0)
@@ -1284,7 +1284,7 @@ public class EmployeeTemplate_Entity :IDisposable
         {
             strSelect.Append(" Select  Min  ( TEMPLATEID )  as TEMPLATEID" );
             strSelect.Append(" From EMPLOYEETEMPLATE");
-            strAndWhere = strAndWhere + " Where EMPLOYEEID" + " = " + DBHelper.FormatString(strEmployeeID);
+            strAndWhere = " Where EMPLOYEEID" + " = " + DBHelper.FormatString(strEmployeeID) + strAndWhere;
 
         }
         dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSelect.ToString() + strAndWhere);
