@@ -109,14 +109,16 @@ namespace DORLAVEX.DAL
                             break;
                         case "decimal":
                         case "system.decimal":
+                        case "int64":
+                        case "system.int64":
+                            sqlCreateExcel += "[" + dtExcel.Columns[count].ColumnName + "] DOUBLE  ,";
+                            break;
                         case "integer":
                         case "system.integer":
                         case "int":
                         case "system.int":
                         case "int32":
                         case "system.int32":
-                        case "int64":
-                        case "system.int64":
                         case "int16":
                         case "system.int16":
                             sqlCreateExcel += "[" + dtExcel.Columns[count].ColumnName + "] INTEGER  ,";
@@ -213,9 +215,9 @@ namespace DORLAVEX.DAL
                                 }
                                 else
                                 {
-                                    // Numeric values are inserted unquoted using ToString() of the
-                                    // current culture.
-                                    sqlCreateExcel += dtExcel.Rows[count][i].ToString() + " ,";
+                                    // Numeric values are inserted unquoted using the invariant
+                                    // culture.
+                                    sqlCreateExcel += Convert.ToString(dtExcel.Rows[count][i], System.Globalization.CultureInfo.InvariantCulture) + " ,";
                                 }
                                 break;
                             case "boolean":
