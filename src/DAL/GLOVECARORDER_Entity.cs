@@ -713,7 +713,7 @@ namespace DORLAVEX.DAL
 
 					cllReturnInfo_tmp = SaveDataTable(CnObject,dtSave,TxObject);
 					
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,cllReturnInfo_tmp.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return cllReturnInfo_tmp;
 				}
@@ -799,7 +799,7 @@ namespace DORLAVEX.DAL
 
 					cllReturnInfo_tmp = SaveList(CnObject,lstData,TxObject);
 					
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,cllReturnInfo_tmp.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return cllReturnInfo_tmp;
@@ -1091,7 +1091,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Max  ( ITEMROUTERID )  as ITEMROUTERID");
                 strSql.Append(" From GLOVECARORDER");
-                strAndWhere = strAndWhere + " Where OPERATORBY = " + DBHelper.FormatString(strOperatorBy).ToString();
+                strAndWhere = " Where OPERATORBY = " + DBHelper.FormatString(strOperatorBy).ToString() + strAndWhere;
                 strAndWhere = strAndWhere + " And GLOVECARNAME = " + DBHelper.FormatString(strGloveCarName).ToString();
             }
 
@@ -1122,7 +1122,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Min  ( ITEMROUTERID )  as ITEMROUTERID");
                 strSql.Append(" From GLOVECARORDER");
-                strAndWhere = strAndWhere + " Where OPERATORBY = " + DBHelper.FormatString(strOperatorBy).ToString();
+                strAndWhere = " Where OPERATORBY = " + DBHelper.FormatString(strOperatorBy).ToString() + strAndWhere;
                 strAndWhere = strAndWhere + " And GLOVECARNAME = " + DBHelper.FormatString(strGloveCarName).ToString();
             }
 
