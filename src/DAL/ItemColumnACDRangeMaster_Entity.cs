@@ -1750,7 +1750,7 @@ namespace DORLAVEX.DAL
 						{
 							IDbTransaction TmpTx=DBHelper.OpenTransaction(TmpConn);
 							objReturnInfo=SaveDataTable(TmpConn,dtSave,TmpTx);
-							DBHelper.CloseTransaction(TmpTx,true);
+							DBHelper.CloseTransaction(TmpTx,objReturnInfo.RtnExecuteSuccess);
 							DBHelper.CloseConnection(TmpConn);
 							return objReturnInfo;
 						}
@@ -1849,7 +1849,7 @@ namespace DORLAVEX.DAL
 
 							objReturnInfo=SaveList(TmpConn,lstData,TmpTx);
 
-							DBHelper.CloseTransaction(TmpTx,true);
+							DBHelper.CloseTransaction(TmpTx,objReturnInfo.RtnExecuteSuccess);
 							DBHelper.CloseConnection(TmpConn);
 
 							return objReturnInfo;
@@ -2163,6 +2163,7 @@ namespace DORLAVEX.DAL
 				{
 					strSql.Append(" Select  Max " + " ( " + ItemColumnACDRangeMaster.ItemACDRangeIDField + " ) " + " as " + ItemColumnACDRangeMaster.ItemACDRangeIDField + "");
 					strSql.Append(" From "+ItemColumnACDRangeMaster.ItemColumnACDRangeMasterTable);
+					strSql.Append(" Where 1=1 ");
 				}
 
 				dtTmp=DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString() + strAndWhere );
@@ -2199,6 +2200,7 @@ namespace DORLAVEX.DAL
 				{
 					strSql.Append(" Select  Min " + " ( " + ItemColumnACDRangeMaster.ItemACDRangeIDField + " ) " + " as " + ItemColumnACDRangeMaster.ItemACDRangeIDField + "");
 					strSql.Append(" From "+ItemColumnACDRangeMaster.ItemColumnACDRangeMasterTable);
+					strSql.Append(" Where 1=1 ");
 				}
 
 				dtTmp=DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString() + strAndWhere );
