@@ -1624,7 +1624,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return cllReturnInfo;
 				}
@@ -1716,7 +1716,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					cllReturnInfo = SaveList(CnObject, lstData, TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return cllReturnInfo;
@@ -2030,6 +2030,7 @@ namespace DORLAVEX.DAL
 			else{
                 strSql.Append(" Select  Max  ( ITEMASRRANGEID )  as ITEMASRRANGEID");
                 strSql.Append(" From ITEMCOLUMNASRRANGEMASTER");
+                strSql.Append(" Where 1=1");
 			}
 			dtResult = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
 			if (dtResult.Rows.Count == 0)
@@ -2056,6 +2057,7 @@ namespace DORLAVEX.DAL
 				
                 strSql.Append(" Select  Min  ( ITEMASRRANGEID )  as ITEMASRRANGEID");
                 strSql.Append(" From ITEMCOLUMNASRRANGEMASTER");
+                strSql.Append(" Where 1=1");
 			}
 			dtResult = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
 			if (dtResult.Rows.Count == 0)
