@@ -1022,7 +1022,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject,true);
+                    DBHelper.CloseTransaction(TxObject,objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return objReturnInfo;
                 }
@@ -1110,7 +1110,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject,true);
+                    DBHelper.CloseTransaction(TxObject,objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return objReturnInfo;
@@ -1432,6 +1432,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Max  ( ITEMCLEARTYPEID )  as ITEMCLEARTYPEID");
                 strSql.Append(" From ITEMCOLUMNCLEARTYPEMASTER");
+                strSql.Append(" Where 1 = 1");
             }
             dtNext = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (dtNext.Rows.Count == 0) { return strItemClearTypeID; }
@@ -1457,6 +1458,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Min  ( ITEMCLEARTYPEID )  as ITEMCLEARTYPEID");
                 strSql.Append(" From ITEMCOLUMNCLEARTYPEMASTER");
+                strSql.Append(" Where 1 = 1");
             }
             dtNext = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (dtNext.Rows.Count == 0) { return strItemClearTypeID; }
