@@ -982,7 +982,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					mReturn = SaveDataTable(CnObject, dtSave,TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, mReturn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return mReturn;
 				}
@@ -1070,7 +1070,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					mReturn = SaveList(CnObject, lstData,TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, mReturn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return mReturn;
@@ -1375,6 +1375,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Max  ( ITEMLEASEDTYPEID )  as ITEMLEASEDTYPEID");
 				strSql.Append(" From ITEMCOLUMNLEASEDTYPEMASTER");
+				strSql.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString()+strAndWhere);
 			if (dtTmp.Rows.Count == 0)
@@ -1404,6 +1405,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Min  ( ITEMLEASEDTYPEID )  as ITEMLEASEDTYPEID");
 				strSql.Append(" From ITEMCOLUMNLEASEDTYPEMASTER");
+				strSql.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString()+strAndWhere);
 			if (dtTmp.Rows.Count == 0)
