@@ -876,7 +876,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objNewRow = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objNewRow.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return objNewRow;
                 }
@@ -957,7 +957,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objNewRow = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objNewRow.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return objNewRow;
@@ -1218,6 +1218,7 @@ namespace DORLAVEX.DAL
             {
                 strSQLCommand.Append(" Select  Max  ( ITEMPRICETYPEID )  as ITEMPRICETYPEID");
                 strSQLCommand.Append(" From ITEMCOLUMNPRICETYPEMASTER");
+                strSQLCommand.Append(" Where 1=1");
             }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), (strSQLCommand.ToString() + strAndWhere));
@@ -1244,6 +1245,7 @@ namespace DORLAVEX.DAL
             {
                 strSQLCommand.Append(" Select  Min  ( ITEMPRICETYPEID )  as ITEMPRICETYPEID");
                 strSQLCommand.Append(" From ITEMCOLUMNPRICETYPEMASTER");
+                strSQLCommand.Append(" Where 1=1");
             }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), (strSQLCommand.ToString() + strAndWhere));
