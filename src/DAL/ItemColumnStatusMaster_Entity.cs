@@ -985,7 +985,7 @@ namespace DORLAVEX.DAL
 					objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
 
 					//操作資料結束Close Transaction
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
 
 					DBHelper.CloseConnection(CnObject);
 
@@ -1084,7 +1084,7 @@ namespace DORLAVEX.DAL
 					objReturnInfo = SaveList(CnObject, lstData, TxObject);
 
 					//操作資料結束Close Transaction
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
 
 					DBHelper.CloseConnection(CnObject);
 				}
@@ -1468,6 +1468,7 @@ namespace DORLAVEX.DAL
 				sbSql.Append(" Select ");
 				sbSql.Append(" Max " + " ( " + "ITEMSTATUSID" + " ) " + " as " + "ITEMSTATUSID");
 				sbSql.Append(" From ITEMCOLUMNSTATUSMASTER");
+				sbSql.Append(" Where 1 = 1");
 			}
 
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
@@ -1505,6 +1506,7 @@ namespace DORLAVEX.DAL
 				sbSql.Append(" Select ");
 				sbSql.Append(" Min " + " ( " + "ITEMSTATUSID" + " ) " + " as " + "ITEMSTATUSID");
 				sbSql.Append(" From ITEMCOLUMNSTATUSMASTER");
+				sbSql.Append(" Where 1 = 1");
 			}
 
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
