@@ -784,7 +784,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					cllReturnInfo = SaveDataTable(CnObject ,dtSave , TxObject);
-					DBHelper.CloseTransaction(TxObject , true);
+					DBHelper.CloseTransaction(TxObject , cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return cllReturnInfo;
 				}
@@ -886,7 +886,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					cllReturnInfo = SaveList(CnObject ,lstData , TxObject);
-					DBHelper.CloseTransaction(TxObject , true);
+					DBHelper.CloseTransaction(TxObject , cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 					return cllReturnInfo;
@@ -1255,6 +1255,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Max  ( ITEMCOLUMNID )  as ITEMCOLUMNID");
 				strSql.Append(" From ITEMEXCELCOLUMNMASTER");
+				strSql.Append(" Where 1=1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString() ,strSql.ToString() + strAndWhere);
 			for(int i= 0; i < dtTmp.Rows.Count; i++)
@@ -1289,6 +1290,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Min  ( ITEMCOLUMNID )  as ITEMCOLUMNID");
 				strSql.Append(" From ITEMEXCELCOLUMNMASTER");
+				strSql.Append(" Where 1=1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString() ,strSql.ToString() + strAndWhere);
 			for(int i= 0; i < dtTmp.Rows.Count; i++)
