@@ -732,7 +732,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction objTransaction = DBHelper.OpenTransaction(objConnection);
                     objReturnInfo = SaveDataTable(objConnection, dtSave, objTransaction);
-                    DBHelper.CloseTransaction(objTransaction, true);
+                    DBHelper.CloseTransaction(objTransaction, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objConnection);
                     return objReturnInfo;
                 }
@@ -822,7 +822,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction objTransaction = DBHelper.OpenTransaction(objConnection);
                     objReturnInfo = SaveList(objConnection, lstData, objTransaction);
-                    DBHelper.CloseTransaction(objTransaction, true);
+                    DBHelper.CloseTransaction(objTransaction, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objConnection);
                 }
                 return objReturnInfo;
@@ -1180,6 +1180,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Max  ( ATTENTIONID )  as ATTENTIONID");
                 strSql.Append(" From ITEMROUTERATTENTION");
+                strSql.Append(" Where 1 = 1");
             }
             dtRead = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (dtRead.Rows.Count == 0)
@@ -1208,6 +1209,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Min  ( ATTENTIONID )  as ATTENTIONID");
                 strSql.Append(" From ITEMROUTERATTENTION");
+                strSql.Append(" Where 1 = 1");
             }
             dtRead = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (dtRead.Rows.Count == 0)
