@@ -1740,7 +1740,7 @@ namespace DORLAVEX.DAL
 
                     result = SaveDataTable(CnObject, dtSave, TxObject);
 
-                    DBHelper.CloseTransaction(TxObject, true);                    
+                    DBHelper.CloseTransaction(TxObject, result.RtnExecuteSuccess);                    
                     DBHelper.CloseConnection(CnObject);
 
                     return result;
@@ -1846,7 +1846,7 @@ namespace DORLAVEX.DAL
 
                     result = SaveList(CnObject, lstData, TxObject);
 
-                    DBHelper.CloseTransaction(TxObject, true);                    
+                    DBHelper.CloseTransaction(TxObject, result.RtnExecuteSuccess);                    
                     DBHelper.CloseConnection(CnObject);
 
                     return result;
@@ -2236,6 +2236,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Max  ( ITEMROUTERID )  as ITEMROUTERID");
                 sbSql.Append(" From ITEMROUTERMASTER");
+                sbSql.Append(" Where 1 = 1 ");
             }
             
             dtReturn = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
@@ -2270,6 +2271,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Min  ( ITEMROUTERID )  as ITEMROUTERID");
                 sbSql.Append(" From ITEMROUTERMASTER");
+                sbSql.Append(" Where 1 = 1 ");
             }
             
             dtReturn = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
