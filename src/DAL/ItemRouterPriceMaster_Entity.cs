@@ -857,7 +857,7 @@ namespace DORLAVEX.DAL
 
 					cllReturnInfoTmp = SaveDataTable(CnObject, dtSave, TxObject);
 
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfoTmp.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 
 					return cllReturnInfoTmp;
@@ -956,7 +956,7 @@ namespace DORLAVEX.DAL
 
 					cllReturnInfoTmp = SaveList(CnObject, lstData, TxObject);
 
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfoTmp.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return cllReturnInfoTmp;
@@ -1284,7 +1284,7 @@ namespace DORLAVEX.DAL
 				sbNextSQL.Append(" Select ");
 				sbNextSQL.Append(" Max " + " ( " + " ITEMROUTERID " + " ) " + " as " + " ITEMROUTERID");
 				sbNextSQL.Append(" From ITEMROUTERPRICEMASTER");
-				strAndWhere = strAndWhere + (" Where " + "ITEMROUTERPRICEID" + " = " + DBHelper.FormatString(strItemRouterPriceID).ToString());
+				strAndWhere = (" Where " + "ITEMROUTERPRICEID" + " = " + DBHelper.FormatString(strItemRouterPriceID).ToString()) + strAndWhere;
 			}
 
 
@@ -1327,7 +1327,7 @@ namespace DORLAVEX.DAL
 				sbForwardSQL.Append(" Select ");
 				sbForwardSQL.Append(" Min " + " ( " + " ITEMROUTERID " + " ) " + " as " + " ITEMROUTERID");
 				sbForwardSQL.Append(" From ITEMROUTERPRICEMASTER");
-				strAndWhere = strAndWhere + (" Where " + "ITEMROUTERPRICEID" + " = " + DBHelper.FormatString(strItemRouterPriceID).ToString());
+				strAndWhere = (" Where " + "ITEMROUTERPRICEID" + " = " + DBHelper.FormatString(strItemRouterPriceID).ToString()) + strAndWhere;
 			}
 
 
