@@ -1219,7 +1219,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return objReturnInfo;
                 }
@@ -1340,7 +1340,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
 
@@ -1784,7 +1784,7 @@ namespace DORLAVEX.DAL
             else
             {
                 strSqlStringBuilder.Append(" Select  Max" + "  ( NETOPERATORID )" + "  as NETOPERATORID");
-                strSqlStringBuilder.Append(" From NETOPERATORMASTER");
+                strSqlStringBuilder.Append(" From NETOPERATORMASTER Where 1 = 1");
             }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSqlStringBuilder.ToString() + strAndWhere);
@@ -1829,7 +1829,7 @@ namespace DORLAVEX.DAL
             else
             {
                 strSqlStringBuilder.Append(" Select  Min" + "  ( NETOPERATORID )" + "  as NETOPERATORID");
-                strSqlStringBuilder.Append(" From NETOPERATORMASTER");
+                strSqlStringBuilder.Append(" From NETOPERATORMASTER Where 1 = 1");
             }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSqlStringBuilder.ToString() + strAndWhere);
