@@ -1615,7 +1615,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(objConnection);
                     returnInfo = SaveDataTable(objConnection, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, returnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objConnection);
 
                     return returnInfo;
@@ -1708,7 +1708,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(objConnection);
                     returnInfo = SaveList(objConnection, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, returnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objConnection);
                 }
                 return returnInfo;
@@ -1991,7 +1991,7 @@ namespace DORLAVEX.DAL
             {
                 strSQLCmd.Append(" Select " + "  Max " + " ( " + "ITEMROUTERID" + " )  as ITEMROUTERID");
                 strSQLCmd.Append(" From ORDERDETAILROUTERS");
-                strAndWhere = strAndWhere + " Where ORDERID = " + DBHelper.FormatString(strOrderID);
+                strAndWhere = " Where ORDERID = " + DBHelper.FormatString(strOrderID) + strAndWhere;
 
             }
             dtTmp = DBHelper.GetTableByConnectString(DORLAVEX.DAL.Common.GetConnectionString(), strSQLCmd.ToString() + strAndWhere);
@@ -2021,7 +2021,7 @@ namespace DORLAVEX.DAL
             {
                 strSQLCmd.Append(" Select " + "  Min " + " ( " + "ITEMROUTERID" + " )  as ITEMROUTERID");
                 strSQLCmd.Append(" From ORDERDETAILROUTERS");
-                strAndWhere = strAndWhere + " Where ORDERID = " + DBHelper.FormatString(strOrderID);
+                strAndWhere = " Where ORDERID = " + DBHelper.FormatString(strOrderID) + strAndWhere;
 
             }
             dtTmp = DBHelper.GetTableByConnectString(DORLAVEX.DAL.Common.GetConnectionString(), strSQLCmd.ToString() + strAndWhere);
