@@ -1422,7 +1422,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     RtnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, RtnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return RtnInfo;
                 }
@@ -1523,7 +1523,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     RtnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, RtnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return RtnInfo;
@@ -1857,7 +1857,7 @@ namespace DORLAVEX.DAL
             {
                 strSQL.Append(" Select  Max  ( ITEMCUSTOMERID )  as ITEMCUSTOMERID");
                 strSQL.Append(" From ORDERDETAIL");
-                strAndWhere = strAndWhere + " Where ORDERID" + " = " + DBHelper.FormatString(strOrderID).ToString();
+                strAndWhere = " Where ORDERID" + " = " + DBHelper.FormatString(strOrderID).ToString() + strAndWhere;
             }
 
             DtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSQL.ToString() + strAndWhere);
@@ -1893,7 +1893,7 @@ namespace DORLAVEX.DAL
             {
                 strSQL.Append(" Select  Min  ( ITEMCUSTOMERID )  as ITEMCUSTOMERID");
                 strSQL.Append(" From ORDERDETAIL");
-                strAndWhere = strAndWhere + " Where ORDERID" + " = " + DBHelper.FormatString(strOrderID).ToString();
+                strAndWhere = " Where ORDERID" + " = " + DBHelper.FormatString(strOrderID).ToString() + strAndWhere;
             }
 
             DtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSQL.ToString() + strAndWhere);
