@@ -1411,7 +1411,7 @@ namespace DORLAVEX.DAL
 
                     objReturnInfo = SaveDataTable(myConnection,dtSave, myTransaction);
 
-                    DBHelper.CloseTransaction(myTransaction, true);
+                    DBHelper.CloseTransaction(myTransaction, objReturnInfo.RtnExecuteSuccess);
 
                     DBHelper.CloseConnection(myConnection);
 
@@ -1523,7 +1523,7 @@ namespace DORLAVEX.DAL
 
                     objReturnInfo = SaveList(myConnection,lstData, myTransaction);
 
-                    DBHelper.CloseTransaction(myTransaction, true);
+                    DBHelper.CloseTransaction(myTransaction, objReturnInfo.RtnExecuteSuccess);
 
                     DBHelper.CloseConnection(myConnection);
                 }
@@ -1890,6 +1890,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select " + " Max  (" + " ORDERID " + ") " + " as ORDERID");
                 strSql.Append(" From ORDERHEADER");
+                strSql.Append(" Where 1=1");
             }
 
             dtLocal = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
@@ -1927,6 +1928,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select " + " Min  (" + " ORDERID " + ") " + " as ORDERID");
                 strSql.Append(" From ORDERHEADER");
+                strSql.Append(" Where 1=1");
             }
 
             dtLocal = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
