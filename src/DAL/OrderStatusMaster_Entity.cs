@@ -767,7 +767,7 @@ if (objOrderStatusMaster.mblnUpdatedDate_Changed) lstParameters.Add(DBHelper.Get
                 {
                     IDbTransaction objTX = DBHelper.OpenTransaction(objCN);
                     objReturnInfo = SaveDataTable(objCN, dtSave, objTX);
-                    DBHelper.CloseTransaction(objTX, true);
+                    DBHelper.CloseTransaction(objTX, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objCN);
                     return objReturnInfo;
                 }
@@ -852,7 +852,7 @@ if (objOrderStatusMaster.mblnUpdatedDate_Changed) lstParameters.Add(DBHelper.Get
                 {
                     IDbTransaction objTX = DBHelper.OpenTransaction(objCN);
                     objReturnInfo = SaveList(objCN, lstData, objTX);
-                    DBHelper.CloseTransaction(objTX, true);
+                    DBHelper.CloseTransaction(objTX, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objCN);
                 }
 
@@ -1164,6 +1164,7 @@ if (objOrderStatusMaster.mblnUpdatedDate_Changed) lstParameters.Add(DBHelper.Get
             {
                 strSQL.Append(" Select " + " Max  ( ORDERSTATUSID )  as ORDERSTATUSID");
                 strSQL.Append(" From ORDERSTATUSMASTER"); 
+                strSQL.Append(" Where 1=1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSQL.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -1189,6 +1190,7 @@ if (objOrderStatusMaster.mblnUpdatedDate_Changed) lstParameters.Add(DBHelper.Get
             {
                 strSQL.Append(" Select " + " Min  ( ORDERSTATUSID )  as ORDERSTATUSID");
                 strSQL.Append(" From ORDERSTATUSMASTER");
+                strSQL.Append(" Where 1=1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSQL.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
