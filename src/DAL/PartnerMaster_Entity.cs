@@ -2041,7 +2041,7 @@ namespace DORLAVEX.DAL
                     //Open Transaction
                     IDbTransaction myTrans = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveDataTable(CnObject, dtSave, myTrans);
-                    DBHelper.CloseTransaction(myTrans, true);
+                    DBHelper.CloseTransaction(myTrans, cllReturnInfo.RtnExecuteSuccess);
 
                     DBHelper.CloseConnection(CnObject);
                     return cllReturnInfo;
@@ -2138,7 +2138,7 @@ namespace DORLAVEX.DAL
                     //Open Transaction
                     IDbTransaction myTrans = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveList(CnObject, lstData,myTrans);
-                    DBHelper.CloseTransaction(myTrans, true);
+                    DBHelper.CloseTransaction(myTrans, cllReturnInfo.RtnExecuteSuccess);
 
                     DBHelper.CloseConnection(CnObject);
                 }
@@ -2517,6 +2517,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Max  ( PARTNERID )  as PARTNERID");
                 sbSql.Append(" From PARTNERMASTER");                
+                sbSql.Append(" Where 1 = 1 ");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -2548,6 +2549,7 @@ namespace DORLAVEX.DAL
             {
                 sbSql.Append(" Select  Min  ( PARTNERID )  as PARTNERID");
                 sbSql.Append(" From PARTNERMASTER");                
+                sbSql.Append(" Where 1 = 1 ");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
