@@ -805,7 +805,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject); 
 					rtn = SaveDataTable(CnObject,dtSave,TxObject);
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,rtn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return rtn;
@@ -886,7 +886,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject); 
 					rtn = SaveList(CnObject,lstData,TxObject);
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,rtn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return rtn;
@@ -1168,6 +1168,7 @@ namespace DORLAVEX.DAL
 				strbySQL.Append(" Select ");
 				strbySQL.Append(" Max  ( PAYMENTID ) " + " as PAYMENTID" );
 				strbySQL.Append(" From PAYMENTMASTER");
+				strbySQL.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strbySQL.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -1194,6 +1195,7 @@ namespace DORLAVEX.DAL
 				strbySQL.Append(" Select ");
 				strbySQL.Append(" Min  ( PAYMENTID ) " + " as PAYMENTID" );
 				strbySQL.Append(" From PAYMENTMASTER");
+				strbySQL.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strbySQL.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
