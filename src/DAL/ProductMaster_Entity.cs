@@ -1033,7 +1033,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return cllReturnInfo;
                 }
@@ -1120,7 +1120,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return cllReturnInfo;
@@ -1450,6 +1450,7 @@ namespace DORLAVEX.DAL
             {
                 sbSQLString.Append(" Select  Max  ( PRODUCTID )  as PRODUCTID");
                 sbSQLString.Append(" From PRODUCTMASTER");
+                sbSQLString.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQLString.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -1480,6 +1481,7 @@ namespace DORLAVEX.DAL
             {
                 sbSQLString.Append(" Select  Min  ( PRODUCTID )  as PRODUCTID");
                 sbSQLString.Append(" From PRODUCTMASTER");
+                sbSQLString.Append(" Where 1 = 1");
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQLString.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
