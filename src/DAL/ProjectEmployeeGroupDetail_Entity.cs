@@ -796,7 +796,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     returninfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, returninfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return returninfo;
                 }
@@ -888,7 +888,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     returninfo = SaveList(CnObject,lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, returninfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return returninfo;
@@ -1190,7 +1190,7 @@ namespace DORLAVEX.DAL
                 sb.Append(" Select ");
                 sb.Append("  Max " + " ( " + "EMPLOYEEID" + " )  as " + "EMPLOYEEID");
                 sb.Append(" From PROJECTEMPLOYEEGROUPDETAIL");
-                strAndWhere = strAndWhere + " Where " + "PROJECTEMPLOYEEGROUPID" + " = " + DBHelper.FormatString(strProjectEmployeeGroupID).ToString();
+                strAndWhere = " Where " + "PROJECTEMPLOYEEGROUPID" + " = " + DBHelper.FormatString(strProjectEmployeeGroupID).ToString() + strAndWhere;
             }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sb.ToString() + strAndWhere);
@@ -1222,7 +1222,7 @@ namespace DORLAVEX.DAL
                 sb.Append(" Select ");
                 sb.Append("  Min " + " ( " + "EMPLOYEEID" + " )  as " + "EMPLOYEEID");
                 sb.Append(" From PROJECTEMPLOYEEGROUPDETAIL");
-                strAndWhere = strAndWhere + " Where " + "PROJECTEMPLOYEEGROUPID" + " = " + DBHelper.FormatString(strProjectEmployeeGroupID).ToString();
+                strAndWhere = " Where " + "PROJECTEMPLOYEEGROUPID" + " = " + DBHelper.FormatString(strProjectEmployeeGroupID).ToString() + strAndWhere;
             }
 
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sb.ToString() + strAndWhere);
