@@ -765,7 +765,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction DataTransaction = DBHelper.OpenTransaction(DataConnection);
                     RtnObject = SaveDataTable(DataConnection, dtSave, DataTransaction);
-                    DBHelper.CloseTransaction(DataTransaction, true);
+                    DBHelper.CloseTransaction(DataTransaction, RtnObject.RtnExecuteSuccess);
                     DBHelper.CloseConnection(DataConnection);
                     return RtnObject;
                 }
@@ -847,7 +847,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction DataTransaction = DBHelper.OpenTransaction(DataConnection);
                     RtnObject = SaveList(DataConnection, lstData, DataTransaction);
-                    DBHelper.CloseTransaction(DataTransaction, true);
+                    DBHelper.CloseTransaction(DataTransaction, RtnObject.RtnExecuteSuccess);
                     DBHelper.CloseConnection(DataConnection);
                 }
                 return RtnObject;
@@ -1151,6 +1151,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Max  ( PROJECTEMPLOYEEGROUPID )  as PROJECTEMPLOYEEGROUPID");
                 strSql.Append(" From PROJECTEMPLOYEEGROUPMASTER");
+                strSql.Append(" Where 1 = 1");
             }
             myData = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (myData.Rows.Count == 0)
@@ -1178,6 +1179,7 @@ namespace DORLAVEX.DAL
             {
                 strSql.Append(" Select  Min  ( PROJECTEMPLOYEEGROUPID )  as PROJECTEMPLOYEEGROUPID");
                 strSql.Append(" From PROJECTEMPLOYEEGROUPMASTER");
+                strSql.Append(" Where 1 = 1");
             }
             myData = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
             if (myData.Rows.Count == 0)
