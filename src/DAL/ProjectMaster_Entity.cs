@@ -1228,7 +1228,7 @@ namespace DORLAVEX.DAL
 				{
                     IDbTransaction txObject = DBHelper.OpenTransaction(cnObject);
                     returnValue = this.SaveDataTable(cnObject,dtSave,txObject);
-                    DBHelper.CloseTransaction(txObject,true);
+                    DBHelper.CloseTransaction(txObject,returnValue.RtnExecuteSuccess);
                     DBHelper.CloseConnection(cnObject);
                     return returnValue;
 				}				
@@ -1343,7 +1343,7 @@ namespace DORLAVEX.DAL
 				{
                     IDbTransaction txObject = DBHelper.OpenTransaction(cnObject);
                     returnValue = this.SaveList(cnObject,lstData,txObject);
-                    DBHelper.CloseTransaction(txObject,true);
+                    DBHelper.CloseTransaction(txObject,returnValue.RtnExecuteSuccess);
 					DBHelper.CloseConnection(cnObject);
 				}
 				return returnValue;
@@ -1732,6 +1732,7 @@ namespace DORLAVEX.DAL
 				strSql.Append(" Select " );
 				strSql.Append(" Max "+ " ( " + "PROJECTID"+ " ) "+ " as PROJECTID" );
 				strSql.Append(" From PROJECTMASTER" );
+				strSql.Append(" Where 1 = 1" );
 			}
 			
 			dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString() + strAndWhere);
@@ -1768,6 +1769,7 @@ namespace DORLAVEX.DAL
 				strSql.Append(" Select " );
 				strSql.Append(" Min "+ " ( " + "PROJECTID"+ " ) "+ " as PROJECTID" );
 				strSql.Append(" From PROJECTMASTER" );
+				strSql.Append(" Where 1 = 1" );
 			}
 			dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString() + strAndWhere);
 			if (dt.Rows.Count == 0)
