@@ -888,7 +888,7 @@ namespace DORLAVEX.DAL
 
                     IDbTransaction objTrans = DBHelper.OpenTransaction(objConnection);
                     objReturnInfo = SaveDataTable(objConnection, dtSave, objTrans);
-                    DBHelper.CloseTransaction(objTrans, true);
+                    DBHelper.CloseTransaction(objTrans, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objConnection);
                     return objReturnInfo;
                 }
@@ -984,7 +984,7 @@ namespace DORLAVEX.DAL
 
                     IDbTransaction objTrans = DBHelper.OpenTransaction(objConnection);
                     objReturnInfo = SaveList(objConnection, lstData, objTrans);
-                    DBHelper.CloseTransaction(objTrans, true);
+                    DBHelper.CloseTransaction(objTrans, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(objConnection);
                 }
                 return objReturnInfo;
@@ -1310,7 +1310,7 @@ namespace DORLAVEX.DAL
             {
                 sbSQLCmd.Append(" Select  Max  ( EMPLOYEEID )  as EMPLOYEEID");
                 sbSQLCmd.Append(" From PROJECTTICKET");
-                strAndWhere = strAndWhere + " Where PROJECTID = " + DBHelper.FormatString(strProjectID).ToString();
+                strAndWhere = " Where PROJECTID = " + DBHelper.FormatString(strProjectID).ToString() + strAndWhere;
                 strAndWhere = strAndWhere + " And CANDIDATEID = " + DBHelper.FormatString(strCandidateID).ToString();
             }
 
@@ -1346,7 +1346,7 @@ namespace DORLAVEX.DAL
             {
                 sbSQLCmd.Append(" Select  Min  ( EMPLOYEEID )  as EMPLOYEEID");
                 sbSQLCmd.Append(" From PROJECTTICKET");
-                strAndWhere = strAndWhere + " Where PROJECTID = " + DBHelper.FormatString(strProjectID).ToString();
+                strAndWhere = " Where PROJECTID = " + DBHelper.FormatString(strProjectID).ToString() + strAndWhere;
                 strAndWhere = strAndWhere + " And CANDIDATEID = " + DBHelper.FormatString(strCandidateID).ToString();
             }
 
