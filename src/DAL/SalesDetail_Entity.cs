@@ -936,7 +936,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					rtnReturnInfo = SaveDataTable(CnObject,dtSave,TxObject);
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,rtnReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return rtnReturnInfo;
 				}
@@ -1029,7 +1029,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					rtnReturnInfo = SaveList(CnObject,lstData,TxObject);
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,rtnReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return rtnReturnInfo;
@@ -1362,7 +1362,7 @@ namespace DORLAVEX.DAL
 			{
 				sbSQL.Append(" Select "+" Max "+ " ( PRODUCTID ) "+ " as PRODUCTID");
 				sbSQL.Append(" From SALESDETAIL");
-				strAndWhere = strAndWhere + " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString();
+				strAndWhere = " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString() + strAndWhere;
 			}
 			dtView = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQL.ToString() + strAndWhere);
 			if(dtView.Rows.Count == 0)
@@ -1394,7 +1394,7 @@ namespace DORLAVEX.DAL
 			{
 				sbSQL.Append(" Select "+" Min "+ " ( PRODUCTID ) "+ " as PRODUCTID");
 				sbSQL.Append(" From SALESDETAIL");
-				strAndWhere = strAndWhere + " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString();
+				strAndWhere = " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString() + strAndWhere;
 			}
 			dtView = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQL.ToString() + strAndWhere);
 			if(dtView.Rows.Count == 0)
