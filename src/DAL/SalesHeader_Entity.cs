@@ -1674,7 +1674,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction ObjectTx = DBHelper.OpenTransaction(ObjectCn);
                     cllReturnInfo = SaveDataTable(ObjectCn, dtSave, ObjectTx);
-                    DBHelper.CloseTransaction(ObjectTx,true);
+                    DBHelper.CloseTransaction(ObjectTx,cllReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(ObjectCn);
                     return cllReturnInfo;
                 }
@@ -1758,7 +1758,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction ObjectTx = DBHelper.OpenTransaction(ObjectCn);
                     cllReturnInfo = SaveList(ObjectCn, lstData, ObjectTx);
-                    DBHelper.CloseTransaction(ObjectTx, true);
+                    DBHelper.CloseTransaction(ObjectTx, cllReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(ObjectCn);
                 }
                 return cllReturnInfo;
@@ -2056,6 +2056,7 @@ namespace DORLAVEX.DAL
             {
                 ObjectSQL.Append(" Select  Max  ( SALESID )  as SALESID");
                 ObjectSQL.Append(" From SALESHEADER");
+                ObjectSQL.Append(" Where 1=1");
             }
 
             ObjectTable = DBHelper.GetTableByConnectString(Common.GetConnectionString(),ObjectSQL.ToString() + strAndWhere);
@@ -2087,6 +2088,7 @@ namespace DORLAVEX.DAL
             {
                 ObjectSQL.Append(" Select  Min  ( SALESID )  as SALESID");
                 ObjectSQL.Append(" From SALESHEADER");
+                ObjectSQL.Append(" Where 1=1");
             }
 
             ObjectTable = DBHelper.GetTableByConnectString(Common.GetConnectionString(),ObjectSQL.ToString() + strAndWhere);
