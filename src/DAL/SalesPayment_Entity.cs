@@ -915,7 +915,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					cllReturnInfo = SaveDataTable(CnObject,dtSave,TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return cllReturnInfo;
 				}
@@ -989,7 +989,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					cllReturnInfo = SaveList(CnObject,lstData,TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return cllReturnInfo;
@@ -1301,7 +1301,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Max  ( PAYMENTID )  as PAYMENTID");
 				strSql.Append(" From SALESPAYMENT");
-				strAndWhere = strAndWhere + " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString();
+				strAndWhere = " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString() + strAndWhere;
 			}
 
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
@@ -1334,7 +1334,7 @@ namespace DORLAVEX.DAL
 			{
 				strSql.Append(" Select  Min  ( PAYMENTID )  as PAYMENTID");
 				strSql.Append(" From SALESPAYMENT");
-				strAndWhere = strAndWhere + " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString();
+				strAndWhere = " Where SALESID = " + DBHelper.FormatString(strSalesID).ToString() + strAndWhere;
 			}
 
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
