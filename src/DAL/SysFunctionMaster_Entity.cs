@@ -809,7 +809,7 @@ namespace DORLAVEX.DAL
                     {
                         IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                         objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                        DBHelper.CloseTransaction(TxObject, true);
+                        DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                         DBHelper.CloseConnection(CnObject);
 
                         return objReturnInfo;
@@ -907,7 +907,7 @@ namespace DORLAVEX.DAL
                     {
                         IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                         objReturnInfo = SaveList(CnObject, lstData, TxObject);
-                        DBHelper.CloseTransaction(TxObject, true);
+                        DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                         DBHelper.CloseConnection(CnObject);
                     }
                     return objReturnInfo;
