@@ -1048,7 +1048,7 @@ namespace DORLAVEX.DAL
                       {
                           IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                           cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                          DBHelper.CloseTransaction(TxObject, true);
+                          DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                           DBHelper.CloseConnection(CnObject);
                           return cllReturnInfo;
                       }
@@ -1157,7 +1157,7 @@ namespace DORLAVEX.DAL
                       {
                           IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                           cllReturnInfo = SaveList(CnObject, lstData, TxObject);
-                          DBHelper.CloseTransaction(TxObject, true);
+                          DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                           DBHelper.CloseConnection(CnObject);
                       }
 
@@ -1511,6 +1511,7 @@ namespace DORLAVEX.DAL
                   {
                       sbSql.Append(" Select  Max  ( ENGID )  as ENGID");
                       sbSql.Append(" From SYSLANGUAGEMASTER");
+                      sbSql.Append(" Where 1 = 1");
 
                   }
                   dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
@@ -1542,6 +1543,7 @@ namespace DORLAVEX.DAL
                   {
                       sbSql.Append(" Select  Min  ( ENGID )  as ENGID");
                       sbSql.Append(" From SYSLANGUAGEMASTER");
+                      sbSql.Append(" Where 1 = 1");
 
                   }
                   dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSql.ToString() + strAndWhere);
