@@ -918,7 +918,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DORLAVEX.DAL.DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DORLAVEX.DAL.DBHelper.CloseTransaction(TxObject, true);
+                    DORLAVEX.DAL.DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                     DORLAVEX.DAL.DBHelper.CloseConnection(CnObject);
                     return cllReturnInfo;
                 }
@@ -1004,7 +1004,7 @@ namespace DORLAVEX.DAL
                 {
                     System.Data.IDbTransaction TxObject = DORLAVEX.DAL.DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DORLAVEX.DAL.DBHelper.CloseTransaction(TxObject, true);
+                    DORLAVEX.DAL.DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                     DORLAVEX.DAL.DBHelper.CloseConnection(CnObject);
                 }
                 return cllReturnInfo;
@@ -1251,6 +1251,7 @@ namespace DORLAVEX.DAL
             {
                 strSQLNext.Append(" Select  Max  ( PARAMETERID )  as PARAMETERID");
                 strSQLNext.Append(" From SYSPARAMETERMASTER");
+                strSQLNext.Append(" Where 1 = 1");
             }
             dtTmp = DORLAVEX.DAL.DBHelper.GetTableByConnectString(DORLAVEX.DAL.Common.GetConnectionString(), strSQLNext.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -1272,6 +1273,7 @@ namespace DORLAVEX.DAL
             {
                 strSQLForward.Append(" Select  Min  ( PARAMETERID )  as PARAMETERID");
                 strSQLForward.Append(" From SYSPARAMETERMASTER");
+                strSQLForward.Append(" Where 1 = 1");
             }
             dtTmp = DORLAVEX.DAL.DBHelper.GetTableByConnectString(DORLAVEX.DAL.Common.GetConnectionString(), strSQLForward.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
