@@ -795,7 +795,7 @@ return rtnInfo;
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     rtnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     return rtnInfo;
                 }
@@ -882,7 +882,7 @@ return rtnInfo;
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     rtnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return rtnInfo;
@@ -1177,6 +1177,7 @@ return rtnInfo;
             {
                 strSql.Append(" Select  Max " + " (" + "SETUPID" + ") " + " as SETUPID");
                 strSql.Append(" From SYSSETUPMASTER");
+                strSql.Append(" Where 1 = 1");
             }
 
             dtTemp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
@@ -1207,6 +1208,7 @@ return rtnInfo;
             {
                 strSql.Append(" Select  Min " + " (" + "SETUPID" + ") " + " as SETUPID");
             strSql.Append(" From SYSSETUPMASTER");
+                strSql.Append(" Where 1 = 1");
             }
 
             dtTemp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strSql.ToString() + strAndWhere);
