@@ -819,7 +819,7 @@ namespace DORLAVEX.DAL
 				{
 					System.Data.IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					rtnReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, rtnReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return rtnReturnInfo;
 				}
@@ -912,7 +912,7 @@ namespace DORLAVEX.DAL
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					rtnReturnInfo = SaveList(CnObject, lstData, TxObject);
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, rtnReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return rtnReturnInfo;
@@ -1249,7 +1249,7 @@ namespace DORLAVEX.DAL
 				strSQL.Append(" Select  Max  ( FUNCTIONID )  as FUNCTIONID");
 				strSQL.Append(" From SYSTEMPLATEDETAIL");
 
-				strAndWhere = strAndWhere + " Where TEMPLATEID = " + DBHelper.FormatString(strTemplateID) + "";
+				strAndWhere = " Where TEMPLATEID = " + DBHelper.FormatString(strTemplateID) + "" + strAndWhere;
 				strAndWhere = strAndWhere + " And SYSTEMID = " + DBHelper.FormatString(strSystemID) + "";
 
 			}
@@ -1285,7 +1285,7 @@ namespace DORLAVEX.DAL
 				strSQL.Append(" Select  Min  ( FUNCTIONID )  as FUNCTIONID");
 				strSQL.Append(" From SYSTEMPLATEDETAIL");
 
-				strAndWhere = strAndWhere + " Where TEMPLATEID = " + DBHelper.FormatString(strTemplateID) + "";
+				strAndWhere = " Where TEMPLATEID = " + DBHelper.FormatString(strTemplateID) + "" + strAndWhere;
 				strAndWhere = strAndWhere + " And SYSTEMID = " + DBHelper.FormatString(strSystemID) + "";
 
 			}
