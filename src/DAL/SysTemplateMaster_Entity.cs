@@ -821,7 +821,7 @@ namespace DORLAVEX.DAL
 				{	
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo=SaveDataTable(CnObject,dtSave,TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
                     return cllReturnInfo;
 				}
@@ -910,7 +910,7 @@ namespace DORLAVEX.DAL
 				{	
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     cllReturnInfo=SaveList(CnObject,lstData,TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);            
                 }
                 return cllReturnInfo;
@@ -1198,6 +1198,7 @@ namespace DORLAVEX.DAL
             {
                 strTmp.Append(" Select  Max  ( TEMPLATEID )  as TEMPLATEID" );
                 strTmp.Append(" From SYSTEMPLATEMASTER");
+                strTmp.Append(" Where 1 = 1");
             }
             dtTmp=DBHelper.GetTableByConnectString(Common.GetConnectionString(),strTmp.ToString() + strAndWhere);
             if(dtTmp.Rows.Count==0)
@@ -1225,6 +1226,7 @@ namespace DORLAVEX.DAL
             {
                 strTmp.Append(" Select  Min  ( TEMPLATEID )  as TEMPLATEID" );
                 strTmp.Append(" From SYSTEMPLATEMASTER");
+                strTmp.Append(" Where 1 = 1");
             }
             dtTmp=DBHelper.GetTableByConnectString(Common.GetConnectionString(),strTmp.ToString() + strAndWhere);
             if(dtTmp.Rows.Count==0)
