@@ -785,7 +785,7 @@ Parameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTRANSPORTCOMPA
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     rtnInfo = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                     #endregion
                     return rtnInfo;
@@ -875,7 +875,7 @@ Parameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTRANSPORTCOMPA
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     rtnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
                 return rtnInfo;
@@ -1174,6 +1174,7 @@ Parameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTRANSPORTCOMPA
             {
                 strCommandText.Append(" Select  Max  ( TRANSPORTCOMPANYID )  as TRANSPORTCOMPANYID");
                 strCommandText.Append(" From TRANSPORTCOMPANYMASTER");
+                strCommandText.Append(" Where 1 = 1");
             }
             dtbTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strCommandText.ToString() + strAndWhere);
             if (dtbTmp.Rows.Count == 0)
@@ -1210,6 +1211,7 @@ Parameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTRANSPORTCOMPA
             {
                 strCommandText.Append(" Select  Min  ( TRANSPORTCOMPANYID )  as TRANSPORTCOMPANYID");
                 strCommandText.Append(" From TRANSPORTCOMPANYMASTER");
+                strCommandText.Append(" Where 1 = 1");
             }
             dtbTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), strCommandText.ToString() + strAndWhere);
             if (dtbTmp.Rows.Count == 0)
