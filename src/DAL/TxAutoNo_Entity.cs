@@ -1206,7 +1206,7 @@ namespace DORLAVEX.DAL//custom module
                     //调用数据库访问类中的成员
                     cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
                     //关闭事务
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                     //关闭数据库连接
                     DBHelper.CloseConnection(CnObject);
 
@@ -1304,7 +1304,7 @@ namespace DORLAVEX.DAL//custom module
                     //调用数据库访问类中的成员
                     cllReturnInfo = SaveList(CnObject, lstData, TxObject);
                     //关闭事务
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
                     //关闭数据库连接
                     DBHelper.CloseConnection(CnObject);
 
@@ -1696,7 +1696,7 @@ namespace DORLAVEX.DAL//custom module
             {
                 sbSQL.Append(" Select " + " Max " + " ( " + "YEARMONTH" + " ) " + " as " + "YEARMONTH");
                 sbSQL.Append(" From " + "TXAUTONO");
-                strAndWhere = strAndWhere + " Where TXTYPEID = " + DBHelper.FormatString(strTxTypeID);
+                strAndWhere = " Where TXTYPEID = " + DBHelper.FormatString(strTxTypeID) + strAndWhere;
             }
             dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQL.ToString() + strAndWhere);
             if (dt.Rows.Count == 0)
@@ -1731,7 +1731,7 @@ namespace DORLAVEX.DAL//custom module
             {
                 sbSQL.Append(" Select " + " Min " + " ( " + "YEARMONTH" + " ) " + " as " + "YEARMONTH");
                 sbSQL.Append(" From " + "TXAUTONO");
-                strAndWhere = strAndWhere + " Where TXTYPEID = " + DBHelper.FormatString(strTxTypeID);
+                strAndWhere = " Where TXTYPEID = " + DBHelper.FormatString(strTxTypeID) + strAndWhere;
             }
             dt = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQL.ToString() + strAndWhere);
             if (dt.Rows.Count == 0)
