@@ -1442,7 +1442,7 @@ namespace DORLAVEX.DAL
 
                     objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
 
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
 
                     return objReturnInfo;
@@ -1535,7 +1535,7 @@ namespace DORLAVEX.DAL
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
                     objReturnInfo = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, true);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
 
@@ -1900,7 +1900,7 @@ namespace DORLAVEX.DAL
             {
                 sqlText.Append(" Select  Max  ( SEQGUID )  as SEQGUID");
                 sqlText.Append(" From WORKPROCESSDETAIL");
-                strAndWhere = strAndWhere + " Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString();
+                strAndWhere = " Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString() + strAndWhere;
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sqlText.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
@@ -1934,7 +1934,7 @@ namespace DORLAVEX.DAL
             {
                 sqlText.Append(" Select  Min  ( SEQGUID )  as SEQGUID");
                 sqlText.Append(" From WORKPROCESSDETAIL");
-                strAndWhere = strAndWhere + " Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString();
+                strAndWhere = " Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString() + strAndWhere;
             }
             dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sqlText.ToString() + strAndWhere);
             if (dtTmp.Rows.Count == 0)
