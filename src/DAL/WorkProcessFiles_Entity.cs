@@ -837,7 +837,7 @@ namespace DORLAVEX.DAL
         using (IDbConnection CnObject=DBHelper.OpenConnection(Common.GetConnectionString())) {
           IDbTransaction TxObject=DBHelper.OpenTransaction(CnObject);
           rtnInfo=this.SaveDataTable(CnObject, dtSave, TxObject);
-          DBHelper.CloseTransaction(TxObject, true);
+          DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
           DBHelper.CloseConnection(CnObject);
           return rtnInfo;
         }
@@ -912,7 +912,7 @@ namespace DORLAVEX.DAL
         using (IDbConnection CnObject=DBHelper.OpenConnection(Common.GetConnectionString())) {
           IDbTransaction TxObject=DBHelper.OpenTransaction(CnObject);
           rtnInfo=this.SaveList(CnObject, lstData, TxObject);
-          DBHelper.CloseTransaction(TxObject, true);
+          DBHelper.CloseTransaction(TxObject, rtnInfo.RtnExecuteSuccess);
           DBHelper.CloseConnection(CnObject);
         }
         return rtnInfo;
@@ -1245,7 +1245,7 @@ namespace DORLAVEX.DAL
       else {
         sbSql.Append(" Select  Max  ( FILENAME )  as FILENAME");
         sbSql.Append(" From WORKPROCESSFILES");
-        strAndWhere=strAndWhere + " Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString();
+        strAndWhere=" Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString() + strAndWhere;
         strAndWhere=strAndWhere + " And SEQGUID = " + DBHelper.FormatString(strSeqGuid).ToString();
       }
 
@@ -1281,7 +1281,7 @@ namespace DORLAVEX.DAL
       else {
         sbSql.Append(" Select  Min  ( FILENAME )  as FILENAME");
         sbSql.Append(" From WORKPROCESSFILES");
-        strAndWhere=strAndWhere + " Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString();
+        strAndWhere=" Where WORKPROCESSID = " + DBHelper.FormatString(strWorkProcessID).ToString() + strAndWhere;
         strAndWhere=strAndWhere + " And SEQGUID = " + DBHelper.FormatString(strSeqGuid).ToString();
       }
 
