@@ -1961,7 +1961,7 @@ namespace DORLAVEX.DAL
 
 					cllReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
 
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return cllReturnInfo;
 				}
@@ -2049,7 +2049,7 @@ namespace DORLAVEX.DAL
 
 					cllReturnInfo = SaveList(CnObject, lstData, TxObject);
 
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return cllReturnInfo;
@@ -2398,6 +2398,7 @@ namespace DORLAVEX.DAL
 			{
 				sql.Append(" Select " + " Max " + " ( "  + "WORKPROCESSID" + " ) " + " as WORKPROCESSID");
 				sql.Append(" From WORKPROCESSMASTER");
+				sql.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sql.ToString() + strAndWhere);
 			if (dtTmp.Rows.Count == 0)
@@ -2424,6 +2425,7 @@ namespace DORLAVEX.DAL
 			{
 				sql.Append(" Select " + " Min " + " ( "  + "WORKPROCESSID" + " ) " + " as WORKPROCESSID");
 				sql.Append(" From WORKPROCESSMASTER");
+				sql.Append(" Where 1 = 1");
 			}
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sql.ToString() + strAndWhere);
 			if (dtTmp.Rows.Count == 0)
