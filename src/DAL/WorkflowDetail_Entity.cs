@@ -1322,7 +1322,7 @@ namespace DORLAVEX.DAL
 					//執行作業
 					RtnInfo = SaveDataTable(CnObject, dtSave, TxObject);
 					//關閉資料
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, RtnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					return RtnInfo;
 				}
@@ -1415,7 +1415,7 @@ namespace DORLAVEX.DAL
 					//執行作業
 					RtnInfo = SaveList(CnObject, lstData, TxObject);
 					//關閉資料
-					DBHelper.CloseTransaction(TxObject, true);
+					DBHelper.CloseTransaction(TxObject, RtnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
 				return RtnInfo;
@@ -1783,7 +1783,7 @@ namespace DORLAVEX.DAL
 			{
 				sbSQL.Append(" Select  Max  ( SEQGUID )  as SEQGUID");
 				sbSQL.Append(" From WORKFLOWDETAIL");
-				strAndWhere = strAndWhere + " Where WORKFLOWID = " + DBHelper.FormatString(strWorkflowID).ToString();
+				strAndWhere = " Where WORKFLOWID = " + DBHelper.FormatString(strWorkflowID).ToString() + strAndWhere;
 			}
 			dtEffect = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQL.ToString() + strAndWhere);
 			if (dtEffect.Rows.Count== 0) return strSeqGuid;
@@ -1815,7 +1815,7 @@ namespace DORLAVEX.DAL
 			{
 				sbSQL.Append(" Select  Min  ( SEQGUID )  as SEQGUID");
 				sbSQL.Append(" From WORKFLOWDETAIL");
-				strAndWhere = strAndWhere + " Where WORKFLOWID = " + DBHelper.FormatString(strWorkflowID).ToString();
+				strAndWhere = " Where WORKFLOWID = " + DBHelper.FormatString(strWorkflowID).ToString() + strAndWhere;
 			}
 			dtEffect = DBHelper.GetTableByConnectString(Common.GetConnectionString(), sbSQL.ToString() + strAndWhere);
 			if (dtEffect.Rows.Count== 0) return strSeqGuid;
