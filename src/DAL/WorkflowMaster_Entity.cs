@@ -950,7 +950,7 @@ namespace DORLAVEX.DAL
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					
 					cllReturnInfo = SaveDataTable(CnObject,dtSave,TxObject) ;					
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					
 					return cllReturnInfo;
@@ -1053,7 +1053,7 @@ namespace DORLAVEX.DAL
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
 					
 					cllReturnInfo = SaveList(CnObject,lstData,TxObject) ;					
-					DBHelper.CloseTransaction(TxObject,true);
+					DBHelper.CloseTransaction(TxObject,cllReturnInfo.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 					
 					return cllReturnInfo;
@@ -1418,6 +1418,7 @@ namespace DORLAVEX.DAL
 			{
                 strSql.Append(" Select  Max  ( WORKFLOWID )  as WORKFLOWID");
 				strSql.Append(" From WORKFLOWMASTER");
+				strSql.Append(" Where 1=1");
 			}
 			
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString() + strAndWhere) ;
@@ -1451,6 +1452,7 @@ namespace DORLAVEX.DAL
 			{
                 strSql.Append(" Select  Min  ( WORKFLOWID )  as WORKFLOWID");
 				strSql.Append(" From WORKFLOWMASTER");
+				strSql.Append(" Where 1=1");
 			}
 			
 			dtTmp = DBHelper.GetTableByConnectString(Common.GetConnectionString(),strSql.ToString() + strAndWhere) ;
