@@ -144,7 +144,7 @@ namespace DORLAVEX.Model
                 mstrContinentID = value;
                 // During init the early return leaves mblnContinentID_Changed and the row status
                 // alone. The new value is already stored.
-                if (mblnObjectInit_Flag) return; mblnContinentID_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnContinentID_Changed = mblnContinentID_Changed || mblnValueChanged_Flag;
                 mblnContinentID_isNull = false;
                 // Only an Unchanged row becomes Modified. A row in any other status keeps it.
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
@@ -163,7 +163,7 @@ namespace DORLAVEX.Model
                 // Same rule as the ID: "" to "" still counts as a change.
                 if (mstrContinentEnName != "" && mstrContinentEnName == value && !mblnContinentEnName_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mstrContinentEnName = value;
-                if (mblnObjectInit_Flag) return; mblnContinentEnName_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnContinentEnName_Changed = mblnContinentEnName_Changed || mblnValueChanged_Flag;
                 mblnContinentEnName_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -181,7 +181,7 @@ namespace DORLAVEX.Model
                 // The Chinese name follows the same empty-string rule as the English name.
                 if (mstrContinentChName != "" && mstrContinentChName == value && !mblnContinentChName_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mstrContinentChName = value;
-                if (mblnObjectInit_Flag) return; mblnContinentChName_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnContinentChName_Changed = mblnContinentChName_Changed || mblnValueChanged_Flag;
                 mblnContinentChName_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -200,7 +200,7 @@ namespace DORLAVEX.Model
                 // always marks the field and can flip the row to Modified.
                 if (mblnActiveFlag && mblnActiveFlag == value && !mblnActiveFlag_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mblnActiveFlag = value;
-                if (mblnObjectInit_Flag) return; mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
                 mblnActiveFlag_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -218,7 +218,7 @@ namespace DORLAVEX.Model
                 // A blank creator name always registers as changed, even when set to blank again.
                 if (mstrCreateBy != "" && mstrCreateBy == value && !mblnCreateBy_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mstrCreateBy = value;
-                if (mblnObjectInit_Flag) return; mblnCreateBy_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                 mblnCreateBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -236,7 +236,7 @@ namespace DORLAVEX.Model
                 // Re-setting 1 Jan 1900 still counts as a change. Any other equal date does not.
                 if (mdatCreateDate != new System.DateTime( 1900, 1, 1 ) && mdatCreateDate == value && !mblnCreateDate_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mdatCreateDate = value;
-                if (mblnObjectInit_Flag) return; mblnCreateDate_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                 mblnCreateDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -255,7 +255,7 @@ namespace DORLAVEX.Model
                 // unchanged.
                 if (mstrUpdatedBy != "" && mstrUpdatedBy == value && !mblnUpdatedBy_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mstrUpdatedBy = value;
-                if (mblnObjectInit_Flag) return; mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -273,7 +273,7 @@ namespace DORLAVEX.Model
                 // Stamping the same non-marker date twice does not mark the row.
                 if (mdatUpdatedDate != new System.DateTime( 1900, 1, 1 ) && mdatUpdatedDate == value && !mblnUpdatedDate_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mdatUpdatedDate = value;
-                if (mblnObjectInit_Flag) return; mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -300,12 +300,12 @@ namespace DORLAVEX.Model
         public ContinentMaster OriginalClass { get; set; }
 
         /// <summary>
-        /// Creates an empty ContinentMaster once. It keeps any existing OriginalClass and copies no
-        /// field values into the new one.
+        /// Creates a copy of this ContinentMaster once. It keeps any existing OriginalClass and
+        /// copies the current field values into the new one.
         /// </summary>
         public void CreateMySelfCopy()
         {
-            if (this.OriginalClass == null) { this.OriginalClass = new ContinentMaster(); }
+            if (this.OriginalClass == null) { this.OriginalClass = (ContinentMaster)this.MemberwiseClone(); }
         }
 
 
