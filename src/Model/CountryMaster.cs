@@ -454,9 +454,9 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // A later assignment of the same value resets the field's changed flag to
-                    // false, even if an earlier assignment had set it to true.
-                    mblnCountryID_Changed = mblnValueChanged_Flag;
+                    // The field's changed flag stays true once an assignment has set it. A later
+                    // assignment of the same value does not reset it to false.
+                    mblnCountryID_Changed = mblnCountryID_Changed || mblnValueChanged_Flag;
                     // Any assignment outside initialisation clears the null mark, even when the
                     // value assigned is empty.
                     mblnCountryID_isNull = false;
@@ -493,7 +493,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCountryNo_Changed = mblnValueChanged_Flag;
+                    mblnCountryNo_Changed = mblnCountryNo_Changed || mblnValueChanged_Flag;
                     mblnCountryNo_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -526,7 +526,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnContinentID_Changed = mblnValueChanged_Flag;
+                    mblnContinentID_Changed = mblnContinentID_Changed || mblnValueChanged_Flag;
                     mblnContinentID_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -559,7 +559,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCountryEnName_Changed = mblnValueChanged_Flag;
+                    mblnCountryEnName_Changed = mblnCountryEnName_Changed || mblnValueChanged_Flag;
                     mblnCountryEnName_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -592,7 +592,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCountryChName_Changed = mblnValueChanged_Flag;
+                    mblnCountryChName_Changed = mblnCountryChName_Changed || mblnValueChanged_Flag;
                     mblnCountryChName_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -625,7 +625,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnLikeValues_Changed = mblnValueChanged_Flag;
+                    mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
                     mblnLikeValues_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -661,7 +661,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                    mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
                     mblnActiveFlag_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -694,7 +694,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                     mblnCreateBy_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -729,7 +729,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                     mblnCreateDate_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -762,7 +762,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -797,7 +797,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     if ((RtnRowStatus == ObjectRowStatus.Unchanged) && (mblnValueChanged_Flag == true))
                     {
@@ -888,9 +888,8 @@ namespace DORLAVEX.Model
 			// Only creates a backup when none exists, so repeated calls keep the first instance.
 			if (OriginalClass == null)
 			{
-                // The new instance has default field values; nothing from this object is copied
-                // into it here.
-                OriginalClass = new CountryMaster();
+                // The new instance is a shallow copy of this object's current field values.
+                OriginalClass = (CountryMaster)this.MemberwiseClone();
 			}
 		}
 
