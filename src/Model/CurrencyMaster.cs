@@ -210,9 +210,9 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					// The flag takes the result of this write alone. Assigning the same non-empty
-					// value again clears it.
-					mblnCurrencyID_Changed = mblnValueChanged_Flag;
+					// The flag stays set once a write has counted as a change. Assigning the same
+					// non-empty value again keeps it.
+					mblnCurrencyID_Changed = mblnCurrencyID_Changed || mblnValueChanged_Flag;
 					mblnCurrencyID_isNull = false;
 					
 					// The only transition made here is Unchanged to Modified, and only on a
@@ -249,7 +249,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCurrencyName_Changed = mblnValueChanged_Flag;
+					mblnCurrencyName_Changed = mblnCurrencyName_Changed || mblnValueChanged_Flag;
 					mblnCurrencyName_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -286,7 +286,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCurrencyRate_Changed = mblnValueChanged_Flag;
+					mblnCurrencyRate_Changed = mblnCurrencyRate_Changed || mblnValueChanged_Flag;
 					mblnCurrencyRate_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -323,7 +323,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnLocalFlag_Changed = mblnValueChanged_Flag;
+					mblnLocalFlag_Changed = mblnLocalFlag_Changed || mblnValueChanged_Flag;
 					mblnLocalFlag_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -358,7 +358,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCreateBy_Changed = mblnValueChanged_Flag;
+					mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 					mblnCreateBy_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -395,7 +395,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCreateDate_Changed = mblnValueChanged_Flag;
+					mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 					mblnCreateDate_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -430,7 +430,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					mblnUpdatedBy_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -465,7 +465,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					mblnUpdatedDate_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -496,14 +496,14 @@ namespace DORLAVEX.Model
         public int RtnRowStatus{ get; set; }
         public CurrencyMaster OriginalClass{ get; set; }
         /// <summary>
-        /// Builds an empty CurrencyMaster once. The current values are not copied into it, and
+        /// Builds a copy of this CurrencyMaster once. The current values are copied into it, and
         /// later calls keep the existing instance.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if(OriginalClass == null)
             {
-                OriginalClass = new CurrencyMaster();
+                OriginalClass = (CurrencyMaster)this.MemberwiseClone();
             }
         }
         
