@@ -68,7 +68,7 @@ namespace DORLAVEX.Model
 
         /// <summary>
         /// DefaultValue only affects serialization. A new instance still starts with every flag
-        /// false, including the _isNull flags marked true.
+        /// false.
         /// </summary>
         [DefaultValue(false)]
         public bool mblnDepartmentName_Changed { get; set; }
@@ -85,22 +85,22 @@ namespace DORLAVEX.Model
         [DefaultValue(false)]
         public bool mblnUpdatedDate_Changed { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool mblnDepartmentID_isNull { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool mblnDepartmentName_isNull { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool mblnCreateBy_isNull { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool mblnCreateDate_isNull { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool mblnUpdatedBy_isNull { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool mblnUpdatedDate_isNull { get; set; }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace DORLAVEX.Model
                 // clears mblnObjectInit_Flag sees the field as unchanged.
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnDepartmentID_Changed = mblnValueChanged_Flag;
+                    this.mblnDepartmentID_Changed = this.mblnDepartmentID_Changed || mblnValueChanged_Flag;
                     // Any assignment outside initialisation marks the field as having a value,
                     // even when the value is "" or null.
                     this.mblnDepartmentID_isNull = false;
@@ -169,7 +169,7 @@ namespace DORLAVEX.Model
                 this.mstrDepartmentName = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnDepartmentName_Changed = mblnValueChanged_Flag;
+                    this.mblnDepartmentName_Changed = this.mblnDepartmentName_Changed || mblnValueChanged_Flag;
                     this.mblnDepartmentName_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -195,7 +195,7 @@ namespace DORLAVEX.Model
                 this.mstrCreateBy = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -223,7 +223,7 @@ namespace DORLAVEX.Model
                 this.mdatCreateDate = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -249,7 +249,7 @@ namespace DORLAVEX.Model
                 this.mstrUpdatedBy = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -275,7 +275,7 @@ namespace DORLAVEX.Model
                 this.mdatUpdatedDate = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -295,7 +295,7 @@ namespace DORLAVEX.Model
         /// A new instance starts at 0, not 1, until a caller sets it. The setters only react when
         /// it equals ObjectRowStatus.Unchanged.
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(0)]
         public int RtnRowStatus { get; set; }
 
 
@@ -307,12 +307,12 @@ namespace DORLAVEX.Model
         #endregion
 
         /// <summary>
-        /// Creates an empty record only when none exists and copies no field values. An existing
+        /// Creates a copy of the record only when none exists, with its field values. An existing
         /// OriginalClass is kept as it is, and calling again has no further effect.
         /// </summary>
         public void CreateMySelfCopy()
         {
-            if (this.OriginalClass == null) { this.OriginalClass = new DepartmentMaster(); }
+            if (this.OriginalClass == null) { this.OriginalClass = (DepartmentMaster)this.MemberwiseClone(); }
         }
     }
 }
