@@ -400,7 +400,7 @@ public  class EmployeeMaster
             // read values from counting as edits.
             if (mblnObjectInit_Flag) {
             }else {
-            mblnEmployeeID_Changed=mblnValueChanged_Flag ;
+            mblnEmployeeID_Changed=mblnEmployeeID_Changed || mblnValueChanged_Flag ;
             mblnEmployeeID_isNull=false ;
             // The row status only moves from Unchanged to Modified here. Any other status is left
             // alone, and assigning the same value never moves it back to Unchanged.
@@ -423,7 +423,7 @@ public  class EmployeeMaster
             mstrEmployeeNo = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnEmployeeNo_Changed=mblnValueChanged_Flag ;
+            mblnEmployeeNo_Changed=mblnEmployeeNo_Changed || mblnValueChanged_Flag ;
             mblnEmployeeNo_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -444,7 +444,7 @@ public  class EmployeeMaster
             mstrEmployeeName = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnEmployeeName_Changed=mblnValueChanged_Flag ;
+            mblnEmployeeName_Changed=mblnEmployeeName_Changed || mblnValueChanged_Flag ;
             mblnEmployeeName_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -465,7 +465,7 @@ public  class EmployeeMaster
             mstrMobile = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnMobile_Changed=mblnValueChanged_Flag ;
+            mblnMobile_Changed=mblnMobile_Changed || mblnValueChanged_Flag ;
             mblnMobile_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -486,7 +486,7 @@ public  class EmployeeMaster
             mstrPersonID = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnPersonID_Changed=mblnValueChanged_Flag ;
+            mblnPersonID_Changed=mblnPersonID_Changed || mblnValueChanged_Flag ;
             mblnPersonID_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -507,7 +507,7 @@ public  class EmployeeMaster
             mstrHomeAddress = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnHomeAddress_Changed=mblnValueChanged_Flag ;
+            mblnHomeAddress_Changed=mblnHomeAddress_Changed || mblnValueChanged_Flag ;
             mblnHomeAddress_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -531,7 +531,7 @@ public  class EmployeeMaster
             mdatBirthday = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnBirthday_Changed=mblnValueChanged_Flag ;
+            mblnBirthday_Changed=mblnBirthday_Changed || mblnValueChanged_Flag ;
             mblnBirthday_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -552,7 +552,7 @@ public  class EmployeeMaster
             mstrLanguageID = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnLanguageID_Changed=mblnValueChanged_Flag ;
+            mblnLanguageID_Changed=mblnLanguageID_Changed || mblnValueChanged_Flag ;
             mblnLanguageID_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -577,7 +577,7 @@ public  class EmployeeMaster
             mstrPassword = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnPassword_Changed=mblnValueChanged_Flag ;
+            mblnPassword_Changed=mblnPassword_Changed || mblnValueChanged_Flag ;
             mblnPassword_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -605,7 +605,7 @@ public  class EmployeeMaster
             mblnSalesFlag = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnSalesFlag_Changed=mblnValueChanged_Flag ;
+            mblnSalesFlag_Changed=mblnSalesFlag_Changed || mblnValueChanged_Flag ;
             mblnSalesFlag_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -626,7 +626,7 @@ public  class EmployeeMaster
             mblnTechFlag = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnTechFlag_Changed=mblnValueChanged_Flag ;
+            mblnTechFlag_Changed=mblnTechFlag_Changed || mblnValueChanged_Flag ;
             mblnTechFlag_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -647,7 +647,7 @@ public  class EmployeeMaster
             mstrDepartmentID = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnDepartmentID_Changed=mblnValueChanged_Flag ;
+            mblnDepartmentID_Changed=mblnDepartmentID_Changed || mblnValueChanged_Flag ;
             mblnDepartmentID_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -668,7 +668,7 @@ public  class EmployeeMaster
             mstrEmployeeRemark = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnEmployeeRemark_Changed=mblnValueChanged_Flag ;
+            mblnEmployeeRemark_Changed=mblnEmployeeRemark_Changed || mblnValueChanged_Flag ;
             mblnEmployeeRemark_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -689,7 +689,7 @@ public  class EmployeeMaster
             mblnLoginFlag = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnLoginFlag_Changed=mblnValueChanged_Flag ;
+            mblnLoginFlag_Changed=mblnLoginFlag_Changed || mblnValueChanged_Flag ;
             mblnLoginFlag_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -710,7 +710,7 @@ public  class EmployeeMaster
             mblnStopFlag = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnStopFlag_Changed=mblnValueChanged_Flag ;
+            mblnStopFlag_Changed=mblnStopFlag_Changed || mblnValueChanged_Flag ;
             mblnStopFlag_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -731,7 +731,7 @@ public  class EmployeeMaster
             mblnActiveFlag = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnActiveFlag_Changed=mblnValueChanged_Flag ;
+            mblnActiveFlag_Changed=mblnActiveFlag_Changed || mblnValueChanged_Flag ;
             mblnActiveFlag_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -752,7 +752,7 @@ public  class EmployeeMaster
             mstrUpdatedBy = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnUpdatedBy_Changed=mblnValueChanged_Flag ;
+            mblnUpdatedBy_Changed=mblnUpdatedBy_Changed || mblnValueChanged_Flag ;
             mblnUpdatedBy_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -775,7 +775,7 @@ public  class EmployeeMaster
             mdatUpdatedDate = value; 
             if (mblnObjectInit_Flag) {
             }else {
-            mblnUpdatedDate_Changed=mblnValueChanged_Flag ;
+            mblnUpdatedDate_Changed=mblnUpdatedDate_Changed || mblnValueChanged_Flag ;
             mblnUpdatedDate_isNull=false ;
             if (this.RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {RtnRowStatus=ObjectRowStatus.Modified; }
                      }
@@ -830,9 +830,9 @@ public  class EmployeeMaster
     }
     //用于编辑前的备份状态建立：
     public void CreateMySelfCopy(){
-        // Only creates a fresh default instance when none exists. An existing copy is kept, and no
-        // field values are copied into it here.
-        if (OriginalClass==null) OriginalClass=new EmployeeMaster();
+        // Only creates a copy of the current field values when none exists. An existing copy is
+        // kept.
+        if (OriginalClass==null) OriginalClass=(EmployeeMaster)this.MemberwiseClone();
  
     }
     #endregion 运算过程中状态标识与信息结束
