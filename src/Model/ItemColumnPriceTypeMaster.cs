@@ -428,10 +428,9 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // This replaces the column's Changed flag with the result of this one
-                    // assignment. A later same-value assignment can therefore reset an earlier
-                    // true back to false.
-                    mblnItemPriceTypeID_Changed = mblnValueChanged_Flag;
+                    // This combines the column's Changed flag with the result of this one
+                    // assignment. A later same-value assignment leaves an earlier true in place.
+                    mblnItemPriceTypeID_Changed = mblnItemPriceTypeID_Changed || mblnValueChanged_Flag;
 
                     mblnItemPriceTypeID_isNull = false;
 
@@ -471,7 +470,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnItemPriceTypeEnName_Changed = mblnValueChanged_Flag;
+                    mblnItemPriceTypeEnName_Changed = mblnItemPriceTypeEnName_Changed || mblnValueChanged_Flag;
 
                     mblnItemPriceTypeEnName_isNull = false;
 
@@ -509,7 +508,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnItemPriceTypeChName_Changed = mblnValueChanged_Flag;
+                    mblnItemPriceTypeChName_Changed = mblnItemPriceTypeChName_Changed || mblnValueChanged_Flag;
 
                     mblnItemPriceTypeChName_isNull = false;
 
@@ -549,7 +548,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnLikeValues_Changed = mblnValueChanged_Flag;
+                    mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 
                     mblnLikeValues_isNull = false;
 
@@ -589,7 +588,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                    mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 
                     mblnActiveFlag_isNull = false;
 
@@ -627,7 +626,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 
                     mblnCreateBy_isNull = false;
 
@@ -671,7 +670,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 
                     mblnCreateDate_isNull = false;
 
@@ -709,7 +708,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 
                     mblnUpdatedBy_isNull = false;
 
@@ -747,7 +746,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 
                     mblnUpdatedDate_isNull = false;
 
@@ -843,12 +842,11 @@ namespace DORLAVEX.Model
 
         public void CreateMySelfCopy()
         {
-            // A new default instance is created only when none exists, and none of this object's
-            // current values are copied into it. Calling again leaves the existing instance in
-            // place.
+            // A copy is created only when none exists, and this object's current values are
+            // copied into it. Calling again leaves the existing instance in place.
             if (OriginalClass == null)
             {
-                OriginalClass = new ItemColumnPriceTypeMaster();
+                OriginalClass = (ItemColumnPriceTypeMaster)this.MemberwiseClone();
             }
         }
 
