@@ -465,9 +465,9 @@ namespace DORLAVEX.Model {
                 // it dirty. Set the flag back to false before making edits that must be tracked.
                 if (mblnObjectInit_Flag) {
                 } else {
-                    // _Changed is overwritten on every write, not OR-ed. A later write that counts
-                    // as "no change" clears a true flag set by an earlier write.
-                    mblnItemRouterID_Changed = mblnValueChanged_Flag;
+                    // _Changed is OR-ed, not overwritten. A later write that counts as "no change"
+                    // keeps a true flag set by an earlier write.
+                    mblnItemRouterID_Changed = mblnItemRouterID_Changed || mblnValueChanged_Flag;
                     // Any tracked write clears the null mark, even when the value written is "".
                     mblnItemRouterID_isNull = false;
 
@@ -498,7 +498,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnPartnerID_Changed = mblnValueChanged_Flag;
+                    mblnPartnerID_Changed = mblnPartnerID_Changed || mblnValueChanged_Flag;
                     mblnPartnerID_isNull = false;
 
                     // Promotes Unchanged to Modified only; Added and Deleted are kept.
@@ -525,7 +525,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnCountryID_Changed = mblnValueChanged_Flag;
+                    mblnCountryID_Changed = mblnCountryID_Changed || mblnValueChanged_Flag;
                     mblnCountryID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -551,7 +551,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnNetOperatorID_Changed = mblnValueChanged_Flag;
+                    mblnNetOperatorID_Changed = mblnNetOperatorID_Changed || mblnValueChanged_Flag;
                     mblnNetOperatorID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -578,7 +578,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnTeleCode_Changed = mblnValueChanged_Flag;
+                    mblnTeleCode_Changed = mblnTeleCode_Changed || mblnValueChanged_Flag;
                     mblnTeleCode_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -605,7 +605,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnPrice_Changed = mblnValueChanged_Flag;
+                    mblnPrice_Changed = mblnPrice_Changed || mblnValueChanged_Flag;
                     mblnPrice_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -631,7 +631,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemASRRangeID_Changed = mblnValueChanged_Flag;
+                    mblnItemASRRangeID_Changed = mblnItemASRRangeID_Changed || mblnValueChanged_Flag;
                     mblnItemASRRangeID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -657,7 +657,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemACDRangeID_Changed = mblnValueChanged_Flag;
+                    mblnItemACDRangeID_Changed = mblnItemACDRangeID_Changed || mblnValueChanged_Flag;
                     mblnItemACDRangeID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -684,7 +684,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnLineCount_Changed = mblnValueChanged_Flag;
+                    mblnLineCount_Changed = mblnLineCount_Changed || mblnValueChanged_Flag;
                     mblnLineCount_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -711,7 +711,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemClearTypeID_Changed = mblnValueChanged_Flag;
+                    mblnItemClearTypeID_Changed = mblnItemClearTypeID_Changed || mblnValueChanged_Flag;
                     mblnItemClearTypeID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -738,7 +738,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemLeasedTypeID_Changed = mblnValueChanged_Flag;
+                    mblnItemLeasedTypeID_Changed = mblnItemLeasedTypeID_Changed || mblnValueChanged_Flag;
                     mblnItemLeasedTypeID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -765,7 +765,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemPriceTypeID_Changed = mblnValueChanged_Flag;
+                    mblnItemPriceTypeID_Changed = mblnItemPriceTypeID_Changed || mblnValueChanged_Flag;
                     mblnItemPriceTypeID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -791,7 +791,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnOperatorBy_Changed = mblnValueChanged_Flag;
+                    mblnOperatorBy_Changed = mblnOperatorBy_Changed || mblnValueChanged_Flag;
                     mblnOperatorBy_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -823,7 +823,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnLastUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnLastUpdatedDate_Changed = mblnLastUpdatedDate_Changed || mblnValueChanged_Flag;
                     // Clearing the null mark here means a later write of the same date counts as
                     // "no change", as long as the stored date is not the 1900-01-01 default.
                     mblnLastUpdatedDate_isNull = false;
@@ -851,7 +851,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemStatusID_Changed = mblnValueChanged_Flag;
+                    mblnItemStatusID_Changed = mblnItemStatusID_Changed || mblnValueChanged_Flag;
                     mblnItemStatusID_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -879,7 +879,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemRouterRemark_Changed = mblnValueChanged_Flag;
+                    mblnItemRouterRemark_Changed = mblnItemRouterRemark_Changed || mblnValueChanged_Flag;
                     mblnItemRouterRemark_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -908,7 +908,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnItemRouterStopFlag_Changed = mblnValueChanged_Flag;
+                    mblnItemRouterStopFlag_Changed = mblnItemRouterStopFlag_Changed || mblnValueChanged_Flag;
                     mblnItemRouterStopFlag_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -935,8 +935,8 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    // As with the other columns, _Changed reflects only the latest write.
-                    mblnAttentionTimes_Changed = mblnValueChanged_Flag;
+                    // As with the other columns, _Changed stays true once a write has changed it.
+                    mblnAttentionTimes_Changed = mblnAttentionTimes_Changed || mblnValueChanged_Flag;
                     mblnAttentionTimes_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -963,7 +963,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                    mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
                     // Any tracked write clears the null mark, including writing false.
                     mblnActiveFlag_isNull = false;
 
@@ -990,7 +990,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
 
                     if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
@@ -1018,7 +1018,7 @@ namespace DORLAVEX.Model {
 
                 if (mblnObjectInit_Flag) {
                 } else {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
 
                     // Promotes Unchanged to Modified only; Added and Deleted are kept.
@@ -1073,13 +1073,13 @@ namespace DORLAVEX.Model {
         public void CreateMySelfCopy()
         {
             // Only creates OriginalClass when none exists. Calling this again keeps the instance
-            // already stored. The new instance is built with the parameterless constructor, so it
-            // holds default values, not the current field values.
+            // already stored. The new instance is a shallow copy, so it holds the current field
+            // values.
             if (OriginalClass == null)
             {
-                // The new instance has its own flags and row status. Nothing here links it back to
-                // this object or copies the _Changed or _isNull flags.
-                OriginalClass = new ItemRouterMaster();
+                // The new instance has its own copy of the flags and row status. Nothing here
+                // links it back to this object.
+                OriginalClass = (ItemRouterMaster)MemberwiseClone();
             }
         }
         #endregion
