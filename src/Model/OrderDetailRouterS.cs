@@ -177,9 +177,9 @@ namespace DORLAVEX.Model
 				// the row modified.
 				if (this.mblnObjectInit_Flag == false)
 				{
-					// This overwrites the flag rather than OR-ing it. A later set of the same
-					// non-empty value clears a true _Changed back to false.
-					this.mblnOrderID_Changed = this.mblnValueChanged_Flag;
+					// This ORs the flag rather than overwriting it. A later set of the same
+					// non-empty value keeps a true _Changed.
+					this.mblnOrderID_Changed = this.mblnOrderID_Changed || this.mblnValueChanged_Flag;
 					this.mblnOrderID_isNull = false;
 					// The row only moves from Unchanged to Modified. Any other status, such as a
 					// new or deleted row, is left as it is.
@@ -210,7 +210,7 @@ namespace DORLAVEX.Model
 				this.mstrItemRouterID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemRouterID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemRouterID_Changed = this.mblnItemRouterID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemRouterID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -242,7 +242,7 @@ namespace DORLAVEX.Model
 				this.mblnChooseFlag = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnChooseFlag_Changed = this.mblnValueChanged_Flag;
+					this.mblnChooseFlag_Changed = this.mblnChooseFlag_Changed || this.mblnValueChanged_Flag;
 					this.mblnChooseFlag_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -271,7 +271,7 @@ namespace DORLAVEX.Model
 				this.mstrPartnerID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnPartnerID_Changed = this.mblnValueChanged_Flag;
+					this.mblnPartnerID_Changed = this.mblnPartnerID_Changed || this.mblnValueChanged_Flag;
 					this.mblnPartnerID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -300,7 +300,7 @@ namespace DORLAVEX.Model
 				this.mstrCountryID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnCountryID_Changed = this.mblnValueChanged_Flag;
+					this.mblnCountryID_Changed = this.mblnCountryID_Changed || this.mblnValueChanged_Flag;
 					this.mblnCountryID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -329,7 +329,7 @@ namespace DORLAVEX.Model
 				this.mstrNetOperatorID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnNetOperatorID_Changed = this.mblnValueChanged_Flag;
+					this.mblnNetOperatorID_Changed = this.mblnNetOperatorID_Changed || this.mblnValueChanged_Flag;
 					this.mblnNetOperatorID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -358,7 +358,7 @@ namespace DORLAVEX.Model
 				this.mstrTeleCode = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnTeleCode_Changed = this.mblnValueChanged_Flag;
+					this.mblnTeleCode_Changed = this.mblnTeleCode_Changed || this.mblnValueChanged_Flag;
 					this.mblnTeleCode_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -389,7 +389,7 @@ namespace DORLAVEX.Model
 				this.mdecNewPrice = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnNewPrice_Changed = this.mblnValueChanged_Flag;
+					this.mblnNewPrice_Changed = this.mblnNewPrice_Changed || this.mblnValueChanged_Flag;
 					this.mblnNewPrice_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -420,7 +420,7 @@ namespace DORLAVEX.Model
 				this.mstrPrice = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnPrice_Changed = this.mblnValueChanged_Flag;
+					this.mblnPrice_Changed = this.mblnPrice_Changed || this.mblnValueChanged_Flag;
 					this.mblnPrice_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -449,7 +449,7 @@ namespace DORLAVEX.Model
 				this.mstrItemASRRangeID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemASRRangeID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemASRRangeID_Changed = this.mblnItemASRRangeID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemASRRangeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -478,7 +478,7 @@ namespace DORLAVEX.Model
 				this.mstrItemACDRangeID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemACDRangeID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemACDRangeID_Changed = this.mblnItemACDRangeID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemACDRangeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -507,7 +507,7 @@ namespace DORLAVEX.Model
 				this.mstrLineCount = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnLineCount_Changed = this.mblnValueChanged_Flag;
+					this.mblnLineCount_Changed = this.mblnLineCount_Changed || this.mblnValueChanged_Flag;
 					this.mblnLineCount_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -536,7 +536,7 @@ namespace DORLAVEX.Model
 				this.mstrItemClearTypeID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemClearTypeID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemClearTypeID_Changed = this.mblnItemClearTypeID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemClearTypeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -565,7 +565,7 @@ namespace DORLAVEX.Model
 				this.mstrItemLeasedTypeID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemLeasedTypeID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemLeasedTypeID_Changed = this.mblnItemLeasedTypeID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemLeasedTypeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -594,7 +594,7 @@ namespace DORLAVEX.Model
 				this.mstrItemPriceTypeID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemPriceTypeID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemPriceTypeID_Changed = this.mblnItemPriceTypeID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemPriceTypeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -623,7 +623,7 @@ namespace DORLAVEX.Model
 				this.mstrOperatorBy = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnOperatorBy_Changed = this.mblnValueChanged_Flag;
+					this.mblnOperatorBy_Changed = this.mblnOperatorBy_Changed || this.mblnValueChanged_Flag;
 					this.mblnOperatorBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -654,7 +654,7 @@ namespace DORLAVEX.Model
 				this.mdatChooseDate = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnChooseDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnChooseDate_Changed = this.mblnChooseDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnChooseDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -683,7 +683,7 @@ namespace DORLAVEX.Model
 				this.mdatLastUpdatedDate = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnLastUpdatedDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnLastUpdatedDate_Changed = this.mblnLastUpdatedDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnLastUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -712,7 +712,7 @@ namespace DORLAVEX.Model
 				this.mstrItemStatusID = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemStatusID_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemStatusID_Changed = this.mblnItemStatusID_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemStatusID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -741,7 +741,7 @@ namespace DORLAVEX.Model
 				this.mstrItemRouterRemark = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnItemRouterRemark_Changed = this.mblnValueChanged_Flag;
+					this.mblnItemRouterRemark_Changed = this.mblnItemRouterRemark_Changed || this.mblnValueChanged_Flag;
 					this.mblnItemRouterRemark_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -770,7 +770,7 @@ namespace DORLAVEX.Model
 				this.mstrUpdatedBy = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+					this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
 					this.mblnUpdatedBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -799,7 +799,7 @@ namespace DORLAVEX.Model
 				this.mdatUpdatedDate = value;
 				if (this.mblnObjectInit_Flag == false)
 				{
-					this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag == true)
 					{
@@ -827,7 +827,7 @@ namespace DORLAVEX.Model
 		public OrderDetailRouterS OriginalClass { get; set; }
 
 		/// <summary>
-		/// Creates an empty instance only when no backup exists yet. Field values are not copied,
+		/// Copies the current field values into a new instance only when no backup exists yet,
 		/// and a second call keeps the existing OriginalClass unchanged.
 		/// </summary>
 		public void CreateMySelfCopy()
@@ -835,7 +835,7 @@ namespace DORLAVEX.Model
 			// The null check makes repeated calls harmless: an existing backup is never replaced.
 			if (this.OriginalClass == null)
 			{
-				this.OriginalClass = new OrderDetailRouterS();
+				this.OriginalClass = (OrderDetailRouterS)this.MemberwiseClone();
 			}
 		}
 
