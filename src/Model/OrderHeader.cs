@@ -162,10 +162,10 @@ namespace DORLAVEX.Model
                 // fill the object without marking it modified. mblnValueChanged_Flag has already
                 // been overwritten above, even in this case.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                // This overwrites the flag rather than OR-ing into it. Re-assigning an unchanged
-                // non-empty value resets OrderID_Changed to false, even if an earlier set had made
-                // it true.
-                this.mblnOrderID_Changed = this.mblnValueChanged_Flag;
+                // This ORs into the flag rather than overwriting it. Re-assigning an unchanged
+                // non-empty value keeps OrderID_Changed true when an earlier set had made it
+                // true.
+                this.mblnOrderID_Changed = this.mblnOrderID_Changed || this.mblnValueChanged_Flag;
                 // Any set outside initialisation clears the null marker, including a set to "" or
                 // null. Only code that writes the marker directly can make the field null again.
                 this.mblnOrderID_isNull = false;
@@ -199,8 +199,8 @@ namespace DORLAVEX.Model
                 // During initialisation only the value is stored; the change flag, null marker and
                 // row status stay as they were.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                // This overwrites the change flag, so an identical re-set clears an earlier true.
-                this.mblnOrderNo_Changed = this.mblnValueChanged_Flag;
+                // This ORs into the change flag, so an identical re-set keeps an earlier true.
+                this.mblnOrderNo_Changed = this.mblnOrderNo_Changed || this.mblnValueChanged_Flag;
                 this.mblnOrderNo_isNull = false;
                 // Only the Unchanged status is promoted to Modified; other statuses are left
                 // alone.
@@ -225,7 +225,7 @@ namespace DORLAVEX.Model
                 this.mstrTxTypeID = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnTxTypeID_Changed = this.mblnValueChanged_Flag;
+                this.mblnTxTypeID_Changed = this.mblnTxTypeID_Changed || this.mblnValueChanged_Flag;
                 this.mblnTxTypeID_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -250,8 +250,8 @@ namespace DORLAVEX.Model
                 // The date is stored before the initialisation guard.
                 this.mdatOrderDate = value;
                 if (this.mblnObjectInit_Flag == true) { return; }
-                // The change flag is overwritten, not accumulated.
-                this.mblnOrderDate_Changed = this.mblnValueChanged_Flag;
+                // The change flag is accumulated, not overwritten.
+                this.mblnOrderDate_Changed = this.mblnOrderDate_Changed || this.mblnValueChanged_Flag;
                 this.mblnOrderDate_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -279,7 +279,7 @@ namespace DORLAVEX.Model
                 this.mstrPartnerID = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnPartnerID_Changed = this.mblnValueChanged_Flag;
+                this.mblnPartnerID_Changed = this.mblnPartnerID_Changed || this.mblnValueChanged_Flag;
                 this.mblnPartnerID_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -303,7 +303,7 @@ namespace DORLAVEX.Model
                 this.mstrInputBy = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnInputBy_Changed = this.mblnValueChanged_Flag;
+                this.mblnInputBy_Changed = this.mblnInputBy_Changed || this.mblnValueChanged_Flag;
                 this.mblnInputBy_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -327,7 +327,7 @@ namespace DORLAVEX.Model
                 this.mstrOperatorBy = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnOperatorBy_Changed = this.mblnValueChanged_Flag;
+                this.mblnOperatorBy_Changed = this.mblnOperatorBy_Changed || this.mblnValueChanged_Flag;
                 this.mblnOperatorBy_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -352,7 +352,7 @@ namespace DORLAVEX.Model
                 this.mstrOrderRemark = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnOrderRemark_Changed = this.mblnValueChanged_Flag;
+                this.mblnOrderRemark_Changed = this.mblnOrderRemark_Changed || this.mblnValueChanged_Flag;
                 this.mblnOrderRemark_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -376,7 +376,7 @@ namespace DORLAVEX.Model
                 this.mstrOrderStatusID = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnOrderStatusID_Changed = this.mblnValueChanged_Flag;
+                this.mblnOrderStatusID_Changed = this.mblnOrderStatusID_Changed || this.mblnValueChanged_Flag;
                 this.mblnOrderStatusID_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -400,7 +400,7 @@ namespace DORLAVEX.Model
                 this.mstrCreateBy = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnCreateBy_Changed = this.mblnValueChanged_Flag;
+                this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || this.mblnValueChanged_Flag;
                 this.mblnCreateBy_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -425,7 +425,7 @@ namespace DORLAVEX.Model
                 this.mdatCreateDate = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnCreateDate_Changed = this.mblnValueChanged_Flag;
+                this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || this.mblnValueChanged_Flag;
                 this.mblnCreateDate_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -452,7 +452,7 @@ namespace DORLAVEX.Model
                 this.mstrUpdatedBy = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+                this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
                 this.mblnUpdatedBy_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -476,7 +476,7 @@ namespace DORLAVEX.Model
                 this.mdatUpdatedDate = value;
                 // The initialisation guard skips the change tracking for this field.
                 if (this.mblnObjectInit_Flag == true) { return; }
-                this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+                this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
                 this.mblnUpdatedDate_isNull = false;
                 // Only the Unchanged status is promoted to Modified.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged) { if (this.mblnValueChanged_Flag == true) { this.RtnRowStatus = ObjectRowStatus.Modified; } }
@@ -503,7 +503,7 @@ namespace DORLAVEX.Model
         /// </summary>
         public OrderHeader OriginalClass { get; set; }
         /// <summary> 若尚無原始拷貝Class則Create一個以進行比較</summary>
-        public void CreateMySelfCopy() { if (this.OriginalClass == null) { this.OriginalClass = new OrderHeader(); } }
+        public void CreateMySelfCopy() { if (this.OriginalClass == null) { this.OriginalClass = (OrderHeader)this.MemberwiseClone(); } }
 
     }
     #endregion  
