@@ -364,10 +364,10 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // This overwrites rather than accumulates. Setting "A" and then setting "A"
-                    // again leaves Changed false, even though the first assignment changed the
+                    // This accumulates rather than overwrites. Setting "A" and then setting "A"
+                    // again leaves Changed true, because the first assignment changed the
                     // value.
-                    mblnOrderStatusID_Changed = mblnValueChanged_Flag;
+                    mblnOrderStatusID_Changed = mblnOrderStatusID_Changed || mblnValueChanged_Flag;
 
                     mblnOrderStatusID_isNull = false;
 
@@ -410,7 +410,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnOrderStatusStepIndex_Changed = mblnValueChanged_Flag;
+                    mblnOrderStatusStepIndex_Changed = mblnOrderStatusStepIndex_Changed || mblnValueChanged_Flag;
 
                     mblnOrderStatusStepIndex_isNull = false;
 
@@ -448,7 +448,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnOrderStatusEnName_Changed = mblnValueChanged_Flag;
+                    mblnOrderStatusEnName_Changed = mblnOrderStatusEnName_Changed || mblnValueChanged_Flag;
 
                     mblnOrderStatusEnName_isNull = false;
 
@@ -486,7 +486,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnOrderStatusChName_Changed = mblnValueChanged_Flag;
+                    mblnOrderStatusChName_Changed = mblnOrderStatusChName_Changed || mblnValueChanged_Flag;
 
                     mblnOrderStatusChName_isNull = false;
 
@@ -527,7 +527,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                    mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 
                     mblnActiveFlag_isNull = false;
 
@@ -565,7 +565,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 
                     mblnUpdatedBy_isNull = false;
 
@@ -609,7 +609,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 
                     mblnUpdatedDate_isNull = false;
 
@@ -710,11 +710,10 @@ namespace DORLAVEX.Model
         public void CreateMySelfCopy()
         {
             // This runs only when no instance is held yet, so repeated calls keep the first one.
-            // The new instance has the default field values; none of this object's values are
-            // copied into it.
+            // The new instance is a shallow copy of this object's current field values.
             if (OriginalClass == null)
             {
-                OriginalClass = new OrderStatusMaster();
+                OriginalClass = (OrderStatusMaster)this.MemberwiseClone();
             }
         }
 
