@@ -41,7 +41,7 @@ namespace DORLAVEX.Model
 
         /// <summary>
         /// Each _Changed flag is set by its property setter, outside the init state, to show
-        /// whether the last assignment counted as a change. A data layer can use these flags to
+        /// whether an assignment counted as a change. A data layer can use these flags to
         /// write only the edited columns.
         /// </summary>
         private bool _mblnProductID_Changed = false;
@@ -231,7 +231,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnProductID_Changed = mblnValueChanged_Flag;
+                    mblnProductID_Changed = mblnProductID_Changed || mblnValueChanged_Flag;
                     mblnProductID_isNull = false;
                     // Only an Unchanged row is moved to Modified; any other status is kept, and a
                     // row never goes back to Unchanged here. Nothing in this class resets the
@@ -267,7 +267,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnProductBrand_Changed = mblnValueChanged_Flag;
+                    mblnProductBrand_Changed = mblnProductBrand_Changed || mblnValueChanged_Flag;
                     mblnProductBrand_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -300,7 +300,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnProductGroup_Changed = mblnValueChanged_Flag;
+                    mblnProductGroup_Changed = mblnProductGroup_Changed || mblnValueChanged_Flag;
                     mblnProductGroup_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -333,7 +333,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnProductName_Changed = mblnValueChanged_Flag;
+                    mblnProductName_Changed = mblnProductName_Changed || mblnValueChanged_Flag;
                     mblnProductName_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -366,7 +366,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnProductModel_Changed = mblnValueChanged_Flag;
+                    mblnProductModel_Changed = mblnProductModel_Changed || mblnValueChanged_Flag;
                     mblnProductModel_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -402,7 +402,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCostPrice_Changed = mblnValueChanged_Flag;
+                    mblnCostPrice_Changed = mblnCostPrice_Changed || mblnValueChanged_Flag;
                     mblnCostPrice_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -435,7 +435,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                     mblnCreateBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -471,7 +471,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                     mblnCreateDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -504,7 +504,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -540,7 +540,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -604,14 +604,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// This creates a new, empty ProductMaster only when none is set yet. It does not copy any
-        /// of the current values into it, and it keeps an existing OriginalClass as it is.
+        /// This creates a new ProductMaster only when none is set yet. It copies the current values
+        /// into it, and it keeps an existing OriginalClass as it is.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (this.OriginalClass == null)
             {
-                this.OriginalClass = new ProductMaster();
+                this.OriginalClass = (ProductMaster)this.MemberwiseClone();
             }
         }
 
