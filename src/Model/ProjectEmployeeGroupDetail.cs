@@ -12,13 +12,13 @@ namespace DORLAVEX.Model
 	{
 		#region memNew
 		/// <summary>
-		/// Assigns a fresh default instance only once. Later calls keep the existing OriginalClass.
+		/// Assigns a copy of this instance only once. Later calls keep the existing OriginalClass.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if(this.OriginalClass == null)
 			{
-				this.OriginalClass = new ProjectEmployeeGroupDetail();
+				this.OriginalClass = (ProjectEmployeeGroupDetail)this.MemberwiseClone();
 			}
 		}
 		#endregion
@@ -207,9 +207,9 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					// Overwritten on every tracked set. A repeat of the same non-empty value
-					// resets it to false even if an earlier set had changed the column.
-					this.mblnProjectEmployeeGroupID_Changed = this.mblnValueChanged_Flag;
+					// Stays true once a tracked set has changed the column. A repeat of the same
+					// non-empty value does not reset it to false.
+					this.mblnProjectEmployeeGroupID_Changed = this.mblnProjectEmployeeGroupID_Changed || this.mblnValueChanged_Flag;
 					this.mblnProjectEmployeeGroupID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -241,7 +241,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnEmployeeID_Changed = this.mblnValueChanged_Flag;
+					this.mblnEmployeeID_Changed = this.mblnEmployeeID_Changed || this.mblnValueChanged_Flag;
 					this.mblnEmployeeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -275,7 +275,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnDistribution_Changed = this.mblnValueChanged_Flag;
+					this.mblnDistribution_Changed = this.mblnDistribution_Changed || this.mblnValueChanged_Flag;
 					this.mblnDistribution_isNull = false;
 					// Promotes only an Unchanged row. The first real change of any column is
 					// enough to do it.
@@ -311,7 +311,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnChooseFlag_Changed = this.mblnValueChanged_Flag;
+					this.mblnChooseFlag_Changed = this.mblnChooseFlag_Changed || this.mblnValueChanged_Flag;
 					this.mblnChooseFlag_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -343,7 +343,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+					this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
 					this.mblnUpdatedBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -375,7 +375,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
