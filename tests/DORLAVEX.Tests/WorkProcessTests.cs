@@ -344,17 +344,23 @@ namespace DORLAVEX.Tests
 
             // A save made on an older read of the order is refused.
             Assert.False(Work.Save(strID, 2, "W9-E2", 1, new DateTime(2001, 1, 1)).RtnExecuteSuccess);
-            Work.Ok(Work.Save(strID, 2, "W9-E2", -1));
+            DateTime datRead = Work.Master(strID).UpdatedDate;
+            Work.Ok(Work.Save(strID, 2, "W9-E2", -1, datRead));
             Assert.Equal((2, Work.Tech, -1), (Work.Master(strID).CurrentStepIndex, Work.Master(strID).CurrentDepartmentID, Work.Master(strID).CurrentProcessFlag));
+            // A second handler who read the order together with the first is refused once the first has saved.
+            Assert.False(Work.Save(strID, 2, "W9-E3", 1, datRead).RtnExecuteSuccess);
             Work.Ok(Work.Save(strID, 2, "W9-E2", 1));
             Assert.Equal((3, Work.Sales, "回访", 2), (Work.Master(strID).CurrentStepIndex, Work.Master(strID).CurrentDepartmentID, Work.Master(strID).CurrentWorkDetailName, Work.Step(strID, 2).ProcessTimes));
             Work.Ok(Work.Save(strID, 3, "W9-E1", 1));
             Assert.Equal((true, 1), (Work.Master(strID).FinishFlag, Work.Master(strID).CurrentProcessFlag));
 
             // Sent back from the last step to the second: that step and those after it are open again.
-            Work.Ok(DataAccess.CreateStock().SaveForwardWorkProcess(strID, "W9-WF1-S3", 2, "退回", new byte[0], "", Work.Files(), Work.Master(strID).UpdatedDate));
+            datRead = Work.Master(strID).UpdatedDate;
+            Work.Ok(DataAccess.CreateStock().SaveForwardWorkProcess(strID, "W9-WF1-S3", 2, "退回", new byte[0], "", Work.Files(), datRead));
             Assert.Equal((false, 2, Work.Tech), (Work.Master(strID).FinishFlag, Work.Master(strID).CurrentStepIndex, Work.Master(strID).CurrentDepartmentID));
             Assert.Equal(new[] { 1, 0, 0 }, new[] { 1, 2, 3 }.Select(i => Work.Step(strID, i).ProcessFlag));
+            // So is a save on the read from before the send-back.
+            Assert.False(Work.Save(strID, 2, "W9-E2", 1, datRead).RtnExecuteSuccess);
         }
 
         [Fact]
