@@ -490,6 +490,22 @@ namespace DORLAVEX.Tests
             var (y1, y2) = (DataAccess.CreateCurrencyMaster().View("U-Y1"), DataAccess.CreateCurrencyMaster().View("U-Y2"));
             Assert.Equal(("updated", 7.25m, true, "inserted", 1234.5m, false), (y1.CurrencyName, y1.CurrencyRate, y1.LocalFlag, y2.CurrencyName, y2.CurrencyRate, y2.LocalFlag));
 
+            // A rate from the XML export keeps its fraction where the decimal separator is a comma (vi-VN).
+            var exported = new DataSet();
+            exported.Tables.Add("CurrencyMaster").Columns.Add("CURRENCYID");
+            exported.Tables[0].Columns.Add("CURRENCYRATE", typeof(decimal));
+            exported.Tables[0].Rows.Add("U-Y1", 7.5m);
+            string strFile = Path.GetTempFileName();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                Assert.True(Common.XMLWriteDataSetToFile(exported, strFile, false));
+                Assert.Empty(Dialogs(() => Assert.Equal(1, new cXMLUpdate().Save(strConnect, "CurrencyMaster", Common.XMLReadFileToDataSet(strFile).Tables[0], false))));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(7.5m, DataAccess.CreateCurrencyMaster().View("U-Y1").CurrencyRate);
+
             // Without the key column nothing is written: the program reports it and counts 0.
             var other = new DataTable("CurrencyMaster");
             other.Columns.Add("CURRENCYNAME");
