@@ -158,7 +158,7 @@ namespace DORLAVEX.BusinessForm
             // The focused row's index is kept so the reloaded list can reselect the same position.
             // The row at that index may be a different record if the filter changed.
             int intLocation = 0;
-            if (Lvw_AllRecords.Items.Count > 0)
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 intLocation = Lvw_AllRecords.FocusedItem.Index;
             }

@@ -148,7 +148,7 @@ namespace DORLAVEX.BusinessForm
             DORLAVEX.IBusiness.ICommon objCommon = DORLAVEX.Business.Factory.DataAccess.CreateCommon();
             dtFilterAllRecords = objCommon.GetTableByConnectString(strTemp.ToString(), false);
             int intFocusedItemIndex = 0;
-            if (Lvw_AllRecords.Items.Count > 0)
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 // Remembers the focused row so that after a reload the list stays on the same
                 // position rather than jumping to the first item.

@@ -138,8 +138,9 @@ namespace DORLAVEX.BusinessForm
             dtFilterAllRecords = objCommon.GetTableByConnectString(strSelectSql.ToString(), false);
 
             int intIndex = 0;
-            // Keeps the focused row across a reload; with an empty list the index stays 0.
-            if (Lvw_AllRecords.Items.Count > 0)
+            // Keeps the focused row across a reload; with an empty list or no focused row the
+            // index stays 0.
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
                 intIndex = Lvw_AllRecords.FocusedItem.Index;
             }

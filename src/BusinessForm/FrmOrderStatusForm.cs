@@ -404,7 +404,7 @@ namespace DORLAVEX.BusinessForm
 			DORLAVEX.IBusiness.ICommon AccCommon = DORLAVEX.Business.Factory.DataAccess.CreateCommon();
 			dtFilterAllRecords = AccCommon.GetTableByConnectString(strSQL.ToString(), false);
 			int intItemCount = 0;
-			if (Lvw_AllRecords.Items.Count > 0)
+			if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
 			{
 				intItemCount = Lvw_AllRecords.FocusedItem.Index;
 			}

@@ -110,10 +110,10 @@ namespace DORLAVEX.BusinessForm
             dtFilterAllRecords = newCommon.GetTableByConnectString(strSQL.ToString(),false);
 
             int nSelectRow = 0;
-            if (Lvw_AllRecords.Items.Count > 0)
+            if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
             {
-                // FocusedItem is read only when the list has rows; with an empty list the first
-                // row, index 0, is asked for instead.
+                // FocusedItem is read only when the list has rows and one is focused; otherwise
+                // the first row, index 0, is asked for instead.
                 nSelectRow = Lvw_AllRecords.FocusedItem.Index;
             }
             Common.LoadListView(Lvw_AllRecords, dtFilterAllRecords.Copy(), nSelectRow, false, "PAYMENTID");

@@ -112,7 +112,7 @@ namespace DORLAVEX.BusinessForm
             ICommon objCommon = Factory.DataAccess.CreateCommon();
             this.dtFilterAllRecords = objCommon.GetTableByConnectString(sbFilter.ToString(), false);
             int intSelectIndex = 0;
-            if (this.Lvw_AllRecords.Items.Count > 0)
+            if (this.Lvw_AllRecords.Items.Count > 0 && this.Lvw_AllRecords.FocusedItem != null)
             {
                 // The focused row index is captured before the list is rebuilt, so the same
                 // position can be refocused after the search.
