@@ -231,8 +231,9 @@ namespace DORLAVEX.BusinessForm
                     this.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
