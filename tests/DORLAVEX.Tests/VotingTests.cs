@@ -64,6 +64,9 @@ namespace DORLAVEX.Tests
                     Desk.Call(grid.CurrentCell, "OnContentClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row.Index)); // a click on the box
                     if ((string)row.Cells["EMPLOYEENO"].Value == "W9-101") Desk.Input(grid, "DISTRIBUTION", row.Index, "60");
                 }
+                // A cancelled rate dialog leaves the rates as they are.
+                desk.On("FrmInputBox", f => Desk.Call(f, "lbl_CancelESC_Click", null, EventArgs.Empty));
+                Desk.Click(frm, "btn_Distribution");
                 Desk.Click(frm, "btn_Save");
                 Desk.Click(frm, "btn_New");
                 Desk.Get<TextBox>(frm, "txt_ProjectEmployeeGroupName").Text = "W9-评委组";
