@@ -1108,13 +1108,13 @@ namespace DORLAVEX.BusinessForm
                     strSql.Append(" And ITEMROUTERMASTER.LASTUPDATEDDATE <= " + DBHelper.FormatDate(dat_LastUpdatedDateTo.Value));
                 }
 
-                // Either bound being non-zero applies both bounds. For example, From 0.0500 and To
-                // 0 yields PRICE >= 0.0500 And PRICE <= 0.0000, which matches no rows unless To is
-                // set as well.
+                // Either bound being non-zero applies the price filter; a zero To leaves the upper
+                // bound open. For example, From 0.0500 and To 0 yields PRICE >= 0.0500 only.
                 if (num_PriceFm.Value != 0 || num_PriceTo.Value != 0)
                 {
                     strSql.Append(" And ITEMROUTERMASTER.PRICE >= " + DBHelper.FormatString(num_PriceFm.Value.ToString("###0.0000")));
-                    strSql.Append(" And ITEMROUTERMASTER.PRICE <= " + DBHelper.FormatString(num_PriceTo.Value.ToString("###0.0000")));
+                    if (num_PriceTo.Value != 0)
+                        strSql.Append(" And ITEMROUTERMASTER.PRICE <= " + DBHelper.FormatString(num_PriceTo.Value.ToString("###0.0000")));
                 }
                 // The per-country top-n cut below depends on this ordering. Changing it breaks
                 // that grouping.
