@@ -177,10 +177,10 @@ namespace DORLAVEX.BusinessForm
                 for (int s = 0; s < dtDetail.DefaultView.Count; s++)
                 {
                     strFileName = dtDetail.DefaultView[s]["FILENAME"].ToString();
-                    // The trailing ";" in the search stops a name from matching a longer name that
-                    // merely contains it; comparison ignores case, so "a.txt" and "A.TXT" are
+                    // The ";" on both sides of the search stops a name from matching a longer name
+                    // that merely contains it; comparison ignores case, so "a.txt" and "A.TXT" are
                     // listed once, e.g. "a.txt;b.doc;".
-                    if (strFileNameList.ToLower().IndexOf(strFileName.ToLower() + ";") < 0)
+                    if ((";" + strFileNameList.ToLower()).IndexOf(";" + strFileName.ToLower() + ";") < 0)
                     {
                         strFileNameList += strFileName + ";";
                     }
