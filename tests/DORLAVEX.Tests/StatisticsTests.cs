@@ -36,6 +36,8 @@ namespace DORLAVEX.Tests
             {
                 var frm = new FrmWorkProcessReport();
                 frm.Show();
+                // Cleared conditions still take in the orders started today.
+                Desk.Click(frm, "btn_ClearCondition");
                 Desk.Pick(frm, "cmb_WorkflowID", "W9-WF3");
                 DataTable dt = Search(frm, "rdo_ShowVertical");
                 Assert.Equal(4, dt.Rows.Count); // finished orders only, each with its two steps
