@@ -434,6 +434,8 @@ namespace DORLAVEX.Tests
                 ui.When<FrmGloveCarChoose>(f => { Ui.Set(f, "txt_GloveCarAddName", strCart); Ui.Click(f, "btn_GloveCarUseAdd"); });
                 Ui.Click(frm, "btn_GloveCarAddItem");
                 Assert.Equal(strCart + " -> 3", ui.Boxes.Last());
+                // Another salesman's cart of the same name, which the delete below leaves alone.
+                Assert.True(DataAccess.CreateStock().SaveGloveCar(new List<string> { (string)dt.Rows[0]["ITEMROUTERID"] }, Daily.Sales, strCart).RtnExecuteSuccess);
                 int intViewRows = -1;
                 ui.When<FrmGloveCarChoose>(f =>
                 {
@@ -448,7 +450,7 @@ namespace DORLAVEX.Tests
                 });
                 Ui.Click(frm, "btn_GloveCarAddItem");
                 Assert.Equal(3, intViewRows);
-                Assert.Empty(DataAccess.CreateGloveCarOrder().GetListByWhere("*", "GLOVECARNAME='" + strCart + "'", ""));
+                Assert.Equal(new[] { Daily.Sales }, DataAccess.CreateGloveCarOrder().GetListByWhere("*", "GLOVECARNAME='" + strCart + "'", "").Select(r => r.OperatorBy));
 
                 // Only the copy ticked, and deleted.
                 Ui.Click(frm, "btn_CheckNo");
