@@ -502,6 +502,8 @@ namespace DORLAVEX.Tests
                 Assert.Equal(2, Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex);
                 Ui.Click(frm, "btn_ReadExcelCheckToDB");
                 Assert.Equal("OK", ui.Boxes.Last());
+                // Saved once only: a second click writes no second order.
+                Ui.Click(frm, "btn_ReadExcelCheckToDB");
             }
             var orders = DataAccess.CreateOrderHeader().GetListByWhere("*", "PARTNERID='D8-CUS' And ORDERREMARK='" + strRemark + "'", "");
             Assert.Single(orders);
