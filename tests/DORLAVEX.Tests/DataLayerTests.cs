@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using DORLAVEX.Business.Factory;
 using DORLAVEX.DAL;
 using DORLAVEX.Model;
 using Xunit;
@@ -34,6 +36,32 @@ namespace DORLAVEX.Tests
             loading.ItemClearTypeEnName = "Leased";
             Assert.True(loading.mblnItemClearTypeEnName_Changed);
             Assert.Equal(ObjectRowStatus.Modified, loading.RtnRowStatus);
+        }
+
+        [Fact]
+        public void ATableSaveWhoseLaterRowFailsKeepsNoneOfItsChanges()
+        {
+            TestDatabase.Ready();
+            var captions = DataAccess.CreateSysLanguageMaster();
+            var caption = captions.View("D-Kept");
+            (caption.EngID, caption.Language01Name, caption.Language02Name) = ("D-Kept", "Kept", "old");
+            Assert.True(captions.Save(caption).RtnExecuteSuccess);
+
+            // As the caption master saves its grid: a changed caption, a new one, and a new one whose id is taken.
+            DataTable table = captions.GetDataTableByWhere("*", "ENGID='D-Kept'", "");
+            table.Rows[0]["LANGUAGE02NAME"] = "new";
+            table.Rows.Add(table.NewRow());
+            table.Rows[1]["ENGID"] = "D-New";
+            table.Rows.Add(table.NewRow());
+            table.Rows[2]["ENGID"] = "D-Kept";
+            Assert.False(captions.SaveDataTable(table).RtnExecuteSuccess);
+            Assert.Equal("old", captions.View("D-Kept").Language02Name);
+            Assert.Equal(ObjectRowStatus.New, captions.View("D-New").RtnRowStatus);
+
+            table.Rows.RemoveAt(2);
+            Assert.True(captions.SaveDataTable(table).RtnExecuteSuccess);
+            Assert.Equal("new", captions.View("D-Kept").Language02Name);
+            Assert.Equal(ObjectRowStatus.Unchanged, captions.View("D-New").RtnRowStatus);
         }
     }
 }
