@@ -232,12 +232,12 @@ namespace DORLAVEX.Model
 		[DefaultValue(1)]public int RtnRowStatus {get; set;}
 		public CustomerSearchLog OriginalClass {get; set;}
 		/// <summary>
-		/// Creates an empty CustomerSearchLog as OriginalClass only when none is set; the current
-		/// values are not copied into it.
+		/// Creates a copy of this CustomerSearchLog as OriginalClass only when none is set; the
+		/// current values are copied into it.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
-			if (this.OriginalClass == null) this.OriginalClass = new CustomerSearchLog();
+			if (this.OriginalClass == null) this.OriginalClass = (CustomerSearchLog)this.MemberwiseClone();
 		}
 	}
 }

@@ -303,12 +303,12 @@ namespace DORLAVEX.Model
         #endregion
 
         /// <summary>
-        /// Creates an empty record only when none exists and copies no field values. An existing
+        /// Creates a copy of the record only when none exists, with its field values. An existing
         /// OriginalClass is kept as it is.
         /// </summary>
         public void CreateMySelfCopy()
         {
-            if (this.OriginalClass == null) { this.OriginalClass = new CustomerSourceMaster(); }
+            if (this.OriginalClass == null) { this.OriginalClass = (CustomerSourceMaster)this.MemberwiseClone(); }
         }
     }
 }

@@ -257,15 +257,15 @@ namespace DORLAVEX.Model
 		public int RtnRowStatus { get; set; }
 		public SysSetupMaster OriginalClass { get; set; }
 		/// <summary>
-		/// Creates OriginalClass only when it is null, and the new instance holds default values.
-		/// None of this record's values are copied into it, and an existing OriginalClass is kept
+		/// Creates OriginalClass only when it is null, and the new instance is a copy of this
+		/// record's current values. An existing OriginalClass is kept
 		/// as is.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if (this.OriginalClass == null)
 			{
-				this.OriginalClass = new Model.SysSetupMaster();
+				this.OriginalClass = (Model.SysSetupMaster)this.MemberwiseClone();
 			}
 		}
 
@@ -504,14 +504,14 @@ namespace DORLAVEX.Model
 		public int RtnRowStatus { get; set; }
 		public ProjectEmployeeGroupMaster OriginalClass { get; set; }
 		/// <summary>
-		/// Creates a default-valued OriginalClass only when none exists. Current values are not
+		/// Creates OriginalClass as a copy only when none exists. Current values are
 		/// copied.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if (this.OriginalClass == null)
 			{
-				this.OriginalClass = new Model.ProjectEmployeeGroupMaster();
+				this.OriginalClass = (Model.ProjectEmployeeGroupMaster)this.MemberwiseClone();
 			}
 		}
 

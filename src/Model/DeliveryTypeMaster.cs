@@ -637,14 +637,13 @@ namespace DORLAVEX.Model
 
 		/// <summary>
 		/// Creates an OriginalClass only when none is set, so a snapshot already attached is never
-		/// replaced. The new instance holds the field defaults (empty strings, 1900-01-01), not
-		/// this object's values.
+		/// replaced. The new instance holds a copy of this object's values.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if(OriginalClass==null)
 			{
-				OriginalClass=new DeliveryTypeMaster();
+				OriginalClass=(DeliveryTypeMaster)this.MemberwiseClone();
 			}
 		}
 

@@ -232,13 +232,13 @@ namespace DORLAVEX.Model
 
         /// <summary>
         /// Creates the snapshot only once; later calls keep the existing one. The new instance
-        /// holds default field values only.
+        /// holds a copy of the current field values.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null) 
             { 
-                OriginalClass = new EmployeeRelation();
+                OriginalClass = (EmployeeRelation)this.MemberwiseClone();
             }
         }
     }

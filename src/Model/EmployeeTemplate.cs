@@ -243,14 +243,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// Assigns a new empty instance only when OriginalClass is null. An existing one is kept,
-        /// and no values are copied into it.
+        /// Assigns a copy of this instance only when OriginalClass is null. An existing one is kept,
+        /// and the current values are copied into the new one.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null)
             {
-                OriginalClass = new EmployeeTemplate();
+                OriginalClass = (EmployeeTemplate)this.MemberwiseClone();
             }
         }
 

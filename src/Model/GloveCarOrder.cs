@@ -272,11 +272,11 @@ namespace DORLAVEX.Model
 		#region  Public Methods.
 		/// <summary>
 		/// Creates OriginalClass only when there is none yet, so a second call keeps the first
-		/// snapshot; the new instance holds default values, not a copy of this object's fields.
+		/// snapshot; the new instance holds a copy of this object's fields.
 		/// </summary>
 		public void CreateMySelfCopy() {
 			if (this.OriginalClass == null) {
-				OriginalClass = new GloveCarOrder();
+				OriginalClass = (GloveCarOrder)this.MemberwiseClone();
 			}; // end of if(this.OriginalClass == null)
 		} // end of CreateMySelfCopy
 		#endregion

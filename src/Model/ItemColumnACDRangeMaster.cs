@@ -221,14 +221,14 @@ namespace DORLAVEX.Model
         private DateTime mdatUpdatedDate = new DateTime(0x76c, 1, 1);
 
         /// <summary>
-        /// This creates a blank instance only when none exists yet. It copies none of the current
-        /// field values, and calling it again keeps the existing instance.
+        /// This creates a copy only when none exists yet. It copies the current field values,
+        /// and calling it again keeps the existing instance.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (this.OriginalClass == null)
             {
-                this.OriginalClass = new ItemColumnACDRangeMaster();
+                this.OriginalClass = (ItemColumnACDRangeMaster)this.MemberwiseClone();
             }
         }
 

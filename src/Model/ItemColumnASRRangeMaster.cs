@@ -939,13 +939,12 @@ namespace DORLAVEX.Model
 		#region	定義產生原始物件方法
 			/// <summary>
 			/// This runs only when no original exists yet, so repeated calls keep the first object.
-			/// The new instance holds the class defaults, not this object's current values. Callers
-			/// that need a snapshot must copy the fields into it.
+			/// The new instance holds a copy of this object's current values.
 			/// </summary>
 			public void CreateMySelfCopy()
 			{
 				if (OriginalClass==null)
-		   			OriginalClass = new ItemColumnASRRangeMaster();
+		   			OriginalClass = (ItemColumnASRRangeMaster)this.MemberwiseClone();
 			}
 		#endregion
 	}

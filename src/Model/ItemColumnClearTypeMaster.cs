@@ -430,14 +430,14 @@ namespace DORLAVEX.Model
 		public ItemColumnClearTypeMaster OriginalClass { get; set; }
 
 		/// <summary>
-		/// Creates an empty instance only when none exists; an existing OriginalClass is kept. No
-		/// field values are copied from this object, so the new instance holds its own defaults.
+		/// Creates a copy only when none exists; an existing OriginalClass is kept. The field
+		/// values are copied from this object, so the new instance holds the current values.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if (OriginalClass == null)
 			{
-				OriginalClass = new ItemColumnClearTypeMaster();
+				OriginalClass = (ItemColumnClearTypeMaster)this.MemberwiseClone();
 			}
 		}
 		#endregion

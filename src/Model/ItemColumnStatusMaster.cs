@@ -474,13 +474,12 @@ namespace DORLAVEX.Model
 
 		/// <summary>
 		/// A snapshot holder is created only when none exists, so repeated calls keep the first
-		/// one. The new instance has default values, and nothing from this record is copied into it
-		/// here.
+		/// one. The new instance is a copy of this record's current values.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if (OriginalClass == null)
-				OriginalClass = new ItemColumnStatusMaster();
+				OriginalClass = (ItemColumnStatusMaster)this.MemberwiseClone();
 		}
 
 	}

@@ -200,14 +200,14 @@ namespace DORLAVEX.Model
         public ItemExcelColumnMaster OriginalClass{get;set;}
 
         /// <summary>
-        /// Only creates an empty instance when none exists. It copies no values, and an existing
+        /// Only creates a copy when none exists. It copies the values, and an existing
         /// OriginalClass is kept as it is.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null)
             {
-                OriginalClass = new ItemExcelColumnMaster();
+                OriginalClass = (ItemExcelColumnMaster)this.MemberwiseClone();
             }
         }
     }

@@ -235,12 +235,12 @@ namespace DORLAVEX.Model
 		[DefaultValue(1)]public int RtnRowStatus {get; set;}
 		public ItemRouterPriceMaster OriginalClass {get; set;}
 		/// <summary>
-		/// Creates a blank instance only when none exists yet; no field values are copied into it,
+		/// Creates a copy only when none exists yet; the field values are copied into it,
 		/// and an existing OriginalClass is kept.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
-			if (this.OriginalClass == null) this.OriginalClass = new ItemRouterPriceMaster();
+			if (this.OriginalClass == null) this.OriginalClass = (ItemRouterPriceMaster)this.MemberwiseClone();
 		}
 	}
 }

@@ -519,14 +519,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// Assigns a new default-constructed instance only when none is set yet. An existing
-        /// OriginalClass is kept, and no field values are copied into it.
+        /// Assigns a copy of this instance only when none is set yet. An existing
+        /// OriginalClass is kept, and the field values are copied into the new one.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null)
             {
-                OriginalClass = new NetOperatorMaster();
+                OriginalClass = (NetOperatorMaster)this.MemberwiseClone();
             }
         }
 

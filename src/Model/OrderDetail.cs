@@ -701,9 +701,9 @@ namespace DORLAVEX.Model
         /// <summary>建立自己的複製物件</summary>
         public void CreateMySelfCopy()
         {
-            // This only creates an empty OrderDetail when none exists. A second call keeps the
-            // instance already held, and the fields of this object are not assigned to it here.
-            if (OriginalClass == null) { OriginalClass = new OrderDetail();}
+            // This only creates a copy of this OrderDetail when none exists. A second call keeps
+            // the instance already held.
+            if (OriginalClass == null) { OriginalClass = (OrderDetail)this.MemberwiseClone();}
         }
     #endregion
     }

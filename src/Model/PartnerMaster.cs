@@ -1456,9 +1456,8 @@ namespace DORLAVEX.Model
             // of replacing it.
             if (this.OriginalClass == null)
             {
-                // The new instance is a fresh default object. No current column values are copied
-                // into it here.
-                this.OriginalClass = new PartnerMaster();
+                // The new instance is a copy of this object with the current column values.
+                this.OriginalClass = (PartnerMaster)this.MemberwiseClone();
             }
         }
 

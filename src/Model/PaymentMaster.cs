@@ -496,19 +496,19 @@ namespace DORLAVEX.Model
         [System.ComponentModel.DefaultValue(1)]
         public int RtnRowStatus{ get; set; }
         /// <summary>
-        /// This is a separate instance slot. Nothing in this class fills it from the current
+        /// This is a separate instance slot. CreateMySelfCopy fills it with a copy of the current
         /// values.
         /// </summary>
         public PaymentMaster OriginalClass{ get; set; }
         /// <summary>
-        /// Creates an empty PaymentMaster only when none exists. Repeated calls keep the first
-        /// instance, and the current field values are not copied into it.
+        /// Creates a copy of this PaymentMaster only when none exists. Repeated calls keep the first
+        /// instance, and the current field values are copied into it.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if(OriginalClass == null)
             {
-                OriginalClass = new PaymentMaster();
+                OriginalClass = (PaymentMaster)this.MemberwiseClone();
             }
         }
         

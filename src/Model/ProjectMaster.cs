@@ -14,14 +14,13 @@ namespace DORLAVEX.Model
 		#region memNew
 		/// <summary>
 		/// Creates OriginalClass only when none exists, so a second call never replaces the first
-		/// snapshot. The new instance holds defaults, not this object's current values; any copying
-		/// happens elsewhere.
+		/// snapshot. The new instance holds a copy of this object's current values.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if(this.OriginalClass == null)
 			{
-				this.OriginalClass = new ProjectMaster();
+				this.OriginalClass = (ProjectMaster)this.MemberwiseClone();
 			}
 		}
 		#endregion

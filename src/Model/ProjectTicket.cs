@@ -402,14 +402,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// Creates an empty ProjectTicket only when no snapshot exists yet, so a second call keeps
-        /// the first snapshot; copying the values into it is left to the caller.
+        /// Creates a copy of this ProjectTicket only when no snapshot exists yet, so a second call
+        /// keeps the first snapshot.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if(OriginalClass==null)
             {            
-                OriginalClass =new ProjectTicket();
+                OriginalClass =(ProjectTicket)this.MemberwiseClone();
             }
         }
     }

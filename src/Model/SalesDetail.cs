@@ -407,14 +407,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// This only creates a new blank instance, and only when none exists yet. An existing
-        /// OriginalClass is kept, and no field values are copied into it.
+        /// This only creates a copy of this instance, and only when none exists yet. An existing
+        /// OriginalClass is kept, and the field values are copied into the new one.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null)
             {
-                OriginalClass = new SalesDetail();
+                OriginalClass = (SalesDetail)this.MemberwiseClone();
             }
 
         } 

@@ -854,13 +854,13 @@ namespace DORLAVEX.Model
 
 		/// <summary>
 		/// Creates OriginalClass only when it is null and leaves an existing one in place. The new
-		/// instance holds just the field defaults, not this object's current values.
+		/// instance holds a copy of this object's current values.
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
 			if (OriginalClass == null)
 			{
-				OriginalClass = new SalesHeader();
+				OriginalClass = (SalesHeader)this.MemberwiseClone();
 			}
 		}
 		#endregion

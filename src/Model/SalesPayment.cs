@@ -425,10 +425,10 @@ namespace DORLAVEX.Model
         /// </summary>
         public void CreateMySelfCopy()
         {
-            // A new instance is made only when none exists yet. The new instance is blank, and no
-            // field values from this object are carried over into it.
+            // A new instance is made only when none exists yet. It is a copy, so the field values
+            // from this object are carried over into it.
             if (OriginalClass == null)
-                OriginalClass = new  SalesPayment();
+                OriginalClass = (SalesPayment)this.MemberwiseClone();
         }
         #endregion
     }

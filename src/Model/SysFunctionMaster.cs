@@ -227,12 +227,12 @@ namespace DORLAVEX.Model
         public SysFunctionMaster OriginalClass { get; set; }
 
         /// <summary>
-        /// Assigns a new instance with default values, and only when none is set yet. Field values
-        /// are not copied, and an existing OriginalClass is kept.
+        /// Assigns a copy of this instance, and only when none is set yet. Field values
+        /// are copied, and an existing OriginalClass is kept.
         /// </summary>
         public void CreateMySelfCopy()
         {
-            if (this.OriginalClass == null) { this.OriginalClass = new SysFunctionMaster(); }
+            if (this.OriginalClass == null) { this.OriginalClass = (SysFunctionMaster)this.MemberwiseClone(); }
         }
 
 

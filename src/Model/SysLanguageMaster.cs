@@ -670,10 +670,10 @@ namespace DORLAVEX.Model
         public void CreateMySelfCopy()
         {
             // An existing OriginalClass is kept and only a missing one is created. The new
-            // instance starts with the field defaults, not with this object's values.
+            // instance is a copy of this object's values.
             if (this.OriginalClass == null)
             {
-                this.OriginalClass = new SysLanguageMaster();
+                this.OriginalClass = (SysLanguageMaster)this.MemberwiseClone();
             }
         }
 

@@ -624,14 +624,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// Creates a blank SysParameterMaster only if no snapshot exists. No fields are copied, and
+        /// Creates a copy of this SysParameterMaster only if no snapshot exists. Fields are copied, and
         /// an existing snapshot is left unchanged.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null)
             {
-                OriginalClass = new SysParameterMaster();
+                OriginalClass = (SysParameterMaster)this.MemberwiseClone();
             }
         }
 

@@ -438,10 +438,9 @@ namespace DORLAVEX.Model
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
-			// Only the first call creates the copy, and it holds defaults rather than this row's
-			// values.
+			// Only the first call creates the copy, and it holds this row's values.
 			if (OriginalClass == null)
-			{ OriginalClass = new SysTemplateDetail(); }
+			{ OriginalClass = (SysTemplateDetail)this.MemberwiseClone(); }
 		}
 		#endregion
 	}

@@ -499,10 +499,10 @@ namespace DORLAVEX.Model
 		/// </summary>
 		public void CreateMySelfCopy()
 		{
-			// The copy is made only once, and it is a new default instance: none of this object's
+			// The copy is made only once, and it is a copy of this instance: this object's
 			// current values are copied into it.
 			if (OriginalClass == null)
-			{ OriginalClass = new SysTemplateMaster(); }
+			{ OriginalClass = (SysTemplateMaster)this.MemberwiseClone(); }
 		}
 		#endregion
 	}

@@ -414,14 +414,14 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// Creates an empty instance only when none exists; the current field values are not copied
+        /// Creates a copy only when none exists; the current field values are copied
         /// into it, and an existing snapshot is kept.
         /// </summary>
         public void CreateMySelfCopy()
         {
             if (OriginalClass == null)
             {
-                OriginalClass = new TransportCompanyMaster();
+                OriginalClass = (TransportCompanyMaster)this.MemberwiseClone();
             }
         }
 

@@ -548,9 +548,8 @@ namespace DORLAVEX.Model
             // the first snapshot.
             if (OriginalClass == null)
             {
-                // Only a blank instance is created here and no field values are copied into it. A
-                // caller that needs the loaded values must assign them separately.
-                OriginalClass = new TxAutoNo();
+                // The new instance is a copy of this object, with its field values.
+                OriginalClass = (TxAutoNo)this.MemberwiseClone();
             }
         }
         #endregion

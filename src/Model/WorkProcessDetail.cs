@@ -133,8 +133,8 @@ namespace DORLAVEX.Model
 		private int mintRowStatus;
 		#region "[F41] Copy Class"
 		/// <summary>
-		/// Set through OriginalClass or CreateMySelfCopy; nothing in this class fills it with
-		/// values.
+		/// Set through OriginalClass or CreateMySelfCopy, which fills it with a copy of this
+		/// object's values.
 		/// </summary>
 		private WorkProcessDetail OriCla = null;
 		#endregion
@@ -432,7 +432,7 @@ namespace DORLAVEX.Model
 		public void CreateMySelfCopy()
 		{
 			if (OriginalClass == null)
-				OriginalClass = new WorkProcessDetail();
+				OriginalClass = (WorkProcessDetail)this.MemberwiseClone();
 		}
 		#endregion
 		#endregion

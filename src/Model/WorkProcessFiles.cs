@@ -586,7 +586,7 @@ namespace DORLAVEX.Model
 		{
 			if (OriginalClass == null)
 			{
-				OriginalClass = new WorkProcessFiles();
+				OriginalClass = (WorkProcessFiles)this.MemberwiseClone();
 			}
 		}
 

@@ -1545,9 +1545,8 @@ namespace DORLAVEX.Model
         }
 
         /// <summary>
-        /// This only creates OriginalClass when none exists, and it builds a fresh instance with
-        /// default values. No field of this record is copied into it here, and an existing
-        /// OriginalClass is kept unchanged.
+        /// This only creates OriginalClass when none exists, and it builds a copy of this
+        /// record with its current values. An existing OriginalClass is kept unchanged.
         /// </summary>
         public void CreateMySelfCopy()
         {
@@ -1555,7 +1554,7 @@ namespace DORLAVEX.Model
             // already have filled.
             if (this.OriginalClass == null)
             {
-                this.OriginalClass = new WorkProcessMaster();
+                this.OriginalClass = (WorkProcessMaster)this.MemberwiseClone();
             }
         }
 

@@ -1063,11 +1063,11 @@ namespace DORLAVEX.Model
 		/// <returns>void</returns>
 		public void CreateMySelfCopy()
 		{
-			// Attaches a new default-valued instance only when none is attached. No field of this
-			// object is copied into it, and an existing OriginalClass is kept as it is.
+			// Attaches a copy of this instance only when none is attached. Its fields are copied
+			// into it, and an existing OriginalClass is kept as it is.
 			if (this.OriginalClass == null)
 			{
-				this.OriginalClass = new WorkflowDetail();
+				this.OriginalClass = (WorkflowDetail)this.MemberwiseClone();
 			}
 		}
 	}
