@@ -78,7 +78,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnLogID_Changed = mblnValueChanged_Flag;
+					mblnLogID_Changed = mblnLogID_Changed || mblnValueChanged_Flag;
 					this.mblnLogID_isNull = false;
 					// Only the Unchanged to Modified transition happens here; other row states are
 					// preserved.
@@ -102,7 +102,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnEmployeeID_Changed = mblnValueChanged_Flag;
+					mblnEmployeeID_Changed = mblnEmployeeID_Changed || mblnValueChanged_Flag;
 					this.mblnEmployeeID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -124,7 +124,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnSearchForm_Changed = mblnValueChanged_Flag;
+					mblnSearchForm_Changed = mblnSearchForm_Changed || mblnValueChanged_Flag;
 					this.mblnSearchForm_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -146,7 +146,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnSearchText_Changed = mblnValueChanged_Flag;
+					mblnSearchText_Changed = mblnSearchText_Changed || mblnValueChanged_Flag;
 					this.mblnSearchText_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -173,7 +173,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnSearcDateTime_Changed = mblnValueChanged_Flag;
+					mblnSearcDateTime_Changed = mblnSearcDateTime_Changed || mblnValueChanged_Flag;
 					this.mblnSearcDateTime_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -195,7 +195,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					this.mblnUpdatedBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -217,7 +217,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					this.mblnUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}

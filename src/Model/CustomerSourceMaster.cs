@@ -135,7 +135,7 @@ namespace DORLAVEX.Model
                 // whatever they held before.
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnCustomerSourceID_Changed = mblnValueChanged_Flag;
+                    this.mblnCustomerSourceID_Changed = this.mblnCustomerSourceID_Changed || mblnValueChanged_Flag;
                     // Any assignment outside initialisation marks the field as having a value,
                     // even when the value is "" or null.
                     this.mblnCustomerSourceID_isNull = false;
@@ -165,7 +165,7 @@ namespace DORLAVEX.Model
                 this.mstrCustomerSourceName = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnCustomerSourceName_Changed = mblnValueChanged_Flag;
+                    this.mblnCustomerSourceName_Changed = this.mblnCustomerSourceName_Changed || mblnValueChanged_Flag;
                     this.mblnCustomerSourceName_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -191,7 +191,7 @@ namespace DORLAVEX.Model
                 this.mstrCreateBy = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -219,7 +219,7 @@ namespace DORLAVEX.Model
                 this.mdatCreateDate = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -245,7 +245,7 @@ namespace DORLAVEX.Model
                 this.mstrUpdatedBy = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {
@@ -271,7 +271,7 @@ namespace DORLAVEX.Model
                 this.mdatUpdatedDate = value;
                 if (mblnObjectInit_Flag == false)  //初始化对象的不用设置变化标签，也不用触发对象状态，由于只设置内部变量，对象状态就不会发生变化
                 {
-                    this.mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                     {

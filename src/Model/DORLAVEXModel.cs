@@ -69,7 +69,7 @@ namespace DORLAVEX.Model
 				// and the row status stay as they were. The shared change flag is still updated
 				// above.
 				if (m_Object_Initialization) {} else 
-				{m_SetupIDField = m_Value_Changed_Flag; m_SetupIDField_IsNULL = false;
+				{m_SetupIDField = m_SetupIDField || m_Value_Changed_Flag; m_SetupIDField_IsNULL = false;
 					// Only an Unchanged row moves to Modified. Any other status is left alone by a
 					// value assignment.
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
@@ -102,7 +102,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrSetupValue = value; 
 				if (m_Object_Initialization) {} else 
-				{m_SetupValueField = m_Value_Changed_Flag; m_SetupValueField_IsNULL = false;
+				{m_SetupValueField = m_SetupValueField || m_Value_Changed_Flag; m_SetupValueField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -126,7 +126,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrCreateBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateByField = m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
+				{m_CreateByField = m_CreateByField || m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -152,7 +152,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatCreateDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateDateField = m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
+				{m_CreateDateField = m_CreateDateField || m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -176,7 +176,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrUpdatedBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedByField = m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
+				{m_UpdatedByField = m_UpdatedByField || m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -200,7 +200,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatUpdatedDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedDateField = m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
+				{m_UpdatedDateField = m_UpdatedDateField || m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -338,7 +338,7 @@ namespace DORLAVEX.Model
 				// During initialization the flags and row status are left alone, so loaded values
 				// do not mark the row Modified.
 				if (m_Object_Initialization) {} else 
-				{m_ProjectEmployeeGroupIDField = m_Value_Changed_Flag; m_ProjectEmployeeGroupIDField_IsNULL = false;
+				{m_ProjectEmployeeGroupIDField = m_ProjectEmployeeGroupIDField || m_Value_Changed_Flag; m_ProjectEmployeeGroupIDField_IsNULL = false;
 					// Only Unchanged moves to Modified, and other statuses survive an assignment.
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
@@ -363,7 +363,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrProjectEmployeeGroupName = value; 
 				if (m_Object_Initialization) {} else 
-				{m_ProjectEmployeeGroupNameField = m_Value_Changed_Flag; m_ProjectEmployeeGroupNameField_IsNULL = false;
+				{m_ProjectEmployeeGroupNameField = m_ProjectEmployeeGroupNameField || m_Value_Changed_Flag; m_ProjectEmployeeGroupNameField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -387,7 +387,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrCreateBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateByField = m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
+				{m_CreateByField = m_CreateByField || m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -412,7 +412,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatCreateDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateDateField = m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
+				{m_CreateDateField = m_CreateDateField || m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -436,7 +436,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrUpdatedBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedByField = m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
+				{m_UpdatedByField = m_UpdatedByField || m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -460,7 +460,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatUpdatedDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedDateField = m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
+				{m_UpdatedDateField = m_UpdatedDateField || m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}

@@ -346,7 +346,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnDeliveryTypeID_Changed=mblnValueChanged_Flag;
+					mblnDeliveryTypeID_Changed=mblnDeliveryTypeID_Changed || mblnValueChanged_Flag;
 					// Any assignment outside init clears the null mark, even when the value is "".
 					mblnDeliveryTypeID_isNull=false;
 					// Row status is only moved from Unchanged to Modified. Any other status is
@@ -388,7 +388,7 @@ namespace DORLAVEX.Model
 				{
 					// Records whether this particular assignment differed from the stored name,
 					// under the same rule as DeliveryTypeID.
-					mblnDeliveryTypeName_Changed=mblnValueChanged_Flag;
+					mblnDeliveryTypeName_Changed=mblnDeliveryTypeName_Changed || mblnValueChanged_Flag;
 					mblnDeliveryTypeName_isNull=false;
 					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
 					{
@@ -427,7 +427,7 @@ namespace DORLAVEX.Model
 				{
 					// Records whether this particular assignment differed from the stored creator,
 					// under the same rule as DeliveryTypeID.
-					mblnCreateBy_Changed=mblnValueChanged_Flag;
+					mblnCreateBy_Changed=mblnCreateBy_Changed || mblnValueChanged_Flag;
 					mblnCreateBy_isNull=false;
 					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
 					{
@@ -467,7 +467,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnCreateDate_Changed=mblnValueChanged_Flag;
+					mblnCreateDate_Changed=mblnCreateDate_Changed || mblnValueChanged_Flag;
 					mblnCreateDate_isNull=false;
 					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
 					{
@@ -506,7 +506,7 @@ namespace DORLAVEX.Model
 				{
 					// Records whether this particular assignment differed from the stored updater,
 					// under the same rule as DeliveryTypeID.
-					mblnUpdatedBy_Changed=mblnValueChanged_Flag;
+					mblnUpdatedBy_Changed=mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					mblnUpdatedBy_isNull=false;
 					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
 					{
@@ -545,7 +545,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedDate_Changed=mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed=mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					mblnUpdatedDate_isNull=false;
 					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
 					{

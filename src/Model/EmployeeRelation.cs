@@ -96,7 +96,7 @@ namespace DORLAVEX.Model
                 // row modified.
                 if (!mblnObjectInit_Flag)
                 {
-                    mblnEmployeeID_Changed = mblnValueChanged_Flag;
+                    mblnEmployeeID_Changed = mblnEmployeeID_Changed || mblnValueChanged_Flag;
                     mblnEmployeeID_isNull = false;
                     // Only an Unchanged row is promoted to Modified; any other status is kept.
                     if (RtnRowStatus == ObjectRowStatus.Unchanged) { if(mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified; }
@@ -124,7 +124,7 @@ namespace DORLAVEX.Model
 
                 if (!mblnObjectInit_Flag)
                 {
-                    mblnRelationEmployeeID_Changed = mblnValueChanged_Flag;
+                    mblnRelationEmployeeID_Changed = mblnRelationEmployeeID_Changed || mblnValueChanged_Flag;
                     mblnRelationEmployeeID_isNull = false;
                     if (RtnRowStatus == ObjectRowStatus.Unchanged) { if(mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified; }
                 }
@@ -153,7 +153,7 @@ namespace DORLAVEX.Model
 
                 if (!mblnObjectInit_Flag)
                 {
-                    mblnManagerFlag_Changed = mblnValueChanged_Flag;
+                    mblnManagerFlag_Changed = mblnManagerFlag_Changed || mblnValueChanged_Flag;
                     mblnManagerFlag_isNull = false;
                     if (RtnRowStatus == ObjectRowStatus.Unchanged) { if(mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified; }
                 }
@@ -180,7 +180,7 @@ namespace DORLAVEX.Model
 
                 if (!mblnObjectInit_Flag)
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     if (RtnRowStatus == ObjectRowStatus.Unchanged) { if(mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified; }
                 }
@@ -209,7 +209,7 @@ namespace DORLAVEX.Model
 
                 if (!mblnObjectInit_Flag)
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     if (RtnRowStatus == ObjectRowStatus.Unchanged) { if(mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified; }
                 }

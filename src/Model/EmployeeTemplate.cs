@@ -102,7 +102,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnEmployeeID_Changed = mblnValueChanged_Flag;
+                    mblnEmployeeID_Changed = mblnEmployeeID_Changed || mblnValueChanged_Flag;
                     mblnEmployeeID_isNull = false;
                     // The row status only moves from Unchanged to Modified; no setter moves it
                     // back.
@@ -138,7 +138,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnTemplateID_Changed = mblnValueChanged_Flag;
+                    mblnTemplateID_Changed = mblnTemplateID_Changed || mblnValueChanged_Flag;
                     mblnTemplateID_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -172,7 +172,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -209,7 +209,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)

@@ -133,7 +133,7 @@ namespace DORLAVEX.Model
 					// don't setup value_changed flag
 				}
 				else {
-					mblnOperatorBy_Changed = mblnValueChanged_Flag;
+					mblnOperatorBy_Changed = mblnOperatorBy_Changed || mblnValueChanged_Flag;
 					mblnOperatorBy_isNull = false;
 					// Only an Unchanged row is promoted to Modified; any other status is kept, and
 					// a later set with an equal value never reverts the row.
@@ -158,7 +158,7 @@ namespace DORLAVEX.Model
 					// don't setup value_changed flag
 				}
 				else {
-					mblnGloveCarName_Changed = mblnValueChanged_Flag;
+					mblnGloveCarName_Changed = mblnGloveCarName_Changed || mblnValueChanged_Flag;
 					mblnGloveCarName_isNull = false;
 					if (((this.RtnRowStatus == ObjectRowStatus.Unchanged) 
 								&& (mblnValueChanged_Flag == true))) {
@@ -181,7 +181,7 @@ namespace DORLAVEX.Model
 					// don't setup value_changed flag
 				}
 				else {
-					mblnItemRouterID_Changed = mblnValueChanged_Flag;
+					mblnItemRouterID_Changed = mblnItemRouterID_Changed || mblnValueChanged_Flag;
 					mblnItemRouterID_isNull = false;
 					if (((this.RtnRowStatus == ObjectRowStatus.Unchanged) 
 								&& (mblnValueChanged_Flag == true))) {
@@ -204,7 +204,7 @@ namespace DORLAVEX.Model
 					// don't setup value_changed flag
 				}
 				else {
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					mblnUpdatedBy_isNull = false;
 					if (((this.RtnRowStatus == ObjectRowStatus.Unchanged) 
 								&& (mblnValueChanged_Flag == true))) {
@@ -229,7 +229,7 @@ namespace DORLAVEX.Model
 					// don't setup value_changed flag
 				}
 				else {
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					mblnUpdatedDate_isNull = false;
 					if (((this.RtnRowStatus == ObjectRowStatus.Unchanged) 
 								&& (mblnValueChanged_Flag == true))) {

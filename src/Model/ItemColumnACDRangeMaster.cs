@@ -258,10 +258,9 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // The _Changed flag is overwritten on every set, not accumulated. A later
-                    // assignment of the same loaded value clears a change made by an earlier
-                    // assignment to that field.
-                    this.mblnActiveFlag_Changed = this.mblnValueChanged_Flag;
+                    // The _Changed flag accumulates: once a set has counted as a change, a later
+                    // assignment of the same value keeps it true.
+                    this.mblnActiveFlag_Changed = this.mblnActiveFlag_Changed || this.mblnValueChanged_Flag;
                     // Any assignment outside loading marks the field as holding a value. After
                     // that, equal non-default re-assignments are recognised as no change.
                     this.mblnActiveFlag_isNull = false;
@@ -299,9 +298,9 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // This records whether this assignment counted as a change, replacing the
-                    // previous flag for this column.
-                    this.mblnCheckValue1_Changed = this.mblnValueChanged_Flag;
+                    // This records whether this assignment counted as a change, keeping an earlier
+                    // true flag for this column.
+                    this.mblnCheckValue1_Changed = this.mblnCheckValue1_Changed || this.mblnValueChanged_Flag;
                     this.mblnCheckValue1_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -331,7 +330,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCheckValue2_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCheckValue2_Changed = this.mblnCheckValue2_Changed || this.mblnValueChanged_Flag;
                     this.mblnCheckValue2_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -361,7 +360,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCheckValue3_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCheckValue3_Changed = this.mblnCheckValue3_Changed || this.mblnValueChanged_Flag;
                     this.mblnCheckValue3_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -391,7 +390,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCheckValue4_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCheckValue4_Changed = this.mblnCheckValue4_Changed || this.mblnValueChanged_Flag;
                     this.mblnCheckValue4_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -425,7 +424,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCreateBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -457,7 +456,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCreateDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -490,7 +489,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnFmValue_Changed = this.mblnValueChanged_Flag;
+                    this.mblnFmValue_Changed = this.mblnFmValue_Changed || this.mblnValueChanged_Flag;
                     this.mblnFmValue_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -520,7 +519,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnFmValue1_Changed = this.mblnValueChanged_Flag;
+                    this.mblnFmValue1_Changed = this.mblnFmValue1_Changed || this.mblnValueChanged_Flag;
                     this.mblnFmValue1_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -550,7 +549,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnFmValue2_Changed = this.mblnValueChanged_Flag;
+                    this.mblnFmValue2_Changed = this.mblnFmValue2_Changed || this.mblnValueChanged_Flag;
                     this.mblnFmValue2_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -584,7 +583,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnItemACDRangeID_Changed = this.mblnValueChanged_Flag;
+                    this.mblnItemACDRangeID_Changed = this.mblnItemACDRangeID_Changed || this.mblnValueChanged_Flag;
                     this.mblnItemACDRangeID_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -614,7 +613,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnItemACDRangeValue_Changed = this.mblnValueChanged_Flag;
+                    this.mblnItemACDRangeValue_Changed = this.mblnItemACDRangeValue_Changed || this.mblnValueChanged_Flag;
                     this.mblnItemACDRangeValue_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -649,7 +648,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnLikeValues_Changed = this.mblnValueChanged_Flag;
+                    this.mblnLikeValues_Changed = this.mblnLikeValues_Changed || this.mblnValueChanged_Flag;
                     this.mblnLikeValues_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -683,7 +682,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnReplaceValue1_Changed = this.mblnValueChanged_Flag;
+                    this.mblnReplaceValue1_Changed = this.mblnReplaceValue1_Changed || this.mblnValueChanged_Flag;
                     this.mblnReplaceValue1_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -713,7 +712,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnReplaceValue2_Changed = this.mblnValueChanged_Flag;
+                    this.mblnReplaceValue2_Changed = this.mblnReplaceValue2_Changed || this.mblnValueChanged_Flag;
                     this.mblnReplaceValue2_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -743,7 +742,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnReplaceValue3_Changed = this.mblnValueChanged_Flag;
+                    this.mblnReplaceValue3_Changed = this.mblnReplaceValue3_Changed || this.mblnValueChanged_Flag;
                     this.mblnReplaceValue3_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -773,7 +772,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnReplaceValue4_Changed = this.mblnValueChanged_Flag;
+                    this.mblnReplaceValue4_Changed = this.mblnReplaceValue4_Changed || this.mblnValueChanged_Flag;
                     this.mblnReplaceValue4_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -807,7 +806,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnToValue_Changed = this.mblnValueChanged_Flag;
+                    this.mblnToValue_Changed = this.mblnToValue_Changed || this.mblnValueChanged_Flag;
                     this.mblnToValue_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -840,7 +839,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnToValue1_Changed = this.mblnValueChanged_Flag;
+                    this.mblnToValue1_Changed = this.mblnToValue1_Changed || this.mblnValueChanged_Flag;
                     this.mblnToValue1_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -873,7 +872,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnToValue2_Changed = this.mblnValueChanged_Flag;
+                    this.mblnToValue2_Changed = this.mblnToValue2_Changed || this.mblnValueChanged_Flag;
                     this.mblnToValue2_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -903,7 +902,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {
@@ -935,7 +934,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_Flag)
                     {

@@ -509,7 +509,7 @@ namespace DORLAVEX.Model
 				// Returning here also skips the RowStatus step below. Values loaded during init
 				// keep their Changed and isNull flags exactly as they were.
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnItemASRRangeID_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnItemASRRangeID_Changed = mblnItemASRRangeID_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					// Any assignment outside init clears the null mark, including an assignment of
 					// "", so an empty string is then saved as a value and not as null.
 					mblnItemASRRangeID_isNull = false;
@@ -528,7 +528,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrItemASRRangeValue = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnItemASRRangeValue_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnItemASRRangeValue_Changed = mblnItemASRRangeValue_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnItemASRRangeValue_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -545,7 +545,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrLikeValues = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnLikeValues_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnLikeValues_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -565,7 +565,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdecFmValue = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnFmValue_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnFmValue_Changed = mblnFmValue_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnFmValue_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -584,7 +584,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdecToValue = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnToValue_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnToValue_Changed = mblnToValue_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnToValue_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -603,7 +603,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdecFmValue1 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnFmValue1_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnFmValue1_Changed = mblnFmValue1_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnFmValue1_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -620,7 +620,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdecToValue1 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnToValue1_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnToValue1_Changed = mblnToValue1_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnToValue1_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -639,7 +639,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdecFmValue2 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnFmValue2_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnFmValue2_Changed = mblnFmValue2_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnFmValue2_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -656,7 +656,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdecToValue2 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnToValue2_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnToValue2_Changed = mblnToValue2_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnToValue2_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -675,7 +675,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrCheckValue1 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnCheckValue1_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnCheckValue1_Changed = mblnCheckValue1_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnCheckValue1_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -692,7 +692,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrReplaceValue1 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnReplaceValue1_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnReplaceValue1_Changed = mblnReplaceValue1_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnReplaceValue1_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -709,7 +709,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrCheckValue2 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnCheckValue2_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnCheckValue2_Changed = mblnCheckValue2_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnCheckValue2_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -726,7 +726,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrReplaceValue2 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnReplaceValue2_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnReplaceValue2_Changed = mblnReplaceValue2_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnReplaceValue2_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -743,7 +743,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrCheckValue3 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnCheckValue3_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnCheckValue3_Changed = mblnCheckValue3_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnCheckValue3_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -760,7 +760,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrReplaceValue3 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnReplaceValue3_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnReplaceValue3_Changed = mblnReplaceValue3_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnReplaceValue3_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -777,7 +777,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrCheckValue4 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnCheckValue4_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnCheckValue4_Changed = mblnCheckValue4_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnCheckValue4_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -794,7 +794,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrReplaceValue4 = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnReplaceValue4_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnReplaceValue4_Changed = mblnReplaceValue4_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnReplaceValue4_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -815,7 +815,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mblnActiveFlag = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnActiveFlag_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnActiveFlag_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -832,7 +832,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrCreateBy = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnCreateBy_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnCreateBy_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -852,7 +852,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdatCreateDate = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnCreateDate_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnCreateDate_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -869,7 +869,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mstrUpdatedBy = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnUpdatedBy_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);
@@ -888,7 +888,7 @@ namespace DORLAVEX.Model
         			    mblnValueChanged_Flag = true;
 					mdatUpdatedDate = value;
 				if(mblnObjectInit_Flag) return;					//  以下設定 若為  Object讀取資料庫時不設定此值
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag;	//  記錄資料是否有變更
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;	//  記錄資料是否有變更
 					mblnUpdatedDate_isNull = false;
 				//	表格未異動時變更 RowStatus ; status = false 代表表格未異動
 				if(RtnRowStatus == Convert.ToInt32(Model.ObjectRowStatus.Unchanged) && mblnValueChanged_Flag)   	RtnRowStatus = Convert.ToInt32(Model.ObjectRowStatus.Modified);

@@ -75,7 +75,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemClearTypeID_Changed = mblnValueChanged_Flag;
+				mblnItemClearTypeID_Changed = mblnItemClearTypeID_Changed || mblnValueChanged_Flag;
 				mblnItemClearTypeID_isNull = false;
 				// Row status only moves from Unchanged to Modified here. Any other status is left
 				// as it is, and a repeated value never resets it.
@@ -112,7 +112,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemClearTypeEnName_Changed = mblnValueChanged_Flag;
+				mblnItemClearTypeEnName_Changed = mblnItemClearTypeEnName_Changed || mblnValueChanged_Flag;
 				mblnItemClearTypeEnName_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -147,7 +147,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemClearTypeChName_Changed = mblnValueChanged_Flag;
+				mblnItemClearTypeChName_Changed = mblnItemClearTypeChName_Changed || mblnValueChanged_Flag;
 				mblnItemClearTypeChName_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -182,7 +182,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnLikeValues_Changed = mblnValueChanged_Flag;
+				mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 				mblnLikeValues_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -220,7 +220,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnActiveFlag_Changed = mblnValueChanged_Flag;
+				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -255,7 +255,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCreateBy_Changed = mblnValueChanged_Flag;
+				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -295,7 +295,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCreateDate_Changed = mblnValueChanged_Flag;
+				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -330,7 +330,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -365,7 +365,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{

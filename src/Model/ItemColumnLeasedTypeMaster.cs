@@ -35,7 +35,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemLeasedTypeID_Changed = mblnValueChanged_Flag;
+				mblnItemLeasedTypeID_Changed = mblnItemLeasedTypeID_Changed || mblnValueChanged_Flag;
 				mblnItemLeasedTypeID_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -70,7 +70,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemLeasedTypeEnName_Changed = mblnValueChanged_Flag;
+				mblnItemLeasedTypeEnName_Changed = mblnItemLeasedTypeEnName_Changed || mblnValueChanged_Flag;
 				mblnItemLeasedTypeEnName_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -105,7 +105,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemLeasedTypeChName_Changed = mblnValueChanged_Flag;
+				mblnItemLeasedTypeChName_Changed = mblnItemLeasedTypeChName_Changed || mblnValueChanged_Flag;
 				mblnItemLeasedTypeChName_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -140,7 +140,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnLikeValues_Changed = mblnValueChanged_Flag;
+				mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 				mblnLikeValues_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -175,7 +175,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnActiveFlag_Changed = mblnValueChanged_Flag;
+				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -210,7 +210,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCreateBy_Changed = mblnValueChanged_Flag;
+				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -245,7 +245,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCreateDate_Changed = mblnValueChanged_Flag;
+				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -280,7 +280,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -315,7 +315,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{

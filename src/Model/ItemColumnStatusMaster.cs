@@ -195,9 +195,9 @@ namespace DORLAVEX.Model
 				// marked as edited.
 				if (mblnObjectInit_Flag == true)
 					return;
-				// The changed flag is overwritten on every assignment. A later same-value
-				// assignment to a non-empty, non-null field clears a change recorded earlier.
-				mblnItemStatusID_Changed = mblnValueChanged_Flag;
+				// The changed flag accumulates. A later same-value assignment to a non-empty,
+				// non-null field keeps a change recorded earlier.
+				mblnItemStatusID_Changed = mblnItemStatusID_Changed || mblnValueChanged_Flag;
 				// Any assignment outside init, even an unchanged one, marks the field as non-null.
 				mblnItemStatusID_isNull = false;
 				// Only an Unchanged row moves to Modified. Any other row status is left alone, and
@@ -225,7 +225,7 @@ namespace DORLAVEX.Model
 				mstrItemStatusEnName = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnItemStatusEnName_Changed = mblnValueChanged_Flag;
+				mblnItemStatusEnName_Changed = mblnItemStatusEnName_Changed || mblnValueChanged_Flag;
 				mblnItemStatusEnName_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -250,7 +250,7 @@ namespace DORLAVEX.Model
 				mstrItemStatusChName = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnItemStatusChName_Changed = mblnValueChanged_Flag;
+				mblnItemStatusChName_Changed = mblnItemStatusChName_Changed || mblnValueChanged_Flag;
 				mblnItemStatusChName_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -275,7 +275,7 @@ namespace DORLAVEX.Model
 				mstrLikeValues = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnLikeValues_Changed = mblnValueChanged_Flag;
+				mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 				mblnLikeValues_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -302,7 +302,7 @@ namespace DORLAVEX.Model
 				mblnActiveFlag = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnActiveFlag_Changed = mblnValueChanged_Flag;
+				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -327,7 +327,7 @@ namespace DORLAVEX.Model
 				mstrCreateBy = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnCreateBy_Changed = mblnValueChanged_Flag;
+				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -358,7 +358,7 @@ namespace DORLAVEX.Model
 				mdatCreateDate = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnCreateDate_Changed = mblnValueChanged_Flag;
+				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -383,7 +383,7 @@ namespace DORLAVEX.Model
 				mstrUpdatedBy = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
@@ -411,7 +411,7 @@ namespace DORLAVEX.Model
 				mdatUpdatedDate = value;
 				if (mblnObjectInit_Flag == true)
 					return;
-				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)

@@ -73,7 +73,7 @@ namespace DORLAVEX.Model
                 // initialisation.
                 if (mblnObjectInit_Flag) {return;}
                 
-                mblnItemColumnID_Changed = mblnValueChanged_Flag;
+                mblnItemColumnID_Changed = mblnItemColumnID_Changed || mblnValueChanged_Flag;
                 mblnItemColumnID_isNull = false;
                 // The status only moves from Unchanged to Modified. Any other status, such as a
                 // new row, is kept.
@@ -106,7 +106,7 @@ namespace DORLAVEX.Model
                 
                 if (mblnObjectInit_Flag) {return;}
                 
-                mblnExcelColumnName_Changed = mblnValueChanged_Flag;
+                mblnExcelColumnName_Changed = mblnExcelColumnName_Changed || mblnValueChanged_Flag;
                 mblnExcelColumnName_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -137,7 +137,7 @@ namespace DORLAVEX.Model
                 
                 if (mblnObjectInit_Flag) {return;}
                 
-                mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -172,7 +172,7 @@ namespace DORLAVEX.Model
                 
                 if (mblnObjectInit_Flag) {return;}
                 
-                mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {

@@ -35,7 +35,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnAttentionID_Changed = mblnValueChanged_Flag;
+				mblnAttentionID_Changed = mblnAttentionID_Changed || mblnValueChanged_Flag;
 				mblnAttentionID_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -70,7 +70,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnItemRouterID_Changed = mblnValueChanged_Flag;
+				mblnItemRouterID_Changed = mblnItemRouterID_Changed || mblnValueChanged_Flag;
 				mblnItemRouterID_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -105,7 +105,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnOperatorBy_Changed = mblnValueChanged_Flag;
+				mblnOperatorBy_Changed = mblnOperatorBy_Changed || mblnValueChanged_Flag;
 				mblnOperatorBy_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
@@ -140,7 +140,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnAttentionDate_Changed = mblnValueChanged_Flag;
+				mblnAttentionDate_Changed = mblnAttentionDate_Changed || mblnValueChanged_Flag;
 				mblnAttentionDate_isNull = false;
 				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{

@@ -79,7 +79,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnItemRouterPriceID_Changed = mblnValueChanged_Flag;
+					mblnItemRouterPriceID_Changed = mblnItemRouterPriceID_Changed || mblnValueChanged_Flag;
 					this.mblnItemRouterPriceID_isNull = false;
 					// Row status is raised only from Unchanged to Modified; any other status is
 					// left as it is.
@@ -103,7 +103,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnItemRouterID_Changed = mblnValueChanged_Flag;
+					mblnItemRouterID_Changed = mblnItemRouterID_Changed || mblnValueChanged_Flag;
 					this.mblnItemRouterID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -127,7 +127,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnNewPrice_Changed = mblnValueChanged_Flag;
+					mblnNewPrice_Changed = mblnNewPrice_Changed || mblnValueChanged_Flag;
 					this.mblnNewPrice_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -154,7 +154,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnLastUpdatedDate_Changed = mblnValueChanged_Flag;
+					mblnLastUpdatedDate_Changed = mblnLastUpdatedDate_Changed || mblnValueChanged_Flag;
 					this.mblnLastUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -176,7 +176,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnEffectiveToDate_Changed = mblnValueChanged_Flag;
+					mblnEffectiveToDate_Changed = mblnEffectiveToDate_Changed || mblnValueChanged_Flag;
 					this.mblnEffectiveToDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -198,7 +198,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					this.mblnUpdatedBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}
@@ -220,7 +220,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					this.mblnUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) this.RtnRowStatus = ObjectRowStatus.Modified;
 				}

@@ -41,8 +41,8 @@ namespace DORLAVEX.Model
         public const string m_UpdatedDate = "UPDATEDDATE";
 
         /// <summary>
-        /// A per-field flag set by the setter to the outcome of its last change test. Assigning the
-        /// same value again resets it to false.
+        /// A per-field flag set by the setter once a change test counts as a change. Assigning the
+        /// same value again keeps it true.
         /// </summary>
         [DefaultValue(false)]
         public bool mblnNetOperatorID_Changed { get; set; }
@@ -163,7 +163,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnNetOperatorID_Changed = mblnValueChanged_Flag;
+                    mblnNetOperatorID_Changed = mblnNetOperatorID_Changed || mblnValueChanged_Flag;
                     mblnNetOperatorID_isNull = false;
                     // The row status only moves from Unchanged to Modified. An unchanged
                     // assignment never moves it back, and any other status is left alone.
@@ -199,7 +199,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCountryID_Changed = mblnValueChanged_Flag;
+                    mblnCountryID_Changed = mblnCountryID_Changed || mblnValueChanged_Flag;
                     mblnCountryID_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -233,7 +233,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnNetOperatorEnName_Changed = mblnValueChanged_Flag;
+                    mblnNetOperatorEnName_Changed = mblnNetOperatorEnName_Changed || mblnValueChanged_Flag;
                     mblnNetOperatorEnName_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -267,7 +267,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnNetOperatorChName_Changed = mblnValueChanged_Flag;
+                    mblnNetOperatorChName_Changed = mblnNetOperatorChName_Changed || mblnValueChanged_Flag;
                     mblnNetOperatorChName_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -301,7 +301,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnLikeValues_Changed = mblnValueChanged_Flag;
+                    mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
                     mblnLikeValues_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -341,7 +341,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                    mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
                     mblnActiveFlag_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -375,7 +375,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                     mblnCreateBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -413,7 +413,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                     mblnCreateDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -447,7 +447,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)
@@ -481,7 +481,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged &&
                    mblnValueChanged_Flag == true)

@@ -166,7 +166,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnOrderID_Changed = mblnValueChanged_Flag;
+                    mblnOrderID_Changed = mblnOrderID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnOrderID_isNull = false;
                     //====
@@ -199,7 +199,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemCustomerID_Changed = mblnValueChanged_Flag;
+                    mblnItemCustomerID_Changed = mblnItemCustomerID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemCustomerID_isNull = false;
                     //====
@@ -229,7 +229,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnCountryID_Changed = mblnValueChanged_Flag;
+                    mblnCountryID_Changed = mblnCountryID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnCountryID_isNull = false;
                     //====
@@ -258,7 +258,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnNetOperatorID_Changed = mblnValueChanged_Flag;
+                    mblnNetOperatorID_Changed = mblnNetOperatorID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnNetOperatorID_isNull = false;
                     //====
@@ -287,7 +287,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnTeleCode_Changed = mblnValueChanged_Flag;
+                    mblnTeleCode_Changed = mblnTeleCode_Changed || mblnValueChanged_Flag;
                     //====
                     mblnTeleCode_isNull = false;
                     //====
@@ -317,7 +317,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnPrice_Changed = mblnValueChanged_Flag;
+                    mblnPrice_Changed = mblnPrice_Changed || mblnValueChanged_Flag;
                     //====
                     mblnPrice_isNull = false;
                     //====
@@ -346,7 +346,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemASRRangeID_Changed = mblnValueChanged_Flag;
+                    mblnItemASRRangeID_Changed = mblnItemASRRangeID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemASRRangeID_isNull = false;
                     //====
@@ -375,7 +375,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemACDRangeID_Changed = mblnValueChanged_Flag;
+                    mblnItemACDRangeID_Changed = mblnItemACDRangeID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemACDRangeID_isNull = false;
                     //====
@@ -404,7 +404,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnTeleCount_Changed = mblnValueChanged_Flag;
+                    mblnTeleCount_Changed = mblnTeleCount_Changed || mblnValueChanged_Flag;
                     //====
                     mblnTeleCount_isNull = false;
                     //====
@@ -433,7 +433,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemClearTypeID_Changed = mblnValueChanged_Flag;
+                    mblnItemClearTypeID_Changed = mblnItemClearTypeID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemClearTypeID_isNull = false;
                     //====
@@ -462,7 +462,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemLeasedTypeID_Changed = mblnValueChanged_Flag;
+                    mblnItemLeasedTypeID_Changed = mblnItemLeasedTypeID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemLeasedTypeID_isNull = false;
                     //====
@@ -491,7 +491,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemPriceTypeID_Changed = mblnValueChanged_Flag;
+                    mblnItemPriceTypeID_Changed = mblnItemPriceTypeID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemPriceTypeID_isNull = false;
                     //====
@@ -520,7 +520,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemStatusID_Changed = mblnValueChanged_Flag;
+                    mblnItemStatusID_Changed = mblnItemStatusID_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemStatusID_isNull = false;
                     //====
@@ -550,7 +550,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnItemCustomerRemark_Changed = mblnValueChanged_Flag;
+                    mblnItemCustomerRemark_Changed = mblnItemCustomerRemark_Changed || mblnValueChanged_Flag;
                     //====
                     mblnItemCustomerRemark_isNull = false;
                     //====
@@ -582,7 +582,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     //====
                     mblnUpdatedBy_isNull = false;
                     //====
@@ -617,7 +617,7 @@ namespace DORLAVEX.Model
                 //=====若模組在Load階段則不往下處理
                 if (mblnObjectInit_Flag) { return;}
                 //====
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     //====
                     mblnUpdatedDate_isNull = false;
                     //====

@@ -484,10 +484,10 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // Overwrites the flag rather than OR-ing it. Setting a changed column back to
-                    // the same value clears its changed flag even though the column was edited
+                    // ORs the flag rather than overwriting it. Setting a changed column to the
+                    // same value again keeps its changed flag, since the column was edited
                     // earlier.
-                    this.mblnPartnerID_Changed = mblnValueChanged_Flag;
+                    this.mblnPartnerID_Changed = this.mblnPartnerID_Changed || mblnValueChanged_Flag;
                     // Any assignment outside init mode marks the column as present, including an
                     // empty string.
                     this.mblnPartnerID_isNull = false;
@@ -527,7 +527,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCountryID_Changed = mblnValueChanged_Flag;
+                    this.mblnCountryID_Changed = this.mblnCountryID_Changed || mblnValueChanged_Flag;
                     this.mblnCountryID_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -563,7 +563,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnPartnerShortName_Changed = mblnValueChanged_Flag;
+                    this.mblnPartnerShortName_Changed = this.mblnPartnerShortName_Changed || mblnValueChanged_Flag;
                     this.mblnPartnerShortName_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -599,7 +599,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnPartnerName_Changed = mblnValueChanged_Flag;
+                    this.mblnPartnerName_Changed = this.mblnPartnerName_Changed || mblnValueChanged_Flag;
                     this.mblnPartnerName_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -638,7 +638,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnRouterFlag_Changed = mblnValueChanged_Flag;
+                    this.mblnRouterFlag_Changed = this.mblnRouterFlag_Changed || mblnValueChanged_Flag;
                     this.mblnRouterFlag_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -674,7 +674,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCustomerFlag_Changed = mblnValueChanged_Flag;
+                    this.mblnCustomerFlag_Changed = this.mblnCustomerFlag_Changed || mblnValueChanged_Flag;
                     this.mblnCustomerFlag_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -710,7 +710,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnContact1_Changed = mblnValueChanged_Flag;
+                    this.mblnContact1_Changed = this.mblnContact1_Changed || mblnValueChanged_Flag;
                     this.mblnContact1_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -746,7 +746,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnContact2_Changed = mblnValueChanged_Flag;
+                    this.mblnContact2_Changed = this.mblnContact2_Changed || mblnValueChanged_Flag;
                     this.mblnContact2_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -782,7 +782,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnTelephone1_Changed = mblnValueChanged_Flag;
+                    this.mblnTelephone1_Changed = this.mblnTelephone1_Changed || mblnValueChanged_Flag;
                     this.mblnTelephone1_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -818,7 +818,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnTelephone2_Changed = mblnValueChanged_Flag;
+                    this.mblnTelephone2_Changed = this.mblnTelephone2_Changed || mblnValueChanged_Flag;
                     this.mblnTelephone2_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -854,7 +854,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnAddress1_Changed = mblnValueChanged_Flag;
+                    this.mblnAddress1_Changed = this.mblnAddress1_Changed || mblnValueChanged_Flag;
                     this.mblnAddress1_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -890,7 +890,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnAddress2_Changed = mblnValueChanged_Flag;
+                    this.mblnAddress2_Changed = this.mblnAddress2_Changed || mblnValueChanged_Flag;
                     this.mblnAddress2_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -926,7 +926,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnEmail1_Changed = mblnValueChanged_Flag;
+                    this.mblnEmail1_Changed = this.mblnEmail1_Changed || mblnValueChanged_Flag;
                     this.mblnEmail1_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -962,7 +962,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnEmail2_Changed = mblnValueChanged_Flag;
+                    this.mblnEmail2_Changed = this.mblnEmail2_Changed || mblnValueChanged_Flag;
                     this.mblnEmail2_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -998,7 +998,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnSkype1_Changed = mblnValueChanged_Flag;
+                    this.mblnSkype1_Changed = this.mblnSkype1_Changed || mblnValueChanged_Flag;
                     this.mblnSkype1_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1034,7 +1034,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnSkype2_Changed = mblnValueChanged_Flag;
+                    this.mblnSkype2_Changed = this.mblnSkype2_Changed || mblnValueChanged_Flag;
                     this.mblnSkype2_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1070,7 +1070,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnQQ1_Changed = mblnValueChanged_Flag;
+                    this.mblnQQ1_Changed = this.mblnQQ1_Changed || mblnValueChanged_Flag;
                     this.mblnQQ1_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1106,7 +1106,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnQQ2_Changed = mblnValueChanged_Flag;
+                    this.mblnQQ2_Changed = this.mblnQQ2_Changed || mblnValueChanged_Flag;
                     this.mblnQQ2_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1142,7 +1142,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnIPAddress_Changed = mblnValueChanged_Flag;
+                    this.mblnIPAddress_Changed = this.mblnIPAddress_Changed || mblnValueChanged_Flag;
                     this.mblnIPAddress_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1178,7 +1178,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnOperatorBy_Changed = mblnValueChanged_Flag;
+                    this.mblnOperatorBy_Changed = this.mblnOperatorBy_Changed || mblnValueChanged_Flag;
                     this.mblnOperatorBy_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1214,7 +1214,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnPartnerRemark_Changed = mblnValueChanged_Flag;
+                    this.mblnPartnerRemark_Changed = this.mblnPartnerRemark_Changed || mblnValueChanged_Flag;
                     this.mblnPartnerRemark_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1250,7 +1250,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnActiveFlag_Changed = mblnValueChanged_Flag;
+                    this.mblnActiveFlag_Changed = this.mblnActiveFlag_Changed || mblnValueChanged_Flag;
                     this.mblnActiveFlag_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1286,7 +1286,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1325,7 +1325,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1361,7 +1361,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {
@@ -1398,7 +1398,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged && true == mblnValueChanged_Flag)
                     {

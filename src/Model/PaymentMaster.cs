@@ -219,9 +219,9 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					// Repeating an assignment with the same non-empty value sets this flag back to
-					// false. The flag reflects the last write, not whether the value ever changed.
-					mblnPaymentID_Changed = mblnValueChanged_Flag;
+					// Repeating an assignment with the same non-empty value keeps this flag. The
+					// flag tells whether the value changed in any tracked write.
+					mblnPaymentID_Changed = mblnPaymentID_Changed || mblnValueChanged_Flag;
 					mblnPaymentID_isNull = false;
 					
 					// Row status only moves from Unchanged to Modified here. Any other status is
@@ -258,7 +258,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnPaymentNo_Changed = mblnValueChanged_Flag;
+					mblnPaymentNo_Changed = mblnPaymentNo_Changed || mblnValueChanged_Flag;
 					mblnPaymentNo_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -293,7 +293,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnPaymentName_Changed = mblnValueChanged_Flag;
+					mblnPaymentName_Changed = mblnPaymentName_Changed || mblnValueChanged_Flag;
 					mblnPaymentName_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -328,7 +328,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCreateBy_Changed = mblnValueChanged_Flag;
+					mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 					mblnCreateBy_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -365,7 +365,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCreateDate_Changed = mblnValueChanged_Flag;
+					mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 					mblnCreateDate_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -400,7 +400,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					mblnUpdatedBy_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -435,7 +435,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					mblnUpdatedDate_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)
@@ -470,7 +470,7 @@ namespace DORLAVEX.Model
 				
 				if(!mblnObjectInit_Flag)
 				{
-					mblnCurrencyID_Changed = mblnValueChanged_Flag;
+					mblnCurrencyID_Changed = mblnCurrencyID_Changed || mblnValueChanged_Flag;
 					mblnCurrencyID_isNull = false;
 					
 					if(RtnRowStatus == ObjectRowStatus.Unchanged)

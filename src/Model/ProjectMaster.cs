@@ -307,10 +307,10 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					// This overwrites the changed flag rather than OR-ing it in. Setting a value
-					// and then setting the same non-empty value again clears the flag, although
-					// the row status stays Modified.
-					this.mblnProjectID_Changed = this.mblnValueChanged_Flag;
+					// This ORs the changed flag in rather than overwriting it. Setting a value
+					// and then setting the same non-empty value again keeps the flag, as the
+					// row status stays Modified.
+					this.mblnProjectID_Changed = this.mblnProjectID_Changed || this.mblnValueChanged_Flag;
 					// Any assignment outside initialisation marks the column as holding a value,
 					// even when the value is "".
 					this.mblnProjectID_isNull = false;
@@ -346,7 +346,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnProjectNo_Changed = this.mblnValueChanged_Flag;
+					this.mblnProjectNo_Changed = this.mblnProjectNo_Changed || this.mblnValueChanged_Flag;
 					this.mblnProjectNo_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -380,7 +380,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnStartDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnStartDate_Changed = this.mblnStartDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnStartDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -412,7 +412,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnEndDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnEndDate_Changed = this.mblnEndDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnEndDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -446,7 +446,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnCloseFlag_Changed = this.mblnValueChanged_Flag;
+					this.mblnCloseFlag_Changed = this.mblnCloseFlag_Changed || this.mblnValueChanged_Flag;
 					this.mblnCloseFlag_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -478,7 +478,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnCandidateID_Changed = this.mblnValueChanged_Flag;
+					this.mblnCandidateID_Changed = this.mblnCandidateID_Changed || this.mblnValueChanged_Flag;
 					this.mblnCandidateID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -510,7 +510,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnVoteID_Changed = this.mblnValueChanged_Flag;
+					this.mblnVoteID_Changed = this.mblnVoteID_Changed || this.mblnValueChanged_Flag;
 					this.mblnVoteID_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -542,7 +542,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnCreateBy_Changed = this.mblnValueChanged_Flag;
+					this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || this.mblnValueChanged_Flag;
 					this.mblnCreateBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -574,7 +574,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnCreateDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnCreateDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -606,7 +606,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+					this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
 					this.mblnUpdatedBy_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{
@@ -638,7 +638,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+					this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
 					this.mblnUpdatedDate_isNull = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
 					{

@@ -187,7 +187,7 @@ namespace DORLAVEX.Model
                 // null flags and the row status stay as they were, so loading from the database
                 // does not mark the row dirty.
                 if(mblnObjectInit_Flag) {return;}
-                mblnProjectID_Changed= mblnValueChanged_Flag ;
+                mblnProjectID_Changed= mblnProjectID_Changed || mblnValueChanged_Flag ;
                 // Any assignment, including one that counts as no change, clears the null marker.
                 mblnProjectID_isNull = false;
                 // Only an Unchanged row moves to Modified; any other state, such as a new row, is
@@ -215,7 +215,7 @@ namespace DORLAVEX.Model
                 }
                 mstrCandidateID = value;
                 if(mblnObjectInit_Flag) {return;}
-                mblnCandidateID_Changed= mblnValueChanged_Flag ;
+                mblnCandidateID_Changed= mblnCandidateID_Changed || mblnValueChanged_Flag ;
                 mblnCandidateID_isNull = false;
                 if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -240,7 +240,7 @@ namespace DORLAVEX.Model
                 }
                 mstrEmployeeID = value;
                 if(mblnObjectInit_Flag) {return;}
-                mblnEmployeeID_Changed= mblnValueChanged_Flag ;
+                mblnEmployeeID_Changed= mblnEmployeeID_Changed || mblnValueChanged_Flag ;
                 mblnEmployeeID_isNull = false;
                 if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -267,7 +267,7 @@ namespace DORLAVEX.Model
                 }
                 mintScore = value;
                 if(mblnObjectInit_Flag) {return;}
-                mblnScore_Changed= mblnValueChanged_Flag ;
+                mblnScore_Changed= mblnScore_Changed || mblnValueChanged_Flag ;
                 mblnScore_isNull = false;
                 if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -292,7 +292,7 @@ namespace DORLAVEX.Model
                 }
                 mstrScoreReason = value;
                 if(mblnObjectInit_Flag) {return;}
-                mblnScoreReason_Changed= mblnValueChanged_Flag ;
+                mblnScoreReason_Changed= mblnScoreReason_Changed || mblnValueChanged_Flag ;
                 mblnScoreReason_isNull = false;
                 if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -317,7 +317,7 @@ namespace DORLAVEX.Model
                 }
                 mstrUpdatedBy = value;
                 if(mblnObjectInit_Flag) {return;}
-                mblnUpdatedBy_Changed= mblnValueChanged_Flag ;
+                mblnUpdatedBy_Changed= mblnUpdatedBy_Changed || mblnValueChanged_Flag ;
                 mblnUpdatedBy_isNull = false;
                 if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {
@@ -347,7 +347,7 @@ namespace DORLAVEX.Model
                 }
                 mdatUpdatedDate = value;
                 if(mblnObjectInit_Flag) {return;}
-                mblnUpdatedDate_Changed= mblnValueChanged_Flag ;
+                mblnUpdatedDate_Changed= mblnUpdatedDate_Changed || mblnValueChanged_Flag ;
                 mblnUpdatedDate_isNull = false;
                 if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                 {

@@ -142,7 +142,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnSalesID_Changed = mblnValueChanged_Flag;
+                    mblnSalesID_Changed = mblnSalesID_Changed || mblnValueChanged_Flag;
                     // Any assignment outside init mode clears the null flag, even when the new
                     // value is empty.
                     mblnSalesID_isNull = false;
@@ -176,7 +176,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnProductID_Changed = mblnValueChanged_Flag;
+                    mblnProductID_Changed = mblnProductID_Changed || mblnValueChanged_Flag;
                     mblnProductID_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;
@@ -207,9 +207,9 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // Outside init mode the per-field flag is overwritten on every write. Writing
-                    // the same value a second time resets it to false.
-                    mblnQuantity_Changed = mblnValueChanged_Flag;
+                    // Outside init mode the per-field flag accumulates over the writes. Writing
+                    // the same value a second time keeps it.
+                    mblnQuantity_Changed = mblnQuantity_Changed || mblnValueChanged_Flag;
                     mblnQuantity_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;
@@ -240,7 +240,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUnitPrice_Changed = mblnValueChanged_Flag;
+                    mblnUnitPrice_Changed = mblnUnitPrice_Changed || mblnValueChanged_Flag;
                     mblnUnitPrice_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;
@@ -272,7 +272,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnAmount_Changed = mblnValueChanged_Flag;
+                    mblnAmount_Changed = mblnAmount_Changed || mblnValueChanged_Flag;
                     mblnAmount_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;
@@ -302,7 +302,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;
@@ -334,7 +334,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;
@@ -366,7 +366,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnRemark_Changed = mblnValueChanged_Flag;
+                    mblnRemark_Changed = mblnRemark_Changed || mblnValueChanged_Flag;
                     mblnRemark_isNull = false;
                     if (this.RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag == true)
                         this.RtnRowStatus = ObjectRowStatus.Modified;

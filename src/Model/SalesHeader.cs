@@ -228,9 +228,9 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				// This overwrites any earlier Changed state for this field. Setting the same value
-				// a second time clears the flag back to false.
-				mblnSalesID_Changed = mblnValueChanged_Flag;
+				// This keeps any earlier Changed state for this field. Setting the same value
+				// a second time leaves the flag as it was.
+				mblnSalesID_Changed = mblnSalesID_Changed || mblnValueChanged_Flag;
 				mblnSalesID_isNull = false;
 				// The status only moves from Unchanged to Modified. Any other status is kept, so a
 				// row in another state is not downgraded by editing a field.
@@ -266,7 +266,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnSalesNo_Changed = mblnValueChanged_Flag;
+				mblnSalesNo_Changed = mblnSalesNo_Changed || mblnValueChanged_Flag;
 				mblnSalesNo_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -302,7 +302,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnSalesDate_Changed = mblnValueChanged_Flag;
+				mblnSalesDate_Changed = mblnSalesDate_Changed || mblnValueChanged_Flag;
 				mblnSalesDate_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -336,7 +336,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnSalesBy_Changed = mblnValueChanged_Flag;
+				mblnSalesBy_Changed = mblnSalesBy_Changed || mblnValueChanged_Flag;
 				mblnSalesBy_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -370,7 +370,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCustomerName_Changed = mblnValueChanged_Flag;
+				mblnCustomerName_Changed = mblnCustomerName_Changed || mblnValueChanged_Flag;
 				mblnCustomerName_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -404,7 +404,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCRMNo_Changed = mblnValueChanged_Flag;
+				mblnCRMNo_Changed = mblnCRMNo_Changed || mblnValueChanged_Flag;
 				mblnCRMNo_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -438,7 +438,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCountry_Changed = mblnValueChanged_Flag;
+				mblnCountry_Changed = mblnCountry_Changed || mblnValueChanged_Flag;
 				mblnCountry_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -472,7 +472,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnDestinationAddr_Changed = mblnValueChanged_Flag;
+				mblnDestinationAddr_Changed = mblnDestinationAddr_Changed || mblnValueChanged_Flag;
 				mblnDestinationAddr_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -506,7 +506,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnTransportCompany_Changed = mblnValueChanged_Flag;
+				mblnTransportCompany_Changed = mblnTransportCompany_Changed || mblnValueChanged_Flag;
 				mblnTransportCompany_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -540,7 +540,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnDeliveryType_Changed = mblnValueChanged_Flag;
+				mblnDeliveryType_Changed = mblnDeliveryType_Changed || mblnValueChanged_Flag;
 				mblnDeliveryType_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -576,7 +576,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnDeliveryAmt_Changed = mblnValueChanged_Flag;
+				mblnDeliveryAmt_Changed = mblnDeliveryAmt_Changed || mblnValueChanged_Flag;
 				mblnDeliveryAmt_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -610,7 +610,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnRemark_Changed = mblnValueChanged_Flag;
+				mblnRemark_Changed = mblnRemark_Changed || mblnValueChanged_Flag;
 				mblnRemark_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -644,7 +644,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCreateBy_Changed = mblnValueChanged_Flag;
+				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -679,7 +679,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCreateDate_Changed = mblnValueChanged_Flag;
+				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -713,7 +713,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -748,7 +748,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -783,7 +783,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnDoorAmt_Changed = mblnValueChanged_Flag;
+				mblnDoorAmt_Changed = mblnDoorAmt_Changed || mblnValueChanged_Flag;
 				mblnDoorAmt_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{
@@ -817,7 +817,7 @@ namespace DORLAVEX.Model
 				{
 					return;
 				}
-				mblnCustomerSource_Changed = mblnValueChanged_Flag;
+				mblnCustomerSource_Changed = mblnCustomerSource_Changed || mblnValueChanged_Flag;
 				mblnCustomerSource_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 				{

@@ -163,7 +163,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnSalesID_Changed = mblnValueChanged_Flag;
+                mblnSalesID_Changed = mblnSalesID_Changed || mblnValueChanged_Flag;
                 mblnSalesID_isNull = false;
                 // Only the Unchanged status moves to Modified. Any other status is left as it is.
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
@@ -190,7 +190,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnPaymentID_Changed = mblnValueChanged_Flag;
+                mblnPaymentID_Changed = mblnPaymentID_Changed || mblnValueChanged_Flag;
                 mblnPaymentID_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -216,7 +216,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCurrencyID_Changed = mblnValueChanged_Flag;
+                mblnCurrencyID_Changed = mblnCurrencyID_Changed || mblnValueChanged_Flag;
                 mblnCurrencyID_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -248,7 +248,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCurrencyRate_Changed = mblnValueChanged_Flag;
+                mblnCurrencyRate_Changed = mblnCurrencyRate_Changed || mblnValueChanged_Flag;
                 mblnCurrencyRate_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -277,7 +277,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnPaymentAmt_Changed = mblnValueChanged_Flag;
+                mblnPaymentAmt_Changed = mblnPaymentAmt_Changed || mblnValueChanged_Flag;
                 mblnPaymentAmt_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -306,7 +306,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnLocalAmt_Changed = mblnValueChanged_Flag;
+                mblnLocalAmt_Changed = mblnLocalAmt_Changed || mblnValueChanged_Flag;
                 mblnLocalAmt_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -332,7 +332,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -361,7 +361,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -389,7 +389,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnRemark_Changed = mblnValueChanged_Flag;
+                mblnRemark_Changed = mblnRemark_Changed || mblnValueChanged_Flag;
                 mblnRemark_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)

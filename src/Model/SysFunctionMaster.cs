@@ -128,7 +128,7 @@ namespace DORLAVEX.Model
                 mstrMenuID = value;
                 // The value has already been stored at this point. Only the bookkeeping below is
                 // skipped during object init.
-                if (mblnObjectInit_Flag) return; mblnMenuID_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnMenuID_Changed = mblnMenuID_Changed || mblnValueChanged_Flag;
                 mblnMenuID_isNull = false;
                 // Status moves only from Unchanged to Modified. Any other status, such as a new
                 // row, is left alone.
@@ -147,7 +147,7 @@ namespace DORLAVEX.Model
             {
                 if (mstrSystemID != "" && mstrSystemID == value && !mblnSystemID_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mstrSystemID = value;
-                if (mblnObjectInit_Flag) return; mblnSystemID_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnSystemID_Changed = mblnSystemID_Changed || mblnValueChanged_Flag;
                 mblnSystemID_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -165,7 +165,7 @@ namespace DORLAVEX.Model
                 // A stored 0 always counts as changed, so writing 0 twice still marks the field.
                 if (mintFormIndex != 0 && mintFormIndex == value && !mblnFormIndex_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mintFormIndex = value;
-                if (mblnObjectInit_Flag) return; mblnFormIndex_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnFormIndex_Changed = mblnFormIndex_Changed || mblnValueChanged_Flag;
                 mblnFormIndex_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -182,7 +182,7 @@ namespace DORLAVEX.Model
             {
                 if (mstrUpdatedBy != "" && mstrUpdatedBy == value && !mblnUpdatedBy_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mstrUpdatedBy = value;
-                if (mblnObjectInit_Flag) return; mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 
@@ -200,7 +200,7 @@ namespace DORLAVEX.Model
                 // Writing the 1900 marker date over itself always counts as a change.
                 if (mdatUpdatedDate != new System.DateTime( 1900, 1, 1 ) && mdatUpdatedDate == value && !mblnUpdatedDate_isNull) mblnValueChanged_Flag = false;  else mblnValueChanged_Flag = true;
                 mdatUpdatedDate = value;
-                if (mblnObjectInit_Flag) return; mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                if (mblnObjectInit_Flag) return; mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) RtnRowStatus = ObjectRowStatus.Modified;
 

@@ -298,11 +298,10 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // The changed flag is overwritten on every set, not OR-ed. Setting a new value
-                    // and then the same value again leaves it true, because the second set
-                    // compares against the new value: old "A", set "B" gives true, then set "B"
-                    // again gives false.
-                    this.mblnEngID_Changed = this.mblnValueChanged_Flag;
+                    // The changed flag is OR-ed, not overwritten. Setting a new value and then the
+                    // same value again leaves it true: old "A", set "B" gives true, and setting
+                    // "B" again keeps it.
+                    this.mblnEngID_Changed = this.mblnEngID_Changed || this.mblnValueChanged_Flag;
                     this.mblnEngID_isNull = false;
 
                     // The row status only moves from Unchanged to Modified. Any other status, such
@@ -342,7 +341,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnObjectIndex_Changed = this.mblnValueChanged_Flag;
+                    this.mblnObjectIndex_Changed = this.mblnObjectIndex_Changed || this.mblnValueChanged_Flag;
                     this.mblnObjectIndex_isNull = false;
 
                     // The same one-way promotion from Unchanged to Modified as in every other
@@ -379,7 +378,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnLanguage01Name_Changed = this.mblnValueChanged_Flag;
+                    this.mblnLanguage01Name_Changed = this.mblnLanguage01Name_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguage01Name_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -414,7 +413,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnLanguage02Name_Changed = this.mblnValueChanged_Flag;
+                    this.mblnLanguage02Name_Changed = this.mblnLanguage02Name_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguage02Name_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -449,7 +448,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnLanguage03Name_Changed = this.mblnValueChanged_Flag;
+                    this.mblnLanguage03Name_Changed = this.mblnLanguage03Name_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguage03Name_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -484,7 +483,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnLanguageRemark_Changed = this.mblnValueChanged_Flag;
+                    this.mblnLanguageRemark_Changed = this.mblnLanguageRemark_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguageRemark_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -519,7 +518,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCreateBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -554,7 +553,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnCreateDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -589,7 +588,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
@@ -623,7 +622,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
 
                     if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))

@@ -53,7 +53,7 @@ namespace DORLAVEX.Model
         private System.DateTime mdatUpdatedDate = new System.DateTime( 1900 , 1 , 1 );
 
         /// <summary>
-        /// Change flags hold only the result of the most recent tracked assignment to each field.
+        /// Change flags stay true once a tracked assignment to the field has counted as a change.
         /// </summary>
         private bool parameterIDChanged;
         private bool parameterNameChanged;
@@ -290,7 +290,7 @@ namespace DORLAVEX.Model
 
                 // This replaces any earlier change flag. Assigning a value again unchanged clears
                 // it.
-                mblnParameterID_Changed = mblnValueChanged_Flag;
+                mblnParameterID_Changed = mblnParameterID_Changed || mblnValueChanged_Flag;
                 mblnParameterID_isNull = false;
                 // Only the Unchanged to Modified transition happens here. Other statuses stay as
                 // they are.
@@ -321,7 +321,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnParameterName_Changed = mblnValueChanged_Flag;
+                mblnParameterName_Changed = mblnParameterName_Changed || mblnValueChanged_Flag;
                 mblnParameterName_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -353,7 +353,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnParameterValue_Changed = mblnValueChanged_Flag;
+                mblnParameterValue_Changed = mblnParameterValue_Changed || mblnValueChanged_Flag;
                 mblnParameterValue_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -382,7 +382,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnParameterLevel_Changed = mblnValueChanged_Flag;
+                mblnParameterLevel_Changed = mblnParameterLevel_Changed || mblnValueChanged_Flag;
                 mblnParameterLevel_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -413,7 +413,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnAllowChange_Changed = mblnValueChanged_Flag;
+                mblnAllowChange_Changed = mblnAllowChange_Changed || mblnValueChanged_Flag;
                 // The field counts as set after any tracked assignment, even when it is set to
                 // false.
                 mblnAllowChange_isNull = false;
@@ -446,7 +446,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnRemark_Changed = mblnValueChanged_Flag;
+                mblnRemark_Changed = mblnRemark_Changed || mblnValueChanged_Flag;
                 mblnRemark_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -475,7 +475,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCreateBy_Changed = mblnValueChanged_Flag;
+                mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                 mblnCreateBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -506,7 +506,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCreateDate_Changed = mblnValueChanged_Flag;
+                mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                 mblnCreateDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -535,7 +535,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -566,7 +566,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;

@@ -222,9 +222,9 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				// This is a plain assignment, so re-setting the same value clears a previously
+				// This ORs into the flag, so re-setting the same value keeps a previously
 				// raised _Changed flag.
-				mblnTemplateID_Changed = mblnValueChanged_Flag;
+				mblnTemplateID_Changed = mblnTemplateID_Changed || mblnValueChanged_Flag;
 				mblnTemplateID_isNull = false;
 				// Only an Unchanged row is promoted to Modified; other statuses are left
 				// untouched.
@@ -256,7 +256,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnSystemID_Changed = mblnValueChanged_Flag;
+				mblnSystemID_Changed = mblnSystemID_Changed || mblnValueChanged_Flag;
 				mblnSystemID_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -286,7 +286,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnFunctionID_Changed = mblnValueChanged_Flag;
+				mblnFunctionID_Changed = mblnFunctionID_Changed || mblnValueChanged_Flag;
 				mblnFunctionID_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -318,7 +318,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnRightEnable_Changed = mblnValueChanged_Flag;
+				mblnRightEnable_Changed = mblnRightEnable_Changed || mblnValueChanged_Flag;
 				mblnRightEnable_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -348,7 +348,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -380,7 +380,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }

@@ -250,9 +250,9 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				// This overwrites rather than ORs, so setting a changed field back to the same
-				// value clears its _Changed flag, while RtnRowStatus stays Modified.
-				mblnTemplateID_Changed = mblnValueChanged_Flag;
+				// This ORs rather than overwrites, so setting a changed field to the same
+				// value again keeps its _Changed flag, as RtnRowStatus stays Modified.
+				mblnTemplateID_Changed = mblnTemplateID_Changed || mblnValueChanged_Flag;
 				mblnTemplateID_isNull = false;
 				// Only Unchanged moves to Modified; any other status, such as a new row's, is kept
 				// as it is.
@@ -284,7 +284,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnTemplateNo_Changed = mblnValueChanged_Flag;
+				mblnTemplateNo_Changed = mblnTemplateNo_Changed || mblnValueChanged_Flag;
 				mblnTemplateNo_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -314,7 +314,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnTemplateName_Changed = mblnValueChanged_Flag;
+				mblnTemplateName_Changed = mblnTemplateName_Changed || mblnValueChanged_Flag;
 				mblnTemplateName_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -347,7 +347,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnTemplateLevel_Changed = mblnValueChanged_Flag;
+				mblnTemplateLevel_Changed = mblnTemplateLevel_Changed || mblnValueChanged_Flag;
 				mblnTemplateLevel_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -379,7 +379,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnActiveFlag_Changed = mblnValueChanged_Flag;
+				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -409,7 +409,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }
@@ -441,7 +441,7 @@ namespace DORLAVEX.Model
 				{}
 				else
 				{
-				mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
 				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{ RtnRowStatus   = ObjectRowStatus.Modified; }

@@ -44,8 +44,8 @@ namespace DORLAVEX.Model
         private System.DateTime mdatUpdatedDate = new System.DateTime( 1900 , 1 , 1 );
 
         /// <summary>
-        /// Per-field change flags. Each holds the outcome of the latest tracked assignment only,
-        /// not an accumulated history.
+        /// Per-field change flags. Each stays true once a tracked assignment has counted as a
+        /// change.
         /// </summary>
         private bool transportCompanyIDChanged;
         private bool transportCompanyNameChanged;
@@ -209,9 +209,9 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                // Overwrites the earlier flag, so repeating an assignment with the same value
-                // clears a change recorded before it.
-                mblnTransportCompanyID_Changed = mblnValueChanged_Flag;
+                // Keeps the earlier flag, so repeating an assignment with the same value
+                // keeps a change recorded before it.
+                mblnTransportCompanyID_Changed = mblnTransportCompanyID_Changed || mblnValueChanged_Flag;
                 mblnTransportCompanyID_isNull = false;
                 // Only an Unchanged row becomes Modified; any other row status is left as it is.
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -241,7 +241,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnTransportCompanyName_Changed = mblnValueChanged_Flag;
+                mblnTransportCompanyName_Changed = mblnTransportCompanyName_Changed || mblnValueChanged_Flag;
                 mblnTransportCompanyName_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -270,7 +270,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCreateBy_Changed = mblnValueChanged_Flag;
+                mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                 mblnCreateBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -301,7 +301,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCreateDate_Changed = mblnValueChanged_Flag;
+                mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                 mblnCreateDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -330,7 +330,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;
@@ -359,7 +359,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
                     RtnRowStatus = ObjectRowStatus.Modified;

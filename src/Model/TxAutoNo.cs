@@ -156,10 +156,10 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    // The Changed flag is overwritten on every write rather than accumulated. A
-                    // later write of the same value can therefore reset it to false after an
-                    // earlier real change.
-                    mblnTxTypeID_Changed = mblnValueChanged_Flag;
+                    // The Changed flag is accumulated rather than overwritten on every write. A
+                    // later write of the same value therefore keeps it true after an earlier
+                    // real change.
+                    mblnTxTypeID_Changed = mblnTxTypeID_Changed || mblnValueChanged_Flag;
                     // Any write outside init mode, even a write of the sentinel value, marks the
                     // field as holding a value.
                     mblnTxTypeID_isNull = false;
@@ -199,7 +199,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnYearMonth_Changed = mblnValueChanged_Flag;
+                    mblnYearMonth_Changed = mblnYearMonth_Changed || mblnValueChanged_Flag;
                     mblnYearMonth_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -235,7 +235,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnPrefixYearMonth_Changed = mblnValueChanged_Flag;
+                    mblnPrefixYearMonth_Changed = mblnPrefixYearMonth_Changed || mblnValueChanged_Flag;
                     mblnPrefixYearMonth_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -271,7 +271,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnPrefixAutoNo_Changed = mblnValueChanged_Flag;
+                    mblnPrefixAutoNo_Changed = mblnPrefixAutoNo_Changed || mblnValueChanged_Flag;
                     mblnPrefixAutoNo_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -314,7 +314,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnAutoNo_Changed = mblnValueChanged_Flag;
+                    mblnAutoNo_Changed = mblnAutoNo_Changed || mblnValueChanged_Flag;
                     mblnAutoNo_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -352,7 +352,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnAutoNoLength_Changed = mblnValueChanged_Flag;
+                    mblnAutoNoLength_Changed = mblnAutoNoLength_Changed || mblnValueChanged_Flag;
                     mblnAutoNoLength_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -388,7 +388,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateBy_Changed = mblnValueChanged_Flag;
+                    mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                     mblnCreateBy_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -430,7 +430,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnCreateDate_Changed = mblnValueChanged_Flag;
+                    mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                     mblnCreateDate_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -466,7 +466,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
@@ -507,7 +507,7 @@ namespace DORLAVEX.Model
                 }
                 else
                 {
-                    mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                    mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                     mblnUpdatedDate_isNull = false;
                     //資料是Select出來的，而且有被修改值，就變成Modified的STATUS
                     if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)

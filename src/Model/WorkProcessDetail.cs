@@ -464,9 +464,9 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					// The Changed flag is overwritten, not OR-ed. A later write judged unchanged
-					// clears a flag that an earlier write set.
-					mblnWorkProcessID_Changed = mblnValueChanged_Flag; 
+					// The Changed flag is OR-ed, not overwritten. A later write judged unchanged
+					// keeps a flag that an earlier write set.
+					mblnWorkProcessID_Changed = mblnWorkProcessID_Changed || mblnValueChanged_Flag; 
 					// Any write outside init clears the null mark, even if the value written is
 					// empty.
 					mblnWorkProcessID_isNull = false;
@@ -497,7 +497,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnSeqGuid_Changed = mblnValueChanged_Flag; 
+					mblnSeqGuid_Changed = mblnSeqGuid_Changed || mblnValueChanged_Flag; 
 					mblnSeqGuid_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -526,7 +526,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnSortIndex_Changed = mblnValueChanged_Flag; 
+					mblnSortIndex_Changed = mblnSortIndex_Changed || mblnValueChanged_Flag; 
 					mblnSortIndex_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -552,7 +552,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnDepartmentID_Changed = mblnValueChanged_Flag; 
+					mblnDepartmentID_Changed = mblnDepartmentID_Changed || mblnValueChanged_Flag; 
 					mblnDepartmentID_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -578,7 +578,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnWorkDetailName_Changed = mblnValueChanged_Flag; 
+					mblnWorkDetailName_Changed = mblnWorkDetailName_Changed || mblnValueChanged_Flag; 
 					mblnWorkDetailName_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -607,7 +607,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnManagerFlag_Changed = mblnValueChanged_Flag; 
+					mblnManagerFlag_Changed = mblnManagerFlag_Changed || mblnValueChanged_Flag; 
 					mblnManagerFlag_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -633,7 +633,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnAllowWaitFlag_Changed = mblnValueChanged_Flag; 
+					mblnAllowWaitFlag_Changed = mblnAllowWaitFlag_Changed || mblnValueChanged_Flag; 
 					mblnAllowWaitFlag_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -659,7 +659,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnEmployeeID_Changed = mblnValueChanged_Flag; 
+					mblnEmployeeID_Changed = mblnEmployeeID_Changed || mblnValueChanged_Flag; 
 					mblnEmployeeID_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -685,7 +685,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnWorkProcessContent_Changed = mblnValueChanged_Flag; 
+					mblnWorkProcessContent_Changed = mblnWorkProcessContent_Changed || mblnValueChanged_Flag; 
 					mblnWorkProcessContent_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -715,7 +715,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnWorkProcessContentFile_Changed = mblnValueChanged_Flag; 
+					mblnWorkProcessContentFile_Changed = mblnWorkProcessContentFile_Changed || mblnValueChanged_Flag; 
 					mblnWorkProcessContentFile_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -743,7 +743,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnProcessTimes_Changed = mblnValueChanged_Flag; 
+					mblnProcessTimes_Changed = mblnProcessTimes_Changed || mblnValueChanged_Flag; 
 					mblnProcessTimes_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -769,7 +769,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnProcessMinute_Changed = mblnValueChanged_Flag; 
+					mblnProcessMinute_Changed = mblnProcessMinute_Changed || mblnValueChanged_Flag; 
 					mblnProcessMinute_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -795,7 +795,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnProcessFlag_Changed = mblnValueChanged_Flag; 
+					mblnProcessFlag_Changed = mblnProcessFlag_Changed || mblnValueChanged_Flag; 
 					mblnProcessFlag_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -823,7 +823,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnProcessDateTime_Changed = mblnValueChanged_Flag; 
+					mblnProcessDateTime_Changed = mblnProcessDateTime_Changed || mblnValueChanged_Flag; 
 					mblnProcessDateTime_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -849,7 +849,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnFileNames_Changed = mblnValueChanged_Flag; 
+					mblnFileNames_Changed = mblnFileNames_Changed || mblnValueChanged_Flag; 
 					mblnFileNames_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -875,7 +875,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedBy_Changed = mblnValueChanged_Flag; 
+					mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag; 
 					mblnUpdatedBy_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;
@@ -902,7 +902,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedDate_Changed = mblnValueChanged_Flag; 
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag; 
 					mblnUpdatedDate_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 						RtnRowStatus = ObjectRowStatus.Modified;

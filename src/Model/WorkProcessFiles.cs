@@ -262,7 +262,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnWorkProcessID_Changed = _mblnValueChanged_Flag;
+					mblnWorkProcessID_Changed = mblnWorkProcessID_Changed || _mblnValueChanged_Flag;
 					mblnWorkProcessID_isNull = false;
 					// Only Unchanged moves to Modified. Any other row status stays as it is, and
 					// setting an equal value never moves the status back.
@@ -297,7 +297,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnSeqGuid_Changed = _mblnValueChanged_Flag;
+					mblnSeqGuid_Changed = mblnSeqGuid_Changed || _mblnValueChanged_Flag;
 					mblnSeqGuid_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -330,7 +330,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnFileName_Changed = _mblnValueChanged_Flag;
+					mblnFileName_Changed = mblnFileName_Changed || _mblnValueChanged_Flag;
 					mblnFileName_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -363,7 +363,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnDepartmentID_Changed = _mblnValueChanged_Flag;
+					mblnDepartmentID_Changed = mblnDepartmentID_Changed || _mblnValueChanged_Flag;
 					mblnDepartmentID_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -396,7 +396,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnEmployeeID_Changed = _mblnValueChanged_Flag;
+					mblnEmployeeID_Changed = mblnEmployeeID_Changed || _mblnValueChanged_Flag;
 					mblnEmployeeID_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -431,7 +431,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnFileBytes_Changed = _mblnValueChanged_Flag;
+					mblnFileBytes_Changed = mblnFileBytes_Changed || _mblnValueChanged_Flag;
 					mblnFileBytes_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -464,7 +464,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnFileSize_Changed = _mblnValueChanged_Flag;
+					mblnFileSize_Changed = mblnFileSize_Changed || _mblnValueChanged_Flag;
 					mblnFileSize_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -499,7 +499,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnLastWriteDateTime_Changed = _mblnValueChanged_Flag;
+					mblnLastWriteDateTime_Changed = mblnLastWriteDateTime_Changed || _mblnValueChanged_Flag;
 					mblnLastWriteDateTime_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{
@@ -532,7 +532,7 @@ namespace DORLAVEX.Model
 				}
 				else
 				{
-					mblnUpdatedDate_Changed = _mblnValueChanged_Flag;
+					mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || _mblnValueChanged_Flag;
 					mblnUpdatedDate_isNull = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && _mblnValueChanged_Flag == true)
 					{

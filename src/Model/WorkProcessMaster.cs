@@ -648,11 +648,10 @@ namespace DORLAVEX.Model
                 // will not be tracked either.
                 if (!this.mblnObjectInit_Flag)
                 {
-                    // This overwrites the Changed flag with the result of this assignment only, so
-                    // it does not accumulate. Example: set "A" over "" (Changed true), then set
-                    // "A" again (Changed false), even though the value differs from what was
-                    // loaded.
-                    this.mblnWorkProcessID_Changed = this.mblnValueChanged_Flag;
+                    // This ORs the result of this assignment into the Changed flag, so it
+                    // accumulates. Example: set "A" over "" (Changed true), then set "A" again
+                    // (Changed stays true), as the value differs from what was loaded.
+                    this.mblnWorkProcessID_Changed = this.mblnWorkProcessID_Changed || this.mblnValueChanged_Flag;
                     // The null flag is cleared on any tracked assignment, including "", so after
                     // one set the field is never reported null again by this class.
                     this.mblnWorkProcessID_isNull = false;
@@ -687,7 +686,7 @@ namespace DORLAVEX.Model
                 this.mstrWorkProcessNo = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnWorkProcessNo_Changed = this.mblnValueChanged_Flag;
+                    this.mblnWorkProcessNo_Changed = this.mblnWorkProcessNo_Changed || this.mblnValueChanged_Flag;
                     this.mblnWorkProcessNo_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -720,7 +719,7 @@ namespace DORLAVEX.Model
                 this.mintUrgentFlag = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnUrgentFlag_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUrgentFlag_Changed = this.mblnUrgentFlag_Changed || this.mblnValueChanged_Flag;
                     this.mblnUrgentFlag_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -751,7 +750,7 @@ namespace DORLAVEX.Model
                 this.mstrPartnerID = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnPartnerID_Changed = this.mblnValueChanged_Flag;
+                    this.mblnPartnerID_Changed = this.mblnPartnerID_Changed || this.mblnValueChanged_Flag;
                     this.mblnPartnerID_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -781,7 +780,7 @@ namespace DORLAVEX.Model
                 this.mstrWorkflowID = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnWorkflowID_Changed = this.mblnValueChanged_Flag;
+                    this.mblnWorkflowID_Changed = this.mblnWorkflowID_Changed || this.mblnValueChanged_Flag;
                     this.mblnWorkflowID_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -812,7 +811,7 @@ namespace DORLAVEX.Model
                 this.mstrWorkContent = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnWorkContent_Changed = this.mblnValueChanged_Flag;
+                    this.mblnWorkContent_Changed = this.mblnWorkContent_Changed || this.mblnValueChanged_Flag;
                     this.mblnWorkContent_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -842,7 +841,7 @@ namespace DORLAVEX.Model
                 this.mstrStartEmployeeID = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnStartEmployeeID_Changed = this.mblnValueChanged_Flag;
+                    this.mblnStartEmployeeID_Changed = this.mblnStartEmployeeID_Changed || this.mblnValueChanged_Flag;
                     this.mblnStartEmployeeID_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -872,7 +871,7 @@ namespace DORLAVEX.Model
                 this.mstrEmployeeSalesID = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnEmployeeSalesID_Changed = this.mblnValueChanged_Flag;
+                    this.mblnEmployeeSalesID_Changed = this.mblnEmployeeSalesID_Changed || this.mblnValueChanged_Flag;
                     this.mblnEmployeeSalesID_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -905,7 +904,7 @@ namespace DORLAVEX.Model
                 this.mblnStartFlag = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnStartFlag_Changed = this.mblnValueChanged_Flag;
+                    this.mblnStartFlag_Changed = this.mblnStartFlag_Changed || this.mblnValueChanged_Flag;
                     this.mblnStartFlag_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -935,7 +934,7 @@ namespace DORLAVEX.Model
                 this.mblnEffectiveDateFlag = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnEffectiveDateFlag_Changed = this.mblnValueChanged_Flag;
+                    this.mblnEffectiveDateFlag_Changed = this.mblnEffectiveDateFlag_Changed || this.mblnValueChanged_Flag;
                     this.mblnEffectiveDateFlag_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -968,7 +967,7 @@ namespace DORLAVEX.Model
                 this.mdatStartDateTime = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnStartDateTime_Changed = this.mblnValueChanged_Flag;
+                    this.mblnStartDateTime_Changed = this.mblnStartDateTime_Changed || this.mblnValueChanged_Flag;
                     this.mblnStartDateTime_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -998,7 +997,7 @@ namespace DORLAVEX.Model
                 this.mintCurrentStepIndex = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCurrentStepIndex_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCurrentStepIndex_Changed = this.mblnCurrentStepIndex_Changed || this.mblnValueChanged_Flag;
                     this.mblnCurrentStepIndex_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1028,7 +1027,7 @@ namespace DORLAVEX.Model
                 this.mstrCurrentSeqGuid = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCurrentSeqGuid_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCurrentSeqGuid_Changed = this.mblnCurrentSeqGuid_Changed || this.mblnValueChanged_Flag;
                     this.mblnCurrentSeqGuid_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1058,7 +1057,7 @@ namespace DORLAVEX.Model
                 this.mstrCurrentDepartmentID = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCurrentDepartmentID_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCurrentDepartmentID_Changed = this.mblnCurrentDepartmentID_Changed || this.mblnValueChanged_Flag;
                     this.mblnCurrentDepartmentID_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1088,7 +1087,7 @@ namespace DORLAVEX.Model
                 this.mstrCurrentWorkDetailName = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCurrentWorkDetailName_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCurrentWorkDetailName_Changed = this.mblnCurrentWorkDetailName_Changed || this.mblnValueChanged_Flag;
                     this.mblnCurrentWorkDetailName_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1118,7 +1117,7 @@ namespace DORLAVEX.Model
                 this.mintCurrentProcessFlag = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCurrentProcessFlag_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCurrentProcessFlag_Changed = this.mblnCurrentProcessFlag_Changed || this.mblnValueChanged_Flag;
                     this.mblnCurrentProcessFlag_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1148,7 +1147,7 @@ namespace DORLAVEX.Model
                 this.mblnCurrentManagerFlag = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCurrentManagerFlag_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCurrentManagerFlag_Changed = this.mblnCurrentManagerFlag_Changed || this.mblnValueChanged_Flag;
                     this.mblnCurrentManagerFlag_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1178,7 +1177,7 @@ namespace DORLAVEX.Model
                 this.mintWorkMinute = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnWorkMinute_Changed = this.mblnValueChanged_Flag;
+                    this.mblnWorkMinute_Changed = this.mblnWorkMinute_Changed || this.mblnValueChanged_Flag;
                     this.mblnWorkMinute_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1208,7 +1207,7 @@ namespace DORLAVEX.Model
                 this.mintStepCount = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnStepCount_Changed = this.mblnValueChanged_Flag;
+                    this.mblnStepCount_Changed = this.mblnStepCount_Changed || this.mblnValueChanged_Flag;
                     this.mblnStepCount_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1238,7 +1237,7 @@ namespace DORLAVEX.Model
                 this.mblnFinishFlag = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnFinishFlag_Changed = this.mblnValueChanged_Flag;
+                    this.mblnFinishFlag_Changed = this.mblnFinishFlag_Changed || this.mblnValueChanged_Flag;
                     this.mblnFinishFlag_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1269,7 +1268,7 @@ namespace DORLAVEX.Model
                 this.mdatFinishDateTime = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnFinishDateTime_Changed = this.mblnValueChanged_Flag;
+                    this.mblnFinishDateTime_Changed = this.mblnFinishDateTime_Changed || this.mblnValueChanged_Flag;
                     this.mblnFinishDateTime_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1300,7 +1299,7 @@ namespace DORLAVEX.Model
                 this.mdatEffectiveDate = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnEffectiveDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnEffectiveDate_Changed = this.mblnEffectiveDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnEffectiveDate_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1331,7 +1330,7 @@ namespace DORLAVEX.Model
                 this.mstrWorkProcessLockBy = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnWorkProcessLockBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnWorkProcessLockBy_Changed = this.mblnWorkProcessLockBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnWorkProcessLockBy_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1361,7 +1360,7 @@ namespace DORLAVEX.Model
                 this.mdatWorkProcessLockDateTime = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnWorkProcessLockDateTime_Changed = this.mblnValueChanged_Flag;
+                    this.mblnWorkProcessLockDateTime_Changed = this.mblnWorkProcessLockDateTime_Changed || this.mblnValueChanged_Flag;
                     this.mblnWorkProcessLockDateTime_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1391,7 +1390,7 @@ namespace DORLAVEX.Model
                 this.mstrCreateBy = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCreateBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1421,7 +1420,7 @@ namespace DORLAVEX.Model
                 this.mdatCreateDate = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnCreateDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1451,7 +1450,7 @@ namespace DORLAVEX.Model
                 this.mstrUpdatedBy = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnUpdatedBy_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {
@@ -1482,7 +1481,7 @@ namespace DORLAVEX.Model
                 this.mdatUpdatedDate = value;
                 if (!this.mblnObjectInit_Flag)
                 {
-                    this.mblnUpdatedDate_Changed = this.mblnValueChanged_Flag;
+                    this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
                     if ((this.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Unchanged) && this.mblnValueChanged_Flag)
                     {

@@ -65,8 +65,8 @@ namespace DORLAVEX.Model
 		private bool mblnHideAmtFlag = false;
 
 		/// <summary>
-		/// Set by each property setter outside init to record whether its last assignment counted
-		/// as a change.
+		/// Set by each property setter outside init to record whether an assignment counted as a
+		/// change.
 		/// </summary>
 		private bool mblnWorkflowID_ChangedFlag;
 		private bool mblnSeqGuid_ChangedFlag;
@@ -583,7 +583,7 @@ namespace DORLAVEX.Model
 				// object without the row looking modified.
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnWorkflowID_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnWorkflowID_ChangedFlag = this.mblnWorkflowID_ChangedFlag || this.mblnValueChanged_FlagValue;
 					// Any assignment outside init marks the field as not empty, even when the
 					// value assigned is "".
 					this.mblnWorkflowID_isNullFlag = false;
@@ -618,7 +618,7 @@ namespace DORLAVEX.Model
 				this.mstrSeqGuid = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnSeqGuid_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnSeqGuid_ChangedFlag = this.mblnSeqGuid_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnSeqGuid_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -650,7 +650,7 @@ namespace DORLAVEX.Model
 				this.mintSortIndex = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnSortIndex_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnSortIndex_ChangedFlag = this.mblnSortIndex_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnSortIndex_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -680,7 +680,7 @@ namespace DORLAVEX.Model
 				this.mstrDepartmentID = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnDepartmentID_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnDepartmentID_ChangedFlag = this.mblnDepartmentID_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnDepartmentID_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -710,7 +710,7 @@ namespace DORLAVEX.Model
 				this.mstrWorkDetailName = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnWorkDetailName_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnWorkDetailName_ChangedFlag = this.mblnWorkDetailName_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnWorkDetailName_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -742,7 +742,7 @@ namespace DORLAVEX.Model
 				this.mblnAllowWaitFlag = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnAllowWaitFlag_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnAllowWaitFlag_ChangedFlag = this.mblnAllowWaitFlag_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnAllowWaitFlag_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -772,7 +772,7 @@ namespace DORLAVEX.Model
 				this.mblnManagerFlag = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnManagerFlag_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnManagerFlag_ChangedFlag = this.mblnManagerFlag_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnManagerFlag_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -802,7 +802,7 @@ namespace DORLAVEX.Model
 				this.mstrUpdatedBy = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnUpdatedBy_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnUpdatedBy_ChangedFlag = this.mblnUpdatedBy_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnUpdatedBy_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -834,7 +834,7 @@ namespace DORLAVEX.Model
 				this.mdatUpdatedDate = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnUpdatedDate_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnUpdatedDate_ChangedFlag = this.mblnUpdatedDate_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnUpdatedDate_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -864,7 +864,7 @@ namespace DORLAVEX.Model
 				this.mstrCurrencyID = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnCurrencyID_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnCurrencyID_ChangedFlag = this.mblnCurrencyID_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnCurrencyID_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -894,7 +894,7 @@ namespace DORLAVEX.Model
 				this.mblnOrderEditFlag = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnOrderEditFlag_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnOrderEditFlag_ChangedFlag = this.mblnOrderEditFlag_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnOrderEditFlag_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -924,7 +924,7 @@ namespace DORLAVEX.Model
 				this.mblnOrderRateEditFlag = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnOrderRateEditFlag_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnOrderRateEditFlag_ChangedFlag = this.mblnOrderRateEditFlag_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnOrderRateEditFlag_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -954,7 +954,7 @@ namespace DORLAVEX.Model
 				this.mblnHidePaymentFlag = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnHidePaymentFlag_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnHidePaymentFlag_ChangedFlag = this.mblnHidePaymentFlag_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnHidePaymentFlag_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{
@@ -984,7 +984,7 @@ namespace DORLAVEX.Model
 				this.mblnHideAmtFlag = value;
 				if (this.mblnObjectInit_FlagValue == false)
 				{
-					this.mblnHideAmtFlag_ChangedFlag = this.mblnValueChanged_FlagValue;
+					this.mblnHideAmtFlag_ChangedFlag = this.mblnHideAmtFlag_ChangedFlag || this.mblnValueChanged_FlagValue;
 					this.mblnHideAmtFlag_isNullFlag = false;
 					if (this.RtnRowStatus == ObjectRowStatus.Unchanged && this.mblnValueChanged_FlagValue == true)
 					{

@@ -156,7 +156,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnWorkflowID_Changed = mblnValueChanged_Flag;
+                mblnWorkflowID_Changed = mblnWorkflowID_Changed || mblnValueChanged_Flag;
                 mblnWorkflowID_isNull = false;
                 // Only the Unchanged status moves to Modified. Any other status, such as a row
                 // already marked for insert, is left as it is.
@@ -184,7 +184,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnWorkflowName_Changed = mblnValueChanged_Flag;
+                mblnWorkflowName_Changed = mblnWorkflowName_Changed || mblnValueChanged_Flag;
                 mblnWorkflowName_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -212,7 +212,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnEffectiveDateFlag_Changed = mblnValueChanged_Flag;
+                mblnEffectiveDateFlag_Changed = mblnEffectiveDateFlag_Changed || mblnValueChanged_Flag;
                 mblnEffectiveDateFlag_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -238,7 +238,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCreateBy_Changed = mblnValueChanged_Flag;
+                mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
                 mblnCreateBy_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -267,7 +267,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnCreateDate_Changed = mblnValueChanged_Flag;
+                mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
                 mblnCreateDate_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -293,7 +293,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedBy_Changed = mblnValueChanged_Flag;
+                mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                 mblnUpdatedBy_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -320,7 +320,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnUpdatedDate_Changed = mblnValueChanged_Flag;
+                mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
                 mblnUpdatedDate_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
@@ -348,7 +348,7 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                mblnOrderFlag_Changed = mblnValueChanged_Flag;
+                mblnOrderFlag_Changed = mblnOrderFlag_Changed || mblnValueChanged_Flag;
                 mblnOrderFlag_isNull = false;
                 if (this.RtnRowStatus == ObjectRowStatus.Unchanged
                     && mblnValueChanged_Flag)
