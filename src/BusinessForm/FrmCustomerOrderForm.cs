@@ -1294,7 +1294,7 @@ namespace DORLAVEX.BusinessForm
                                 // When the request price is null, decPrice stays 0, but the "PRICE
                                 // <" condition is still added here, unlike in
                                 // LoadDataRelationItemRouter.
-                                orderDetailRouterQuery = orderDetailRouterQuery + " And ITEMROUTERMASTER.PRICE < " + DBHelper.FormatString( decPrice.ToString("0.0000"));
+                                orderDetailRouterQuery = orderDetailRouterQuery + " And ITEMROUTERMASTER.PRICE < " + DBHelper.FormatString( decPrice.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture));
                             }
                             // An empty price type selection adds no condition, so routes of every
                             // price type are searched.
@@ -1349,7 +1349,7 @@ namespace DORLAVEX.BusinessForm
                                 {
                                     if (!(dtRequest.DefaultView[intCurrentRow]["PRICE"] == DBNull.Value))
                                         decPrice = CommonProject.CheckPriceFirst(dtRequest.DefaultView[intCurrentRow]["PRICE"].ToString());
-                                    orderDetailRouterQuery = orderDetailRouterQuery + " And ITEMROUTERMASTER.PRICE < " + DBHelper.FormatString( decPrice.ToString("0.0000"));
+                                    orderDetailRouterQuery = orderDetailRouterQuery + " And ITEMROUTERMASTER.PRICE < " + DBHelper.FormatString( decPrice.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture));
                                 }
                                 if (Common.FormComboBoxGetValue(cmb_ItemPriceTypeID).Length > 0)
                                 {
@@ -2115,7 +2115,7 @@ namespace DORLAVEX.BusinessForm
                 strSqlFilterString = strSqlFilterString + " And ITEMROUTERMASTER.ITEMCLEARTYPEID= " + DBHelper.FormatString( strItemClearTypeID);
             //
             if (chk_Price.Checked && decPrice > new decimal(0) )
-                strSqlFilterString = strSqlFilterString + " And ITEMROUTERMASTER.PRICE < " + DBHelper.FormatString( decPrice.ToString("0.0000"));
+                strSqlFilterString = strSqlFilterString + " And ITEMROUTERMASTER.PRICE < " + DBHelper.FormatString( decPrice.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture));
             if (Common.FormComboBoxGetValue(cmb_ItemPriceTypeID).Length > 0)
             {
                 strSqlFilterString = strSqlFilterString + " And ITEMROUTERMASTER.ITEMPRICETYPEID = " + DBHelper.FormatString( Common.FormComboBoxGetValue(cmb_ItemPriceTypeID));

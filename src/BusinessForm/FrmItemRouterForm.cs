@@ -1112,9 +1112,9 @@ namespace DORLAVEX.BusinessForm
                 // bound open. For example, From 0.0500 and To 0 yields PRICE >= 0.0500 only.
                 if (num_PriceFm.Value != 0 || num_PriceTo.Value != 0)
                 {
-                    strSql.Append(" And ITEMROUTERMASTER.PRICE >= " + DBHelper.FormatString(num_PriceFm.Value.ToString("###0.0000")));
+                    strSql.Append(" And ITEMROUTERMASTER.PRICE >= " + DBHelper.FormatString(num_PriceFm.Value.ToString("###0.0000", System.Globalization.CultureInfo.InvariantCulture)));
                     if (num_PriceTo.Value != 0)
-                        strSql.Append(" And ITEMROUTERMASTER.PRICE <= " + DBHelper.FormatString(num_PriceTo.Value.ToString("###0.0000")));
+                        strSql.Append(" And ITEMROUTERMASTER.PRICE <= " + DBHelper.FormatString(num_PriceTo.Value.ToString("###0.0000", System.Globalization.CultureInfo.InvariantCulture)));
                 }
                 // The per-country top-n cut below depends on this ordering. Changing it breaks
                 // that grouping.
