@@ -508,8 +508,8 @@ namespace DORLAVEX.BusinessForm
             //装载一览表
             Int32 FocusID = 0;
             // The old focused index is kept so the reload keeps the user's place; with an empty
-            // list, focus goes to row 0.
-            if ( Lvw_AllRecords.Items.Count > 0 )
+            // list or no focused item, focus goes to row 0.
+            if ( Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null )
             {
                 FocusID = Lvw_AllRecords.FocusedItem.Index;
             }
