@@ -24,7 +24,6 @@ namespace DORLAVEX.BusinessForm
         private ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster = new ProjectEmployeeGroupMaster();
         private DataTable dtDetail = new DataTable();
         private BindingSource dtDetailBS = new BindingSource();
-        private bool blnDistributionEntered = false;
 
         private Label lbl_ProjectEmployeeGroupName;
         private TextBox txt_ProjectEmployeeGroupName;
@@ -645,8 +644,8 @@ namespace DORLAVEX.BusinessForm
         {
             try
             {
-                decimal decRate = InputDistribution();
-                if (!blnDistributionEntered)
+                decimal? decRate = InputDistribution();
+                if (decRate == null)
                 {
                     return;
                 }
@@ -669,14 +668,13 @@ namespace DORLAVEX.BusinessForm
         /// <summary>
         /// Asks for one rate and returns it as a decimal. The dialog starts at "0", so accepting it
         /// unchanged gives rate 0. A cancel, or text that cannot be converted (the error is shown),
-        /// leaves blnDistributionEntered false, so the caller keeps the rates as they are.
+        /// gives null, so the caller keeps the rates as they are.
         /// </summary>
-        private decimal InputDistribution()
+        private decimal? InputDistribution()
         {
             try
             {
                 decimal decimalInput = 0;
-                blnDistributionEntered = false;
 
                 FrmInputBox objInputData = new FrmInputBox();
                 objInputData.InputData = "0";
@@ -685,18 +683,17 @@ namespace DORLAVEX.BusinessForm
                 // The input box sets no DialogResult; a cancel leaves its InputData empty.
                 if (objInputData.InputData.Length == 0)
                 {
-                    return 0;
+                    return null;
                 }
 
                 decimalInput = Convert.ToDecimal(objInputData.InputData);
-                blnDistributionEntered = true;
 
                 return decimalInput;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return 0;
+                return null;
             }
         }
         #endregion
