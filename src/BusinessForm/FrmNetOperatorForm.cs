@@ -616,12 +616,8 @@ namespace DORLAVEX.BusinessForm
                     if (!blnCreate)
                     {
                         strNetOperatorID = Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text;
-                        strCountryID = Factory.DataAccess.CreateNetOperatorMaster().View(Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text).CountryID;
                     }
-                    else
-                    {
-                        strCountryID = Factory.DataAccess.CreateNetOperatorMaster().View(Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text).CountryID;
-                    }
+                    strCountryID = Factory.DataAccess.CreateNetOperatorMaster().View(Lvw_AllRecords.Items[Lvw_AllRecords.FocusedItem.Index].SubItems[0].Text).CountryID;
                 }
             }
 
