@@ -35,6 +35,14 @@ namespace DORLAVEX.BusinessForm
         #region "-- Construction Function --" 
         public Excel2003()
         {
+            StartExcel();
+        }
+
+        /// <summary>
+        /// Starts an Excel application and records the id of the EXCEL process it started.
+        /// </summary>
+        private void StartExcel()
+        {
             DataTable dt = new DataTable();
             dt.Columns.Add("ID",typeof(int));
 
@@ -277,11 +285,8 @@ namespace DORLAVEX.BusinessForm
                 object lpNULL = Missing.Value;
                 // The instance held so far is ended, and the process id of the new one is recorded.
                 KillProcess();
-                DataTable dt = new DataTable();
-                dt.Columns.Add("ID", typeof(int));
-                bool blnResult = GetProcessIDS(ref dt);
-                XLApplication = new Excel.ApplicationClass();
-                intProcessID = blnResult ? GetProcessID(ref dt) : 0;
+                intProcessID = 0;
+                StartExcel();
                 this.XLApplication.Visible = blnVisible;
                 this.XLApplication.Caption = strXLAppCaption;
 
