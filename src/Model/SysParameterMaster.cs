@@ -288,8 +288,8 @@ namespace DORLAVEX.Model
                 if (mblnObjectInit_Flag)
                     return;
 
-                // This replaces any earlier change flag. Assigning a value again unchanged clears
-                // it.
+                // This keeps any earlier change flag. Assigning a value again unchanged leaves it
+                // set.
                 mblnParameterID_Changed = mblnParameterID_Changed || mblnValueChanged_Flag;
                 mblnParameterID_isNull = false;
                 // Only the Unchanged to Modified transition happens here. Other statuses stay as

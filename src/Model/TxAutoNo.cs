@@ -492,7 +492,7 @@ namespace DORLAVEX.Model
             set
             {
                 // If two writes carry the same UpdatedDate after a load, the second one leaves
-                // UpdatedDate_Changed false.
+                // UpdatedDate_Changed as the first one set it.
                 if (mdatUpdatedDate != new DateTime(1900, 1, 1) && mdatUpdatedDate == value && !mblnUpdatedDate_isNull)
                 {
                     mblnValueChanged_Flag = false;
