@@ -351,9 +351,9 @@ namespace DORLAVEX.Model
 					mblnDeliveryTypeID_isNull=false;
 					// Row status is only moved from Unchanged to Modified. Any other status is
 					// kept, and assigning an equal value never demotes a Modified row.
-					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
+					if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag==true)
 					{
-						RtnRowStatus=((int)ObjectRowStatus.Modified);
+						RtnRowStatus=ObjectRowStatus.Modified;
 					}
 				}
 			}
@@ -390,9 +390,9 @@ namespace DORLAVEX.Model
 					// under the same rule as DeliveryTypeID.
 					mblnDeliveryTypeName_Changed=mblnDeliveryTypeName_Changed || mblnValueChanged_Flag;
 					mblnDeliveryTypeName_isNull=false;
-					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
+					if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag==true)
 					{
-						RtnRowStatus=((int)ObjectRowStatus.Modified);
+						RtnRowStatus=ObjectRowStatus.Modified;
 					}
 				}
 			}
@@ -429,9 +429,9 @@ namespace DORLAVEX.Model
 					// under the same rule as DeliveryTypeID.
 					mblnCreateBy_Changed=mblnCreateBy_Changed || mblnValueChanged_Flag;
 					mblnCreateBy_isNull=false;
-					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
+					if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag==true)
 					{
-						RtnRowStatus=((int)ObjectRowStatus.Modified);
+						RtnRowStatus=ObjectRowStatus.Modified;
 					}
 				}
 			}
@@ -469,9 +469,9 @@ namespace DORLAVEX.Model
 				{
 					mblnCreateDate_Changed=mblnCreateDate_Changed || mblnValueChanged_Flag;
 					mblnCreateDate_isNull=false;
-					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
+					if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag==true)
 					{
-						RtnRowStatus=((int)ObjectRowStatus.Modified);
+						RtnRowStatus=ObjectRowStatus.Modified;
 					}
 				}
 			}
@@ -508,9 +508,9 @@ namespace DORLAVEX.Model
 					// under the same rule as DeliveryTypeID.
 					mblnUpdatedBy_Changed=mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 					mblnUpdatedBy_isNull=false;
-					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
+					if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag==true)
 					{
-						RtnRowStatus=((int)ObjectRowStatus.Modified);
+						RtnRowStatus=ObjectRowStatus.Modified;
 					}
 				}
 			}
@@ -547,9 +547,9 @@ namespace DORLAVEX.Model
 				{
 					mblnUpdatedDate_Changed=mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 					mblnUpdatedDate_isNull=false;
-					if(RtnRowStatus==((int)ObjectRowStatus.Unchanged) && mblnValueChanged_Flag==true)
+					if(RtnRowStatus==ObjectRowStatus.Unchanged && mblnValueChanged_Flag==true)
 					{
-						RtnRowStatus=((int)ObjectRowStatus.Modified);
+						RtnRowStatus=ObjectRowStatus.Modified;
 					}
 				}
 			}

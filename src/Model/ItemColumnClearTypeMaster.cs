@@ -79,9 +79,9 @@ namespace DORLAVEX.Model
 				mblnItemClearTypeID_isNull = false;
 				// Row status only moves from Unchanged to Modified here. Any other status is left
 				// as it is, and a repeated value never resets it.
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -114,9 +114,9 @@ namespace DORLAVEX.Model
 				}
 				mblnItemClearTypeEnName_Changed = mblnItemClearTypeEnName_Changed || mblnValueChanged_Flag;
 				mblnItemClearTypeEnName_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -149,9 +149,9 @@ namespace DORLAVEX.Model
 				}
 				mblnItemClearTypeChName_Changed = mblnItemClearTypeChName_Changed || mblnValueChanged_Flag;
 				mblnItemClearTypeChName_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -184,9 +184,9 @@ namespace DORLAVEX.Model
 				}
 				mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 				mblnLikeValues_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -222,9 +222,9 @@ namespace DORLAVEX.Model
 				}
 				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -257,9 +257,9 @@ namespace DORLAVEX.Model
 				}
 				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -297,9 +297,9 @@ namespace DORLAVEX.Model
 				}
 				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -332,9 +332,9 @@ namespace DORLAVEX.Model
 				}
 				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -367,9 +367,9 @@ namespace DORLAVEX.Model
 				}
 				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}

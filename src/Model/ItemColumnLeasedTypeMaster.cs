@@ -37,9 +37,9 @@ namespace DORLAVEX.Model
 				}
 				mblnItemLeasedTypeID_Changed = mblnItemLeasedTypeID_Changed || mblnValueChanged_Flag;
 				mblnItemLeasedTypeID_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -72,9 +72,9 @@ namespace DORLAVEX.Model
 				}
 				mblnItemLeasedTypeEnName_Changed = mblnItemLeasedTypeEnName_Changed || mblnValueChanged_Flag;
 				mblnItemLeasedTypeEnName_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -107,9 +107,9 @@ namespace DORLAVEX.Model
 				}
 				mblnItemLeasedTypeChName_Changed = mblnItemLeasedTypeChName_Changed || mblnValueChanged_Flag;
 				mblnItemLeasedTypeChName_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -142,9 +142,9 @@ namespace DORLAVEX.Model
 				}
 				mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 				mblnLikeValues_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -177,9 +177,9 @@ namespace DORLAVEX.Model
 				}
 				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -212,9 +212,9 @@ namespace DORLAVEX.Model
 				}
 				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -247,9 +247,9 @@ namespace DORLAVEX.Model
 				}
 				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -282,9 +282,9 @@ namespace DORLAVEX.Model
 				}
 				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -317,9 +317,9 @@ namespace DORLAVEX.Model
 				}
 				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}

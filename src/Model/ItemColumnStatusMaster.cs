@@ -202,9 +202,9 @@ namespace DORLAVEX.Model
 				mblnItemStatusID_isNull = false;
 				// Only an Unchanged row moves to Modified. Any other row status is left alone, and
 				// a later no-op assignment never moves a row back to Unchanged.
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -227,9 +227,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnItemStatusEnName_Changed = mblnItemStatusEnName_Changed || mblnValueChanged_Flag;
 				mblnItemStatusEnName_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -252,9 +252,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnItemStatusChName_Changed = mblnItemStatusChName_Changed || mblnValueChanged_Flag;
 				mblnItemStatusChName_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -277,9 +277,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnLikeValues_Changed = mblnLikeValues_Changed || mblnValueChanged_Flag;
 				mblnLikeValues_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -304,9 +304,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnActiveFlag_Changed = mblnActiveFlag_Changed || mblnValueChanged_Flag;
 				mblnActiveFlag_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -329,9 +329,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnCreateBy_Changed = mblnCreateBy_Changed || mblnValueChanged_Flag;
 				mblnCreateBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -360,9 +360,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnCreateDate_Changed = mblnCreateDate_Changed || mblnValueChanged_Flag;
 				mblnCreateDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -385,9 +385,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
 				mblnUpdatedBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 
@@ -413,9 +413,9 @@ namespace DORLAVEX.Model
 					return;
 				mblnUpdatedDate_Changed = mblnUpdatedDate_Changed || mblnValueChanged_Flag;
 				mblnUpdatedDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged)
 					if (mblnValueChanged_Flag == true)
-						RtnRowStatus = (int)ObjectRowStatus.Modified;
+						RtnRowStatus = ObjectRowStatus.Modified;
 			}
 		}
 

@@ -37,9 +37,9 @@ namespace DORLAVEX.Model
 				}
 				mblnAttentionID_Changed = mblnAttentionID_Changed || mblnValueChanged_Flag;
 				mblnAttentionID_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -72,9 +72,9 @@ namespace DORLAVEX.Model
 				}
 				mblnItemRouterID_Changed = mblnItemRouterID_Changed || mblnValueChanged_Flag;
 				mblnItemRouterID_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -107,9 +107,9 @@ namespace DORLAVEX.Model
 				}
 				mblnOperatorBy_Changed = mblnOperatorBy_Changed || mblnValueChanged_Flag;
 				mblnOperatorBy_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}
@@ -142,9 +142,9 @@ namespace DORLAVEX.Model
 				}
 				mblnAttentionDate_Changed = mblnAttentionDate_Changed || mblnValueChanged_Flag;
 				mblnAttentionDate_isNull = false;
-				if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
+				if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag)
 				{
-					RtnRowStatus = (int)ObjectRowStatus.Modified;
+					RtnRowStatus = ObjectRowStatus.Modified;
 				}
 			}
 		}

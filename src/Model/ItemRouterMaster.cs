@@ -474,8 +474,8 @@ namespace DORLAVEX.Model {
                     // The row status only moves from Unchanged to Modified. A row already Added or
                     // Deleted keeps its status, so field edits never turn an insert or delete into
                     // an update. Nothing in this class moves the status back to Unchanged.
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -502,8 +502,8 @@ namespace DORLAVEX.Model {
                     mblnPartnerID_isNull = false;
 
                     // Promotes Unchanged to Modified only; Added and Deleted are kept.
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -528,8 +528,8 @@ namespace DORLAVEX.Model {
                     mblnCountryID_Changed = mblnCountryID_Changed || mblnValueChanged_Flag;
                     mblnCountryID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -554,8 +554,8 @@ namespace DORLAVEX.Model {
                     mblnNetOperatorID_Changed = mblnNetOperatorID_Changed || mblnValueChanged_Flag;
                     mblnNetOperatorID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -581,8 +581,8 @@ namespace DORLAVEX.Model {
                     mblnTeleCode_Changed = mblnTeleCode_Changed || mblnValueChanged_Flag;
                     mblnTeleCode_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -608,8 +608,8 @@ namespace DORLAVEX.Model {
                     mblnPrice_Changed = mblnPrice_Changed || mblnValueChanged_Flag;
                     mblnPrice_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -634,8 +634,8 @@ namespace DORLAVEX.Model {
                     mblnItemASRRangeID_Changed = mblnItemASRRangeID_Changed || mblnValueChanged_Flag;
                     mblnItemASRRangeID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -660,8 +660,8 @@ namespace DORLAVEX.Model {
                     mblnItemACDRangeID_Changed = mblnItemACDRangeID_Changed || mblnValueChanged_Flag;
                     mblnItemACDRangeID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -687,8 +687,8 @@ namespace DORLAVEX.Model {
                     mblnLineCount_Changed = mblnLineCount_Changed || mblnValueChanged_Flag;
                     mblnLineCount_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -714,8 +714,8 @@ namespace DORLAVEX.Model {
                     mblnItemClearTypeID_Changed = mblnItemClearTypeID_Changed || mblnValueChanged_Flag;
                     mblnItemClearTypeID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -741,8 +741,8 @@ namespace DORLAVEX.Model {
                     mblnItemLeasedTypeID_Changed = mblnItemLeasedTypeID_Changed || mblnValueChanged_Flag;
                     mblnItemLeasedTypeID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -768,8 +768,8 @@ namespace DORLAVEX.Model {
                     mblnItemPriceTypeID_Changed = mblnItemPriceTypeID_Changed || mblnValueChanged_Flag;
                     mblnItemPriceTypeID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -794,8 +794,8 @@ namespace DORLAVEX.Model {
                     mblnOperatorBy_Changed = mblnOperatorBy_Changed || mblnValueChanged_Flag;
                     mblnOperatorBy_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -828,8 +828,8 @@ namespace DORLAVEX.Model {
                     // "no change", as long as the stored date is not the 1900-01-01 default.
                     mblnLastUpdatedDate_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -854,8 +854,8 @@ namespace DORLAVEX.Model {
                     mblnItemStatusID_Changed = mblnItemStatusID_Changed || mblnValueChanged_Flag;
                     mblnItemStatusID_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -882,8 +882,8 @@ namespace DORLAVEX.Model {
                     mblnItemRouterRemark_Changed = mblnItemRouterRemark_Changed || mblnValueChanged_Flag;
                     mblnItemRouterRemark_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -911,8 +911,8 @@ namespace DORLAVEX.Model {
                     mblnItemRouterStopFlag_Changed = mblnItemRouterStopFlag_Changed || mblnValueChanged_Flag;
                     mblnItemRouterStopFlag_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -939,8 +939,8 @@ namespace DORLAVEX.Model {
                     mblnAttentionTimes_Changed = mblnAttentionTimes_Changed || mblnValueChanged_Flag;
                     mblnAttentionTimes_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -967,8 +967,8 @@ namespace DORLAVEX.Model {
                     // Any tracked write clears the null mark, including writing false.
                     mblnActiveFlag_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -993,8 +993,8 @@ namespace DORLAVEX.Model {
                     mblnUpdatedBy_Changed = mblnUpdatedBy_Changed || mblnValueChanged_Flag;
                     mblnUpdatedBy_isNull = false;
 
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -1022,8 +1022,8 @@ namespace DORLAVEX.Model {
                     mblnUpdatedDate_isNull = false;
 
                     // Promotes Unchanged to Modified only; Added and Deleted are kept.
-                    if (RtnRowStatus == (int)ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
-                        RtnRowStatus = (int)ObjectRowStatus.Modified;
+                    if (RtnRowStatus == ObjectRowStatus.Unchanged && mblnValueChanged_Flag) {
+                        RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }

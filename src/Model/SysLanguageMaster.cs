@@ -307,9 +307,9 @@ namespace DORLAVEX.Model
                     // The row status only moves from Unchanged to Modified. Any other status, such
                     // as a newly added row, is left as it is, so a new row is never turned into a
                     // modified one.
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -346,9 +346,9 @@ namespace DORLAVEX.Model
 
                     // The same one-way promotion from Unchanged to Modified as in every other
                     // setter.
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -381,9 +381,9 @@ namespace DORLAVEX.Model
                     this.mblnLanguage01Name_Changed = this.mblnLanguage01Name_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguage01Name_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -416,9 +416,9 @@ namespace DORLAVEX.Model
                     this.mblnLanguage02Name_Changed = this.mblnLanguage02Name_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguage02Name_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -451,9 +451,9 @@ namespace DORLAVEX.Model
                     this.mblnLanguage03Name_Changed = this.mblnLanguage03Name_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguage03Name_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -486,9 +486,9 @@ namespace DORLAVEX.Model
                     this.mblnLanguageRemark_Changed = this.mblnLanguageRemark_Changed || this.mblnValueChanged_Flag;
                     this.mblnLanguageRemark_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -521,9 +521,9 @@ namespace DORLAVEX.Model
                     this.mblnCreateBy_Changed = this.mblnCreateBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateBy_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -556,9 +556,9 @@ namespace DORLAVEX.Model
                     this.mblnCreateDate_Changed = this.mblnCreateDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnCreateDate_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -591,9 +591,9 @@ namespace DORLAVEX.Model
                     this.mblnUpdatedBy_Changed = this.mblnUpdatedBy_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedBy_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
@@ -625,9 +625,9 @@ namespace DORLAVEX.Model
                     this.mblnUpdatedDate_Changed = this.mblnUpdatedDate_Changed || this.mblnValueChanged_Flag;
                     this.mblnUpdatedDate_isNull = false;
 
-                    if ((this.RtnRowStatus == (int)ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
+                    if ((this.RtnRowStatus == ObjectRowStatus.Unchanged) && (this.mblnValueChanged_Flag == true))
                     {
-                        this.RtnRowStatus = (int)ObjectRowStatus.Modified;
+                        this.RtnRowStatus = ObjectRowStatus.Modified;
                     }
                 }
             }
