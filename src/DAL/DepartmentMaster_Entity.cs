@@ -55,12 +55,12 @@ namespace DORLAVEX.DAL
 				strSql.Append(" ) ");
 
 
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@DEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.DepartmentID, false));
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@DEPARTMENTNAME", System.Data.DbType.String, objDepartmentMaster.DepartmentName, false));
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objDepartmentMaster.CreateBy, false));
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objDepartmentMaster.CreateDate, false));
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objDepartmentMaster.UpdatedBy, false));
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objDepartmentMaster.UpdatedDate, false));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@DEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.DepartmentID, false));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@DEPARTMENTNAME", System.Data.DbType.String, objDepartmentMaster.DepartmentName, false));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objDepartmentMaster.CreateBy, false));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objDepartmentMaster.CreateDate, false));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objDepartmentMaster.UpdatedBy, false));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objDepartmentMaster.UpdatedDate, false));
 
 				objReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), myparams, TxObject);
 				objReturn.RtnExecuteSuccess = true;
@@ -123,7 +123,7 @@ namespace DORLAVEX.DAL
 				strSql.Append("DEPARTMENTID =  @OriginalClassDEPARTMENTID");
 
 
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassDEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.OriginalClass.DepartmentID));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassDEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.OriginalClass.DepartmentID));
 
 				objReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), myparams, TxObject);
 				objReturn.RtnExecuteSuccess = true;
@@ -286,29 +286,29 @@ namespace DORLAVEX.DAL
 				////参数
 				if (objDepartmentMaster.mblnDepartmentID_Changed)
 				{
-					myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@DEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.DepartmentID));
+					myparams.Add(DBHelper.GetDataParameter(CnObject, "@DEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.DepartmentID));
 				}
 				if (objDepartmentMaster.mblnDepartmentName_Changed)
 				{
-					myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@DEPARTMENTNAME", System.Data.DbType.String, objDepartmentMaster.DepartmentName));
+					myparams.Add(DBHelper.GetDataParameter(CnObject, "@DEPARTMENTNAME", System.Data.DbType.String, objDepartmentMaster.DepartmentName));
 				}
 				if (objDepartmentMaster.mblnCreateBy_Changed)
 				{
-					myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objDepartmentMaster.CreateBy));
+					myparams.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objDepartmentMaster.CreateBy));
 				}
 				if (objDepartmentMaster.mblnCreateDate_Changed)
 				{
-					myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objDepartmentMaster.CreateDate));
+					myparams.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objDepartmentMaster.CreateDate));
 				}
 				if (objDepartmentMaster.mblnUpdatedBy_Changed)
 				{
-					myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objDepartmentMaster.UpdatedBy));
+					myparams.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objDepartmentMaster.UpdatedBy));
 				}
 				if (objDepartmentMaster.mblnUpdatedDate_Changed)
 				{
-					myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objDepartmentMaster.UpdatedDate));
+					myparams.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objDepartmentMaster.UpdatedDate));
 				}
-				myparams.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassDEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.OriginalClass.DepartmentID));
+				myparams.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassDEPARTMENTID", System.Data.DbType.String, objDepartmentMaster.OriginalClass.DepartmentID));
 
 				if (blnChangeFlag)
 				{

@@ -88,24 +88,24 @@ namespace DORLAVEX.DAL
 				}
 				strSql.Append(" ) ");
 				
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEEID",DbType.String, objEmployeeMaster.EmployeeID,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEENO",DbType.String, objEmployeeMaster.EmployeeNo,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEENAME",DbType.String, objEmployeeMaster.EmployeeName,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@MOBILE",DbType.String, objEmployeeMaster.Mobile,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@PERSONID",DbType.String, objEmployeeMaster.PersonID,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@HOMEADDRESS",DbType.String, objEmployeeMaster.HomeAddress,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@BIRTHDAY",DbType.DateTime, objEmployeeMaster.Birthday,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@LANGUAGEID",DbType.String, objEmployeeMaster.LanguageID,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@PASSWORD",DbType.String, objEmployeeMaster.Password,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@SALESFLAG",DbType.Boolean, objEmployeeMaster.SalesFlag,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@TECHFLAG",DbType.Boolean, objEmployeeMaster.TechFlag,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@DEPARTMENTID",DbType.String, objEmployeeMaster.DepartmentID,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEEREMARK",DbType.String, objEmployeeMaster.EmployeeRemark,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@LOGINFLAG",DbType.Boolean, objEmployeeMaster.LoginFlag,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@STOPFLAG",DbType.Boolean, objEmployeeMaster.StopFlag,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean, objEmployeeMaster.ActiveFlag,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String, objEmployeeMaster.UpdatedBy,false));
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime, objEmployeeMaster.UpdatedDate,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEEID",DbType.String, objEmployeeMaster.EmployeeID,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEENO",DbType.String, objEmployeeMaster.EmployeeNo,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEENAME",DbType.String, objEmployeeMaster.EmployeeName,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@MOBILE",DbType.String, objEmployeeMaster.Mobile,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@PERSONID",DbType.String, objEmployeeMaster.PersonID,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@HOMEADDRESS",DbType.String, objEmployeeMaster.HomeAddress,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@BIRTHDAY",DbType.DateTime, objEmployeeMaster.Birthday,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@LANGUAGEID",DbType.String, objEmployeeMaster.LanguageID,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@PASSWORD",DbType.String, objEmployeeMaster.Password,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@SALESFLAG",DbType.Boolean, objEmployeeMaster.SalesFlag,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@TECHFLAG",DbType.Boolean, objEmployeeMaster.TechFlag,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@DEPARTMENTID",DbType.String, objEmployeeMaster.DepartmentID,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEEREMARK",DbType.String, objEmployeeMaster.EmployeeRemark,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@LOGINFLAG",DbType.Boolean, objEmployeeMaster.LoginFlag,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@STOPFLAG",DbType.Boolean, objEmployeeMaster.StopFlag,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean, objEmployeeMaster.ActiveFlag,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String, objEmployeeMaster.UpdatedBy,false));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime, objEmployeeMaster.UpdatedDate,false));
 		
 				objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), lstSqlParams,TxObject);
 				objReturnInfo.RtnExecuteSuccess = true;
@@ -168,7 +168,7 @@ namespace DORLAVEX.DAL
 				strSql.Append(" Delete From EMPLOYEEMASTER");
 				strSql.Append(" Where ");
 				strSql.Append("EMPLOYEEID = " +  " @OriginalClassEMPLOYEEID");
-						lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@OriginalClassEMPLOYEEID",DbType.String, objEmployeeMaster.OriginalClass.EmployeeID));
+						lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassEMPLOYEEID",DbType.String, objEmployeeMaster.OriginalClass.EmployeeID));
 		
 		
 				objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), lstSqlParams,TxObject);
@@ -410,43 +410,43 @@ namespace DORLAVEX.DAL
 				strSql.Append(" Where ");
 				strSql.Append("EMPLOYEEID = " + " @OriginalClassEMPLOYEEID");
 					if (objEmployeeMaster.mblnEmployeeID_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEEID",DbType.String, objEmployeeMaster.EmployeeID));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEEID",DbType.String, objEmployeeMaster.EmployeeID));
 				if (objEmployeeMaster.mblnEmployeeNo_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEENO",DbType.String, objEmployeeMaster.EmployeeNo));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEENO",DbType.String, objEmployeeMaster.EmployeeNo));
 				if (objEmployeeMaster.mblnEmployeeName_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEENAME",DbType.String, objEmployeeMaster.EmployeeName));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEENAME",DbType.String, objEmployeeMaster.EmployeeName));
 				if (objEmployeeMaster.mblnMobile_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@MOBILE",DbType.String, objEmployeeMaster.Mobile));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@MOBILE",DbType.String, objEmployeeMaster.Mobile));
 				if (objEmployeeMaster.mblnPersonID_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@PERSONID",DbType.String, objEmployeeMaster.PersonID));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@PERSONID",DbType.String, objEmployeeMaster.PersonID));
 				if (objEmployeeMaster.mblnHomeAddress_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@HOMEADDRESS",DbType.String, objEmployeeMaster.HomeAddress));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@HOMEADDRESS",DbType.String, objEmployeeMaster.HomeAddress));
 				if (objEmployeeMaster.mblnBirthday_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@BIRTHDAY",DbType.DateTime, objEmployeeMaster.Birthday));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@BIRTHDAY",DbType.DateTime, objEmployeeMaster.Birthday));
 				if (objEmployeeMaster.mblnLanguageID_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@LANGUAGEID",DbType.String, objEmployeeMaster.LanguageID));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@LANGUAGEID",DbType.String, objEmployeeMaster.LanguageID));
 				if (objEmployeeMaster.mblnPassword_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@PASSWORD",DbType.String, objEmployeeMaster.Password));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@PASSWORD",DbType.String, objEmployeeMaster.Password));
 				if (objEmployeeMaster.mblnSalesFlag_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@SALESFLAG",DbType.Boolean, objEmployeeMaster.SalesFlag));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@SALESFLAG",DbType.Boolean, objEmployeeMaster.SalesFlag));
 				if (objEmployeeMaster.mblnTechFlag_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@TECHFLAG",DbType.Boolean, objEmployeeMaster.TechFlag));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@TECHFLAG",DbType.Boolean, objEmployeeMaster.TechFlag));
 				if (objEmployeeMaster.mblnDepartmentID_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@DEPARTMENTID",DbType.String, objEmployeeMaster.DepartmentID));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@DEPARTMENTID",DbType.String, objEmployeeMaster.DepartmentID));
 				if (objEmployeeMaster.mblnEmployeeRemark_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@EMPLOYEEREMARK",DbType.String, objEmployeeMaster.EmployeeRemark));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@EMPLOYEEREMARK",DbType.String, objEmployeeMaster.EmployeeRemark));
 				if (objEmployeeMaster.mblnLoginFlag_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@LOGINFLAG",DbType.Boolean, objEmployeeMaster.LoginFlag));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@LOGINFLAG",DbType.Boolean, objEmployeeMaster.LoginFlag));
 				if (objEmployeeMaster.mblnStopFlag_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@STOPFLAG",DbType.Boolean, objEmployeeMaster.StopFlag));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@STOPFLAG",DbType.Boolean, objEmployeeMaster.StopFlag));
 				if (objEmployeeMaster.mblnActiveFlag_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean, objEmployeeMaster.ActiveFlag));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean, objEmployeeMaster.ActiveFlag));
 				if (objEmployeeMaster.mblnUpdatedBy_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String, objEmployeeMaster.UpdatedBy));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String, objEmployeeMaster.UpdatedBy));
 				if (objEmployeeMaster.mblnUpdatedDate_Changed)
-					lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime, objEmployeeMaster.UpdatedDate));
+					lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime, objEmployeeMaster.UpdatedDate));
 	
-				lstSqlParams.Add((IDataParameter) DBHelper.GetDataParameter(CnObject,"@OriginalClassEMPLOYEEID",DbType.String, objEmployeeMaster.OriginalClass.EmployeeID));
+				lstSqlParams.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassEMPLOYEEID",DbType.String, objEmployeeMaster.OriginalClass.EmployeeID));
 		
 				if (blnUpdate_Flag)
 				{

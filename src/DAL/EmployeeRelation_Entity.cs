@@ -50,11 +50,11 @@ namespace DORLAVEX.DAL
 
                 strCmd.Append(" ) ");
 
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID, false));
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID, false));
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag, false));
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy, false));
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate, false));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID, false));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID, false));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag, false));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy, false));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate, false));
                 
                 objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), mldrSPPas, TxObject);
                 objReturnInfo.RtnExecuteSuccess = true;
@@ -119,8 +119,8 @@ namespace DORLAVEX.DAL
                 strCmd.Append(" And ");
                 strCmd.Append("RELATIONEMPLOYEEID =  @OriginalClassRELATIONEMPLOYEEID");
                 
-                 mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
+                 mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
                 objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), mldrSPPas, TxObject);
                 objReturnInfo.RtnExecuteSuccess = true;
 
@@ -278,26 +278,26 @@ namespace DORLAVEX.DAL
                 
                 if(objEmployeeRelation.mblnEmployeeID_Changed)
                 {
-                    mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID));
+                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID));
                 }
                 if(objEmployeeRelation.mblnRelationEmployeeID_Changed)
                 {
-                    mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID));
+                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID));
                 }
                 if(objEmployeeRelation.mblnManagerFlag_Changed)
                 {
-                    mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag));
+                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag));
                 }
                 if(objEmployeeRelation.mblnUpdatedBy_Changed)
                 {
-                    mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy));
+                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy));
                 }
                 if(objEmployeeRelation.mblnUpdatedDate_Changed)
                 {
-                    mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate));
+                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate));
                 }
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
-                mldrSPPas.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
+                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
 
                 if (blnFlag)
                 {

@@ -80,28 +80,28 @@ namespace DORLAVEX.DAL
 					strSQL.Remove (strSQL.Length-" , ".Length," , ".Length);
 				}
 				strSQL.Append(" ) ");
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeID, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEVALUE", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeValue, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@LIKEVALUES", System.Data.DbType.String, objItemColumnASRRangeMaster.LikeValues, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@FMVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@TOVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@FMVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue1, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@TOVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue1, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@FMVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue2, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@TOVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue2, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue1, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue1, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue2, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue2, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue3, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue3, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue4, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue4, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", System.Data.DbType.Boolean, objItemColumnASRRangeMaster.ActiveFlag, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objItemColumnASRRangeMaster.CreateBy, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.CreateDate, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objItemColumnASRRangeMaster.UpdatedBy, false));
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.UpdatedDate, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeID, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEVALUE", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeValue, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@LIKEVALUES", System.Data.DbType.String, objItemColumnASRRangeMaster.LikeValues, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@FMVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@TOVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@FMVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue1, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@TOVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue1, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@FMVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue2, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@TOVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue2, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue1, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue1, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue2, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue2, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue3, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue3, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue4, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue4, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", System.Data.DbType.Boolean, objItemColumnASRRangeMaster.ActiveFlag, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objItemColumnASRRangeMaster.CreateBy, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.CreateDate, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objItemColumnASRRangeMaster.UpdatedBy, false));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.UpdatedDate, false));
                 cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQL.ToString(), lstDataParameter, TxObject);
                 cllReturnInfo.RtnExecuteSuccess = true;
 			}
@@ -156,7 +156,7 @@ namespace DORLAVEX.DAL
                 strSQL.Append(" Delete From ITEMCOLUMNASRRANGEMASTER");
 				strSQL.Append(" Where ");
                 strSQL.Append("ITEMASRRANGEID" + " =  @OriginalClassITEMASRRANGEID");
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.OriginalClass.ItemASRRangeID));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.OriginalClass.ItemASRRangeID));
 				
 				cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQL.ToString(), lstDataParameter, TxObject);
 				cllReturnInfo.RtnExecuteSuccess = true;
@@ -385,93 +385,93 @@ namespace DORLAVEX.DAL
                 strSQL.Append("ITEMASRRANGEID" + " =  @OriginalClassITEMASRRANGEID");
                 if (objItemColumnASRRangeMaster.mblnItemASRRangeID_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeID));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeID));
                 }
                 if (objItemColumnASRRangeMaster.mblnItemASRRangeValue_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEVALUE", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeValue));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ITEMASRRANGEVALUE", System.Data.DbType.String, objItemColumnASRRangeMaster.ItemASRRangeValue));
                 }
                 if (objItemColumnASRRangeMaster.mblnLikeValues_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@LIKEVALUES", System.Data.DbType.String, objItemColumnASRRangeMaster.LikeValues));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@LIKEVALUES", System.Data.DbType.String, objItemColumnASRRangeMaster.LikeValues));
                 }
                 if (objItemColumnASRRangeMaster.mblnFmValue_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@FMVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@FMVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue));
                 }
                 if (objItemColumnASRRangeMaster.mblnToValue_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@TOVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@TOVALUE", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue));
                 }
                 if (objItemColumnASRRangeMaster.mblnFmValue1_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@FMVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue1));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@FMVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue1));
                 }
                 if (objItemColumnASRRangeMaster.mblnToValue1_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@TOVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue1));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@TOVALUE1", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue1));
                 }
                 if (objItemColumnASRRangeMaster.mblnFmValue2_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@FMVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue2));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@FMVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.FmValue2));
                 }
                 if (objItemColumnASRRangeMaster.mblnToValue2_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@TOVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue2));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@TOVALUE2", System.Data.DbType.Decimal, objItemColumnASRRangeMaster.ToValue2));
                 }
                 if (objItemColumnASRRangeMaster.mblnCheckValue1_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue1));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue1));
                 }
                 if (objItemColumnASRRangeMaster.mblnReplaceValue1_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue1));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE1", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue1));
                 }
                 if (objItemColumnASRRangeMaster.mblnCheckValue2_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue2));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue2));
                 }
                 if (objItemColumnASRRangeMaster.mblnReplaceValue2_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue2));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE2", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue2));
                 }
                 if (objItemColumnASRRangeMaster.mblnCheckValue3_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue3));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue3));
                 }
                 if (objItemColumnASRRangeMaster.mblnReplaceValue3_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue3));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE3", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue3));
                 }
                 if (objItemColumnASRRangeMaster.mblnCheckValue4_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CHECKVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue4));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CHECKVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.CheckValue4));
                 }
                 if (objItemColumnASRRangeMaster.mblnReplaceValue4_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue4));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@REPLACEVALUE4", System.Data.DbType.String, objItemColumnASRRangeMaster.ReplaceValue4));
                 }
                 if (objItemColumnASRRangeMaster.mblnActiveFlag_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", System.Data.DbType.Boolean, objItemColumnASRRangeMaster.ActiveFlag));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", System.Data.DbType.Boolean, objItemColumnASRRangeMaster.ActiveFlag));
                 }
                 if (objItemColumnASRRangeMaster.mblnCreateBy_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objItemColumnASRRangeMaster.CreateBy));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", System.Data.DbType.String, objItemColumnASRRangeMaster.CreateBy));
                 }
                 if (objItemColumnASRRangeMaster.mblnCreateDate_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.CreateDate));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.CreateDate));
                 }
                 if (objItemColumnASRRangeMaster.mblnUpdatedBy_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objItemColumnASRRangeMaster.UpdatedBy));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", System.Data.DbType.String, objItemColumnASRRangeMaster.UpdatedBy));
                 }
                 if (objItemColumnASRRangeMaster.mblnUpdatedDate_Changed)
                 {
-                    lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.UpdatedDate));
+                    lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", System.Data.DbType.DateTime, objItemColumnASRRangeMaster.UpdatedDate));
                 }
-                lstDataParameter.Add((System.Data.IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.OriginalClass.ItemASRRangeID));
+                lstDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassITEMASRRANGEID", System.Data.DbType.String, objItemColumnASRRangeMaster.OriginalClass.ItemASRRangeID));
 				if (IsDataChanged)
 				{
 					cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQL.ToString(), lstDataParameter, TxObject);

@@ -59,39 +59,39 @@ namespace DORLAVEX.DAL
                     strSql.Remove(strSql.Length - " , ".Length, " , ".Length);
                 }
                 strSql.Append(" ) ");                           
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ITEMCLEARTYPEID",
                             DbType.String,
                             objItemColumnClearTypeMaster.ItemClearTypeID, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ITEMCLEARTYPEENNAME",
                             DbType.String,
                             objItemColumnClearTypeMaster.ItemClearTypeEnName, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ITEMCLEARTYPECHNAME",
                             DbType.String,
                             objItemColumnClearTypeMaster.ItemClearTypeChName, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@LIKEVALUES",
                             DbType.String,
                             objItemColumnClearTypeMaster.LikeValues, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ACTIVEFLAG",
                             DbType.Boolean,
                             objItemColumnClearTypeMaster.ActiveFlag, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@CREATEBY",
                             DbType.String,
                             objItemColumnClearTypeMaster.CreateBy, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@CREATEDATE",
                             DbType.DateTime,
                             objItemColumnClearTypeMaster.CreateDate, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@UPDATEDBY",
                             DbType.String,
                             objItemColumnClearTypeMaster.UpdatedBy, false));
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@UPDATEDDATE",
                             DbType.DateTime,
                             objItemColumnClearTypeMaster.UpdatedDate, false));
@@ -164,7 +164,7 @@ namespace DORLAVEX.DAL
                 strSql.Append(" Delete From ITEMCOLUMNCLEARTYPEMASTER");
                 strSql.Append(" Where ");
             strSql.Append("ITEMCLEARTYPEID =  @OriginalClassITEMCLEARTYPEID");
-                lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+                lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@OriginalClassITEMCLEARTYPEID",
             DbType.String,
             objItemColumnClearTypeMaster.OriginalClass.ItemClearTypeID));
@@ -362,7 +362,7 @@ namespace DORLAVEX.DAL
             //For ITEMCLEARTYPEID Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnItemClearTypeID_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ITEMCLEARTYPEID",
               DbType.String,
               objItemColumnClearTypeMaster.ItemClearTypeID));
@@ -370,7 +370,7 @@ namespace DORLAVEX.DAL
             //For ITEMCLEARTYPEENNAME Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnItemClearTypeEnName_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ITEMCLEARTYPEENNAME",
               DbType.String,
               objItemColumnClearTypeMaster.ItemClearTypeEnName));
@@ -378,7 +378,7 @@ namespace DORLAVEX.DAL
             //For ITEMCLEARTYPECHNAME Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnItemClearTypeChName_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ITEMCLEARTYPECHNAME",
               DbType.String,
               objItemColumnClearTypeMaster.ItemClearTypeChName));
@@ -386,7 +386,7 @@ namespace DORLAVEX.DAL
             //For LIKEVALUES Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnLikeValues_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@LIKEVALUES",
               DbType.String,
               objItemColumnClearTypeMaster.LikeValues));
@@ -394,7 +394,7 @@ namespace DORLAVEX.DAL
             //For ACTIVEFLAG Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnActiveFlag_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@ACTIVEFLAG",
               DbType.Boolean,
               objItemColumnClearTypeMaster.ActiveFlag));
@@ -402,7 +402,7 @@ namespace DORLAVEX.DAL
             //For CREATEBY Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnCreateBy_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@CREATEBY",
               DbType.String,
               objItemColumnClearTypeMaster.CreateBy));
@@ -410,7 +410,7 @@ namespace DORLAVEX.DAL
             //For CREATEDATE Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnCreateDate_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@CREATEDATE",
               DbType.DateTime,
               objItemColumnClearTypeMaster.CreateDate));
@@ -418,7 +418,7 @@ namespace DORLAVEX.DAL
             //For UPDATEDBY Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnUpdatedBy_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@UPDATEDBY",
               DbType.String,
               objItemColumnClearTypeMaster.UpdatedBy));
@@ -426,12 +426,12 @@ namespace DORLAVEX.DAL
             //For UPDATEDDATE Check Has Changed And Process
             if (objItemColumnClearTypeMaster.mblnUpdatedDate_Changed)
             {
-              lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+              lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@UPDATEDDATE",
               DbType.DateTime,
               objItemColumnClearTypeMaster.UpdatedDate));
             }
-            lstPar.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,
+            lstPar.Add(DBHelper.GetDataParameter(CnObject,
                             "@OriginalClassITEMCLEARTYPEID",
             DbType.String,
             objItemColumnClearTypeMaster.OriginalClass.ItemClearTypeID));

@@ -66,15 +66,15 @@ namespace DORLAVEX.DAL
 				}
 				strSql.Append(" ) ");
 
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeID,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEENNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeEnName,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPECHNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeChName,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@LIKEVALUES", DbType.String, objItemColumnLeasedTypeMaster.LikeValues,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG", DbType.Boolean, objItemColumnLeasedTypeMaster.ActiveFlag,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEBY", DbType.String, objItemColumnLeasedTypeMaster.CreateBy,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.CreateDate,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", DbType.String, objItemColumnLeasedTypeMaster.UpdatedBy,false));
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.UpdatedDate,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeID,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEENNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeEnName,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPECHNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeChName,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@LIKEVALUES", DbType.String, objItemColumnLeasedTypeMaster.LikeValues,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG", DbType.Boolean, objItemColumnLeasedTypeMaster.ActiveFlag,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY", DbType.String, objItemColumnLeasedTypeMaster.CreateBy,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.CreateDate,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", DbType.String, objItemColumnLeasedTypeMaster.UpdatedBy,false));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.UpdatedDate,false));
 
 				mReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
 				mReturn.RtnExecuteSuccess = true;
@@ -145,7 +145,7 @@ namespace DORLAVEX.DAL
 
 
 				strSql.Append("ITEMLEASEDTYPEID =  @OriginalClassITEMLEASEDTYPEID");
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.OriginalClass.ItemLeasedTypeID));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.OriginalClass.ItemLeasedTypeID));
 
 				mReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
 				mReturn.RtnExecuteSuccess = true;
@@ -340,42 +340,42 @@ namespace DORLAVEX.DAL
 				strSql.Append("ITEMLEASEDTYPEID =  @OriginalClassITEMLEASEDTYPEID");
 				if (objItemColumnLeasedTypeMaster.mblnItemLeasedTypeID_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeID));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeID));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnItemLeasedTypeEnName_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEENNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeEnName));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPEENNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeEnName));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnItemLeasedTypeChName_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPECHNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeChName));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ITEMLEASEDTYPECHNAME", DbType.String, objItemColumnLeasedTypeMaster.ItemLeasedTypeChName));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnLikeValues_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@LIKEVALUES", DbType.String, objItemColumnLeasedTypeMaster.LikeValues));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@LIKEVALUES", DbType.String, objItemColumnLeasedTypeMaster.LikeValues));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnActiveFlag_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG", DbType.Boolean, objItemColumnLeasedTypeMaster.ActiveFlag));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG", DbType.Boolean, objItemColumnLeasedTypeMaster.ActiveFlag));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnCreateBy_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEBY", DbType.String, objItemColumnLeasedTypeMaster.CreateBy));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY", DbType.String, objItemColumnLeasedTypeMaster.CreateBy));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnCreateDate_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.CreateDate));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.CreateDate));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnUpdatedBy_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", DbType.String, objItemColumnLeasedTypeMaster.UpdatedBy));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", DbType.String, objItemColumnLeasedTypeMaster.UpdatedBy));
 				}
 				if (objItemColumnLeasedTypeMaster.mblnUpdatedDate_Changed) 
 				{
-					cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.UpdatedDate));
+					cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.UpdatedDate));
 				}
 
-				cmdParms.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.OriginalClass.ItemLeasedTypeID));
+				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.OriginalClass.ItemLeasedTypeID));
 
 				if (blnHasOneFieldUpd) 
 				{

@@ -67,10 +67,10 @@ namespace DORLAVEX.DAL
                     strSql.Remove(strSql.Length - " , ".Length, " , ".Length);
                 }
                 strSql.Append(" ) ");
-                objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ATTENTIONID", DbType.String, objItemRouterAttention.AttentionID, false));
-                objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ITEMROUTERID", DbType.String, objItemRouterAttention.ItemRouterID, false));
-                objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String, objItemRouterAttention.OperatorBy, false));
-                objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ATTENTIONDATE", DbType.DateTime, objItemRouterAttention.AttentionDate, false));
+                objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ATTENTIONID", DbType.String, objItemRouterAttention.AttentionID, false));
+                objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ITEMROUTERID", DbType.String, objItemRouterAttention.ItemRouterID, false));
+                objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String, objItemRouterAttention.OperatorBy, false));
+                objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ATTENTIONDATE", DbType.DateTime, objItemRouterAttention.AttentionDate, false));
                 objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), objSqlParameter, TxObject);
                 objReturnInfo.RtnExecuteSuccess = true;
             }
@@ -130,7 +130,7 @@ namespace DORLAVEX.DAL
                 strSql.Append(" Delete From ITEMROUTERATTENTION");
                 strSql.Append(" Where ");
                 strSql.Append("ATTENTIONID =  @OriginalClassATTENTIONID");
-                objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassATTENTIONID", DbType.String, objItemRouterAttention.OriginalClass.AttentionID));
+                objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassATTENTIONID", DbType.String, objItemRouterAttention.OriginalClass.AttentionID));
                 objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), objSqlParameter, TxObject);
                 objReturnInfo.RtnExecuteSuccess = true;
             }
@@ -281,21 +281,21 @@ namespace DORLAVEX.DAL
                 strSql.Append("ATTENTIONID =  @OriginalClassATTENTIONID");
                 if (objItemRouterAttention.mblnAttentionID_Changed)
                 {
-                    objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ATTENTIONID", DbType.String, objItemRouterAttention.AttentionID));
+                    objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ATTENTIONID", DbType.String, objItemRouterAttention.AttentionID));
                 }
                 if (objItemRouterAttention.mblnItemRouterID_Changed)
                 {
-                    objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ITEMROUTERID", DbType.String, objItemRouterAttention.ItemRouterID));
+                    objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ITEMROUTERID", DbType.String, objItemRouterAttention.ItemRouterID));
                 }
                 if (objItemRouterAttention.mblnOperatorBy_Changed)
                 {
-                    objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String, objItemRouterAttention.OperatorBy));
+                    objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String, objItemRouterAttention.OperatorBy));
                 }
                 if (objItemRouterAttention.mblnAttentionDate_Changed)
                 {
-                    objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ATTENTIONDATE", DbType.DateTime, objItemRouterAttention.AttentionDate));
+                    objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ATTENTIONDATE", DbType.DateTime, objItemRouterAttention.AttentionDate));
                 }
-                objSqlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassATTENTIONID", DbType.String, objItemRouterAttention.OriginalClass.AttentionID));
+                objSqlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassATTENTIONID", DbType.String, objItemRouterAttention.OriginalClass.AttentionID));
                 if (blnExcute)
                 {
                     objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), objSqlParameter, TxObject);

@@ -101,32 +101,32 @@ namespace DORLAVEX.DAL
                 }
                 sbSql.Append(" ) ");
 
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERID", DbType.String,objPartnerMaster.PartnerID, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@COUNTRYID", DbType.String,objPartnerMaster.CountryID, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERSHORTNAME", DbType.String,objPartnerMaster.PartnerShortName, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERNAME", DbType.String,objPartnerMaster.PartnerName, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ROUTERFLAG", DbType.Boolean,objPartnerMaster.RouterFlag, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CUSTOMERFLAG", DbType.Boolean,objPartnerMaster.CustomerFlag, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CONTACT1", DbType.String,objPartnerMaster.Contact1, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CONTACT2", DbType.String,objPartnerMaster.Contact2, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@TELEPHONE1", DbType.String,objPartnerMaster.Telephone1, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@TELEPHONE2", DbType.String,objPartnerMaster.Telephone2, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ADDRESS1", DbType.String,objPartnerMaster.Address1, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ADDRESS2", DbType.String,objPartnerMaster.Address2, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EMAIL1", DbType.String,objPartnerMaster.Email1, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EMAIL2", DbType.String,objPartnerMaster.Email2, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SKYPE1", DbType.String,objPartnerMaster.Skype1, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SKYPE2", DbType.String,objPartnerMaster.Skype2, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@QQ1", DbType.String,objPartnerMaster.QQ1, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@QQ2", DbType.String,objPartnerMaster.QQ2, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@IPADDRESS", DbType.String,objPartnerMaster.IPAddress, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String,objPartnerMaster.OperatorBy, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERREMARK", DbType.String,objPartnerMaster.PartnerRemark, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", DbType.Boolean,objPartnerMaster.ActiveFlag, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String,objPartnerMaster.CreateBy, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime,objPartnerMaster.CreateDate, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,objPartnerMaster.UpdatedBy, false));
-				arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,objPartnerMaster.UpdatedDate, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERID", DbType.String,objPartnerMaster.PartnerID, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@COUNTRYID", DbType.String,objPartnerMaster.CountryID, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERSHORTNAME", DbType.String,objPartnerMaster.PartnerShortName, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERNAME", DbType.String,objPartnerMaster.PartnerName, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ROUTERFLAG", DbType.Boolean,objPartnerMaster.RouterFlag, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CUSTOMERFLAG", DbType.Boolean,objPartnerMaster.CustomerFlag, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CONTACT1", DbType.String,objPartnerMaster.Contact1, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CONTACT2", DbType.String,objPartnerMaster.Contact2, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@TELEPHONE1", DbType.String,objPartnerMaster.Telephone1, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@TELEPHONE2", DbType.String,objPartnerMaster.Telephone2, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ADDRESS1", DbType.String,objPartnerMaster.Address1, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ADDRESS2", DbType.String,objPartnerMaster.Address2, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@EMAIL1", DbType.String,objPartnerMaster.Email1, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@EMAIL2", DbType.String,objPartnerMaster.Email2, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@SKYPE1", DbType.String,objPartnerMaster.Skype1, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@SKYPE2", DbType.String,objPartnerMaster.Skype2, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@QQ1", DbType.String,objPartnerMaster.QQ1, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@QQ2", DbType.String,objPartnerMaster.QQ2, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@IPADDRESS", DbType.String,objPartnerMaster.IPAddress, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String,objPartnerMaster.OperatorBy, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERREMARK", DbType.String,objPartnerMaster.PartnerRemark, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", DbType.Boolean,objPartnerMaster.ActiveFlag, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String,objPartnerMaster.CreateBy, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime,objPartnerMaster.CreateDate, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,objPartnerMaster.UpdatedBy, false));
+				arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,objPartnerMaster.UpdatedDate, false));
                 cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, sbSql.ToString(), arlParameter, TxObject);
                 cllReturnInfo.RtnExecuteSuccess = true;
 
@@ -192,7 +192,7 @@ namespace DORLAVEX.DAL
                 sbSql.Append(" Where ");
                 sbSql.Append("PARTNERID = " + " @OriginalClassPARTNERID");
 
-                arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassPARTNERID", DbType.String, objPartnerMaster.OriginalClass.PartnerID));
+                arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPARTNERID", DbType.String, objPartnerMaster.OriginalClass.PartnerID));
                 cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, sbSql.ToString(),arlParameter, TxObject);
                 cllReturnInfo.RtnExecuteSuccess = true;
             }
@@ -462,110 +462,110 @@ namespace DORLAVEX.DAL
 
                 if (objPartnerMaster.mblnPartnerID_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERID", DbType.String, objPartnerMaster.PartnerID));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERID", DbType.String, objPartnerMaster.PartnerID));
                 }
                 if (objPartnerMaster.mblnCountryID_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@COUNTRYID", DbType.String, objPartnerMaster.CountryID));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@COUNTRYID", DbType.String, objPartnerMaster.CountryID));
                 }
                 if (objPartnerMaster.mblnPartnerShortName_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERSHORTNAME", DbType.String, objPartnerMaster.PartnerShortName));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERSHORTNAME", DbType.String, objPartnerMaster.PartnerShortName));
                 }
                 if (objPartnerMaster.mblnPartnerName_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERNAME", DbType.String, objPartnerMaster.PartnerName));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERNAME", DbType.String, objPartnerMaster.PartnerName));
                 }
                 if (objPartnerMaster.mblnRouterFlag_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ROUTERFLAG", DbType.Boolean, objPartnerMaster.RouterFlag));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ROUTERFLAG", DbType.Boolean, objPartnerMaster.RouterFlag));
                 }
                 if (objPartnerMaster.mblnCustomerFlag_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CUSTOMERFLAG", DbType.Boolean, objPartnerMaster.CustomerFlag));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CUSTOMERFLAG", DbType.Boolean, objPartnerMaster.CustomerFlag));
                 }
                 if (objPartnerMaster.mblnContact1_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CONTACT1", DbType.String, objPartnerMaster.Contact1));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CONTACT1", DbType.String, objPartnerMaster.Contact1));
                 }
                 if (objPartnerMaster.mblnContact2_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CONTACT2", DbType.String, objPartnerMaster.Contact2));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CONTACT2", DbType.String, objPartnerMaster.Contact2));
                 }
                 if (objPartnerMaster.mblnTelephone1_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@TELEPHONE1", DbType.String, objPartnerMaster.Telephone1));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@TELEPHONE1", DbType.String, objPartnerMaster.Telephone1));
                 }
                 if (objPartnerMaster.mblnTelephone2_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@TELEPHONE2", DbType.String, objPartnerMaster.Telephone2));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@TELEPHONE2", DbType.String, objPartnerMaster.Telephone2));
                 }
                 if (objPartnerMaster.mblnAddress1_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ADDRESS1", DbType.String, objPartnerMaster.Address1));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ADDRESS1", DbType.String, objPartnerMaster.Address1));
                 }
                 if (objPartnerMaster.mblnAddress2_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ADDRESS2", DbType.String, objPartnerMaster.Address2));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ADDRESS2", DbType.String, objPartnerMaster.Address2));
                 }
                 if (objPartnerMaster.mblnEmail1_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EMAIL1", DbType.String, objPartnerMaster.Email1));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@EMAIL1", DbType.String, objPartnerMaster.Email1));
                 }
                 if (objPartnerMaster.mblnEmail2_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EMAIL2", DbType.String, objPartnerMaster.Email2));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@EMAIL2", DbType.String, objPartnerMaster.Email2));
                 }
                 if (objPartnerMaster.mblnSkype1_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SKYPE1", DbType.String, objPartnerMaster.Skype1));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@SKYPE1", DbType.String, objPartnerMaster.Skype1));
                 }
                 if (objPartnerMaster.mblnSkype2_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SKYPE2", DbType.String, objPartnerMaster.Skype2));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@SKYPE2", DbType.String, objPartnerMaster.Skype2));
                 }
                 if (objPartnerMaster.mblnQQ1_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@QQ1", DbType.String, objPartnerMaster.QQ1));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@QQ1", DbType.String, objPartnerMaster.QQ1));
                 }
                 if (objPartnerMaster.mblnQQ2_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@QQ2", DbType.String, objPartnerMaster.QQ2));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@QQ2", DbType.String, objPartnerMaster.QQ2));
                 }
                 if (objPartnerMaster.mblnIPAddress_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@IPADDRESS", DbType.String, objPartnerMaster.IPAddress));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@IPADDRESS", DbType.String, objPartnerMaster.IPAddress));
                 }
                 if (objPartnerMaster.mblnOperatorBy_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String, objPartnerMaster.OperatorBy));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OPERATORBY", DbType.String, objPartnerMaster.OperatorBy));
                 }
                 if (objPartnerMaster.mblnPartnerRemark_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PARTNERREMARK", DbType.String, objPartnerMaster.PartnerRemark));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@PARTNERREMARK", DbType.String, objPartnerMaster.PartnerRemark));
                 }
                 if (objPartnerMaster.mblnActiveFlag_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", DbType.Boolean, objPartnerMaster.ActiveFlag));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@ACTIVEFLAG", DbType.Boolean, objPartnerMaster.ActiveFlag));
                 }
                 if (objPartnerMaster.mblnCreateBy_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objPartnerMaster.CreateBy));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objPartnerMaster.CreateBy));
                 }
                 if (objPartnerMaster.mblnCreateDate_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objPartnerMaster.CreateDate));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objPartnerMaster.CreateDate));
                 }
                 if (objPartnerMaster.mblnUpdatedBy_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objPartnerMaster.UpdatedBy));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objPartnerMaster.UpdatedBy));
                 }
                 if (objPartnerMaster.mblnUpdatedDate_Changed)
                 {
-                    arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objPartnerMaster.UpdatedDate));
+                    arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objPartnerMaster.UpdatedDate));
                 }
 
-                arlParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassPARTNERID", DbType.String, objPartnerMaster.OriginalClass.PartnerID));
+                arlParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPARTNERID", DbType.String, objPartnerMaster.OriginalClass.PartnerID));
                 if (blnDataChangeFlag)
 				{
                     cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, sbSql.ToString(), arlParameter,TxObject);

@@ -45,14 +45,14 @@ namespace DORLAVEX.DAL
 				}  
 				strbySQL.Append(" ) ");
 				
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate,false));
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate,false));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID,false));
 				
 
 				rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),mCmdParameters,TxObject);
@@ -103,7 +103,7 @@ namespace DORLAVEX.DAL
 				strbySQL.Append(" Where ");  
 				strbySQL.Append("PAYMENTID = " + " @OriginalClassPAYMENTID" + "");  
 				
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
 				
 
 
@@ -258,15 +258,15 @@ namespace DORLAVEX.DAL
 				strbySQL.Append(" Where ");  
 				strbySQL.Append("PAYMENTID = " + " @OriginalClassPAYMENTID" + "");  
 				
-				if (objPaymentMaster.mblnPaymentID_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID));}
-				if (objPaymentMaster.mblnPaymentNo_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo));}
-				if (objPaymentMaster.mblnPaymentName_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName));}
-				if (objPaymentMaster.mblnCreateBy_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy));}
-				if (objPaymentMaster.mblnCreateDate_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate));}
-				if (objPaymentMaster.mblnUpdatedBy_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy));}
-				if (objPaymentMaster.mblnUpdatedDate_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate));}
-				if (objPaymentMaster.mblnCurrencyID_Changed){mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID));}
-				mCmdParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
+				if (objPaymentMaster.mblnPaymentID_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID));}
+				if (objPaymentMaster.mblnPaymentNo_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo));}
+				if (objPaymentMaster.mblnPaymentName_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName));}
+				if (objPaymentMaster.mblnCreateBy_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy));}
+				if (objPaymentMaster.mblnCreateDate_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate));}
+				if (objPaymentMaster.mblnUpdatedBy_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy));}
+				if (objPaymentMaster.mblnUpdatedDate_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate));}
+				if (objPaymentMaster.mblnCurrencyID_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID));}
+				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
 
 				if (blnExecuted)
 				{

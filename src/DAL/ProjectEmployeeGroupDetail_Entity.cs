@@ -73,12 +73,12 @@ namespace DORLAVEX.DAL
                 }
                 sb.Append(" ) ");
 
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.ProjectEmployeeGroupID, false));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.EmployeeID, false));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "DISTRIBUTION", DbType.Decimal, objProjectEmployeeGroupDetail.Distribution, false));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "CHOOSEFLAG", DbType.Boolean, objProjectEmployeeGroupDetail.ChooseFlag, false));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDBY", DbType.String, objProjectEmployeeGroupDetail.UpdatedBy, false));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupDetail.UpdatedDate, false));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.ProjectEmployeeGroupID, false));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.EmployeeID, false));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "DISTRIBUTION", DbType.Decimal, objProjectEmployeeGroupDetail.Distribution, false));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "CHOOSEFLAG", DbType.Boolean, objProjectEmployeeGroupDetail.ChooseFlag, false));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDBY", DbType.String, objProjectEmployeeGroupDetail.UpdatedBy, false));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupDetail.UpdatedDate, false));
 
                 rtn.RtnRecordCount =  DBHelper.RunCommandByIDBConnection(CnObject, sb.ToString(), lstDataParam, TxObject);
                 rtn.RtnExecuteSuccess = true;
@@ -135,8 +135,8 @@ namespace DORLAVEX.DAL
                 sb.Append(" And ");
                 sb.Append("EMPLOYEEID =  @OriginalClass" + "EMPLOYEEID");
 
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.ProjectEmployeeGroupID));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.EmployeeID));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.ProjectEmployeeGroupID));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.EmployeeID));
 
                 rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, sb.ToString(), lstDataParam, TxObject);
                 rtn.RtnExecuteSuccess = true;
@@ -284,30 +284,30 @@ namespace DORLAVEX.DAL
 
                 if (objProjectEmployeeGroupDetail.mblnProjectEmployeeGroupID_Changed)
                 {
-                    lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.ProjectEmployeeGroupID));
+                    lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.ProjectEmployeeGroupID));
                 }
                 if (objProjectEmployeeGroupDetail.mblnEmployeeID_Changed)
                 {
-                    lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.EmployeeID));
+                    lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.EmployeeID));
                 }
                 if (objProjectEmployeeGroupDetail.mblnDistribution_Changed)
                 {
-                    lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "DISTRIBUTION", DbType.Decimal, objProjectEmployeeGroupDetail.Distribution));
+                    lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "DISTRIBUTION", DbType.Decimal, objProjectEmployeeGroupDetail.Distribution));
                 }
                 if (objProjectEmployeeGroupDetail.mblnChooseFlag_Changed)
                 {
-                    lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "CHOOSEFLAG", DbType.Boolean, objProjectEmployeeGroupDetail.ChooseFlag));
+                    lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "CHOOSEFLAG", DbType.Boolean, objProjectEmployeeGroupDetail.ChooseFlag));
                 }
                 if (objProjectEmployeeGroupDetail.mblnUpdatedBy_Changed)
                 {
-                    lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDBY", DbType.String, objProjectEmployeeGroupDetail.UpdatedBy));
+                    lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDBY", DbType.String, objProjectEmployeeGroupDetail.UpdatedBy));
                 }
                 if (objProjectEmployeeGroupDetail.mblnUpdatedDate_Changed)
                 {
-                    lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupDetail.UpdatedDate));
+                    lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@" + "UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupDetail.UpdatedDate));
                 }
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.ProjectEmployeeGroupID));
-                lstDataParam.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.EmployeeID));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.ProjectEmployeeGroupID));
+                lstDataParam.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClass" + "EMPLOYEEID", DbType.String, objProjectEmployeeGroupDetail.OriginalClass.EmployeeID));
 
                 if(blnIsChanged)
                 {

@@ -44,12 +44,12 @@ namespace DORLAVEX.DAL
                 SqlCommand.Append(" ) ");
 
                 //Code:34 start
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupID, false));
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPNAME", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupName, false));
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objProjectEmployeeGroupMaster.CreateBy, false));
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objProjectEmployeeGroupMaster.CreateDate, false));
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objProjectEmployeeGroupMaster.UpdatedBy, false));
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate, false));//Code:34 end
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupID, false));
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPNAME", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupName, false));
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objProjectEmployeeGroupMaster.CreateBy, false));
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objProjectEmployeeGroupMaster.CreateDate, false));
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objProjectEmployeeGroupMaster.UpdatedBy, false));
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate, false));//Code:34 end
 
                 RtnObject.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, SqlCommand.ToString(), Parameter, TxObject);
                 RtnObject.RtnExecuteSuccess = true;
@@ -105,7 +105,7 @@ namespace DORLAVEX.DAL
                 SqlCommand.Append("PROJECTEMPLOYEEGROUPID = " + " @OriginalClassPROJECTEMPLOYEEGROUPID");
 
                 //Code:36
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));
 
                 RtnObject.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, SqlCommand.ToString(), Parameter, TxObject);
                 RtnObject.RtnExecuteSuccess = true;
@@ -256,29 +256,29 @@ namespace DORLAVEX.DAL
                 //Code:39 -- Start
                 if (objProjectEmployeeGroupMaster.mblnProjectEmployeeGroupID_Changed)
                 {
-                    Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupID));
+                    Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupID));
                 }
                 if (objProjectEmployeeGroupMaster.mblnProjectEmployeeGroupName_Changed)
                 {
-                    Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPNAME", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupName));
+                    Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPNAME", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupName));
                 }
                 if (objProjectEmployeeGroupMaster.mblnCreateBy_Changed)
                 {
-                    Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objProjectEmployeeGroupMaster.CreateBy));
+                    Parameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objProjectEmployeeGroupMaster.CreateBy));
                 }
                 if (objProjectEmployeeGroupMaster.mblnCreateDate_Changed)
                 {
-                    Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objProjectEmployeeGroupMaster.CreateDate));
+                    Parameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objProjectEmployeeGroupMaster.CreateDate));
                 }
                 if (objProjectEmployeeGroupMaster.mblnUpdatedBy_Changed)
                 {
-                    Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objProjectEmployeeGroupMaster.UpdatedBy));
+                    Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objProjectEmployeeGroupMaster.UpdatedBy));
                 }
                 if (objProjectEmployeeGroupMaster.mblnUpdatedDate_Changed)
                 {
-                    Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate));
+                    Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate));
                 }
-                Parameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));//Code:39 -- End
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));//Code:39 -- End
 
                 if (blnUpdate)
                 {

@@ -58,14 +58,14 @@ namespace DORLAVEX.DAL
 				}
 				sbSQL.Append(" ) ");
 
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@SALESID", System.Data.DbType.String,objSalesDetail.SalesID,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PRODUCTID", System.Data.DbType.String,objSalesDetail.ProductID,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@QUANTITY", System.Data.DbType.Decimal,objSalesDetail.Quantity,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UNITPRICE", System.Data.DbType.Decimal,objSalesDetail.UnitPrice,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@AMOUNT", System.Data.DbType.Decimal,objSalesDetail.Amount,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", System.Data.DbType.String,objSalesDetail.UpdatedBy,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", System.Data.DbType.DateTime,objSalesDetail.UpdatedDate,false));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@REMARK", System.Data.DbType.String,objSalesDetail.Remark,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@SALESID", System.Data.DbType.String,objSalesDetail.SalesID,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@PRODUCTID", System.Data.DbType.String,objSalesDetail.ProductID,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@QUANTITY", System.Data.DbType.Decimal,objSalesDetail.Quantity,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@UNITPRICE", System.Data.DbType.Decimal,objSalesDetail.UnitPrice,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@AMOUNT", System.Data.DbType.Decimal,objSalesDetail.Amount,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", System.Data.DbType.String,objSalesDetail.UpdatedBy,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", System.Data.DbType.DateTime,objSalesDetail.UpdatedDate,false));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@REMARK", System.Data.DbType.String,objSalesDetail.Remark,false));
 
 				rtnReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,sbSQL.ToString(),lstParameter,TxObject);
 				rtnReturnInfo.RtnExecuteSuccess = true;
@@ -128,8 +128,8 @@ namespace DORLAVEX.DAL
 				sbSQL.Append(" And ");
 				sbSQL.Append("PRODUCTID =  " + "@OriginalClassPRODUCTID");
 
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassSALESID", System.Data.DbType.String, objSalesDetail.OriginalClass.SalesID));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassPRODUCTID", System.Data.DbType.String, objSalesDetail.OriginalClass.ProductID));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassSALESID", System.Data.DbType.String, objSalesDetail.OriginalClass.SalesID));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPRODUCTID", System.Data.DbType.String, objSalesDetail.OriginalClass.ProductID));
 				rtnReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,sbSQL.ToString(),lstParameter,TxObject);
 				rtnReturnInfo.RtnExecuteSuccess = true;
 			}
@@ -299,38 +299,38 @@ namespace DORLAVEX.DAL
 				sbSQL.Append("PRODUCTID =  " + "@OriginalClassPRODUCTID");
 				if(objSalesDetail.mblnSalesID_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@SALESID", System.Data.DbType.String, objSalesDetail.SalesID));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@SALESID", System.Data.DbType.String, objSalesDetail.SalesID));
 				}
 				if(objSalesDetail.mblnProductID_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@PRODUCTID", System.Data.DbType.String, objSalesDetail.ProductID));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@PRODUCTID", System.Data.DbType.String, objSalesDetail.ProductID));
 				}
 				if(objSalesDetail.mblnQuantity_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@QUANTITY", System.Data.DbType.Decimal, objSalesDetail.Quantity));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@QUANTITY", System.Data.DbType.Decimal, objSalesDetail.Quantity));
 				}
 				if(objSalesDetail.mblnUnitPrice_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UNITPRICE", System.Data.DbType.Decimal, objSalesDetail.UnitPrice));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@UNITPRICE", System.Data.DbType.Decimal, objSalesDetail.UnitPrice));
 				}
 				if(objSalesDetail.mblnAmount_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@AMOUNT", System.Data.DbType.Decimal, objSalesDetail.Amount));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@AMOUNT", System.Data.DbType.Decimal, objSalesDetail.Amount));
 				}
 				if(objSalesDetail.mblnUpdatedBy_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", System.Data.DbType.String, objSalesDetail.UpdatedBy));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", System.Data.DbType.String, objSalesDetail.UpdatedBy));
 				}
 				if(objSalesDetail.mblnUpdatedDate_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", System.Data.DbType.DateTime, objSalesDetail.UpdatedDate));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", System.Data.DbType.DateTime, objSalesDetail.UpdatedDate));
 				}
 				if(objSalesDetail.mblnRemark_Changed)
 				{
-					lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@REMARK", System.Data.DbType.String, objSalesDetail.Remark));
+					lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@REMARK", System.Data.DbType.String, objSalesDetail.Remark));
 				}
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassSALESID", System.Data.DbType.String, objSalesDetail.OriginalClass.SalesID));
-				lstParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@OriginalClassPRODUCTID", System.Data.DbType.String, objSalesDetail.OriginalClass.ProductID));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassSALESID", System.Data.DbType.String, objSalesDetail.OriginalClass.SalesID));
+				lstParameter.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPRODUCTID", System.Data.DbType.String, objSalesDetail.OriginalClass.ProductID));
 				if(blnUpdate)
 				{
 					rtnReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,sbSQL.ToString(), lstParameter, TxObject);

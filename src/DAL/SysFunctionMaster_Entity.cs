@@ -64,15 +64,15 @@ namespace DORLAVEX.DAL
 				}
 				strSql.Append(" ) ");
 
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@MENUID", DbType.String, objSysFunctionMaster.MenuID, false));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@MENUID", DbType.String, objSysFunctionMaster.MenuID, false));
 
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SYSTEMID", DbType.String, objSysFunctionMaster.SystemID, false));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@SYSTEMID", DbType.String, objSysFunctionMaster.SystemID, false));
 
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@FORMINDEX", DbType.Int32, objSysFunctionMaster.FormIndex, false));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@FORMINDEX", DbType.Int32, objSysFunctionMaster.FormIndex, false));
 
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objSysFunctionMaster.UpdatedBy, false));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objSysFunctionMaster.UpdatedBy, false));
 
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objSysFunctionMaster.UpdatedDate, false));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objSysFunctionMaster.UpdatedDate, false));
 
 				objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), lstPara,TxObject);
 				objReturnInfo.RtnExecuteSuccess = true;	
@@ -143,9 +143,9 @@ namespace DORLAVEX.DAL
 				
 				strSql.Append("SYSTEMID = " +  " @OriginalClassSYSTEMID");
 				
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassMENUID", DbType.String, objSysFunctionMaster.OriginalClass.MenuID));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassMENUID", DbType.String, objSysFunctionMaster.OriginalClass.MenuID));
 				
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassSYSTEMID", DbType.String, objSysFunctionMaster.OriginalClass.SystemID));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassSYSTEMID", DbType.String, objSysFunctionMaster.OriginalClass.SystemID));
 				
 				objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), lstPara,TxObject);
 				objReturnInfo.RtnExecuteSuccess = true;
@@ -313,31 +313,31 @@ namespace DORLAVEX.DAL
 				
 				if(objSysFunctionMaster.mblnMenuID_Changed)
 				{
-					lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@MENUID", DbType.String,     objSysFunctionMaster.MenuID));
+					lstPara.Add(DBHelper.GetDataParameter(CnObject, "@MENUID", DbType.String,     objSysFunctionMaster.MenuID));
 				}
 				
 				if(objSysFunctionMaster.mblnSystemID_Changed)
 				{
-					lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SYSTEMID", DbType.String,     objSysFunctionMaster.SystemID));
+					lstPara.Add(DBHelper.GetDataParameter(CnObject, "@SYSTEMID", DbType.String,     objSysFunctionMaster.SystemID));
 				}
 				
 				if(objSysFunctionMaster.mblnFormIndex_Changed)
 				{
-					lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@FORMINDEX", DbType.Int32,     objSysFunctionMaster.FormIndex));
+					lstPara.Add(DBHelper.GetDataParameter(CnObject, "@FORMINDEX", DbType.Int32,     objSysFunctionMaster.FormIndex));
 				}
 				
 				if(objSysFunctionMaster.mblnUpdatedBy_Changed)
 				{
-					lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,     objSysFunctionMaster.UpdatedBy));
+					lstPara.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,     objSysFunctionMaster.UpdatedBy));
 				}
 				
 				if(objSysFunctionMaster.mblnUpdatedDate_Changed)
 				{
-					lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,     objSysFunctionMaster.UpdatedDate));
+					lstPara.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,     objSysFunctionMaster.UpdatedDate));
 				}
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassMENUID", DbType.String, objSysFunctionMaster.OriginalClass.MenuID));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassMENUID", DbType.String, objSysFunctionMaster.OriginalClass.MenuID));
 				
-				lstPara.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassSYSTEMID", DbType.String, objSysFunctionMaster.OriginalClass.SystemID));
+				lstPara.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassSYSTEMID", DbType.String, objSysFunctionMaster.OriginalClass.SystemID));
 				if(blnChanged)
 				{
 					objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), lstPara,TxObject);

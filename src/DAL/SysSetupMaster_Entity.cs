@@ -62,12 +62,12 @@ storeSql.Append(" ) ");
 
 
 
- storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SETUPID", DbType.String,objSysSetupMaster.SetupID , false));
- storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SETUPVALUE", DbType.String,objSysSetupMaster.SetupValue , false));
- storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String,objSysSetupMaster.CreateBy , false));
- storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime,objSysSetupMaster.CreateDate , false));
- storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,objSysSetupMaster.UpdatedBy , false));
- storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,objSysSetupMaster.UpdatedDate , false));
+ storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@SETUPID", DbType.String,objSysSetupMaster.SetupID , false));
+ storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@SETUPVALUE", DbType.String,objSysSetupMaster.SetupValue , false));
+ storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String,objSysSetupMaster.CreateBy , false));
+ storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime,objSysSetupMaster.CreateDate , false));
+ storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,objSysSetupMaster.UpdatedBy , false));
+ storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,objSysSetupMaster.UpdatedDate , false));
 rtnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,storeSql.ToString(),storeParameters,TxObject);
 
 rtnInfo.RtnExecuteSuccess = true;
@@ -123,7 +123,7 @@ storeSql.Append(" Where ");
     
               storeSql.Append("SETUPID"); 
             storeSql.Append(" =  @OriginalClassSETUPID");
-storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassSETUPID", DbType.String, objSysSetupMaster.OriginalClass.SetupID));
+storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassSETUPID", DbType.String, objSysSetupMaster.OriginalClass.SetupID));
 rtnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,storeSql.ToString(),storeParameters,TxObject);
 
 rtnInfo.RtnExecuteSuccess = true;
@@ -285,29 +285,29 @@ storeSql.Append(" Set ");
             storeSql.Append(" =  @OriginalClassSETUPID");
     if (objSysSetupMaster.mblnSetupID_Changed) 
             {
-                storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SETUPID", DbType.String,objSysSetupMaster.SetupID));
+                storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@SETUPID", DbType.String,objSysSetupMaster.SetupID));
             }
             if (objSysSetupMaster.mblnSetupValue_Changed) 
             {
-                storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@SETUPVALUE", DbType.String,objSysSetupMaster.SetupValue));
+                storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@SETUPVALUE", DbType.String,objSysSetupMaster.SetupValue));
             }
             if (objSysSetupMaster.mblnCreateBy_Changed) 
             {
-                storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String,objSysSetupMaster.CreateBy));
+                storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String,objSysSetupMaster.CreateBy));
             }
             if (objSysSetupMaster.mblnCreateDate_Changed) 
             {
-                storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime,objSysSetupMaster.CreateDate));
+                storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime,objSysSetupMaster.CreateDate));
             }
             if (objSysSetupMaster.mblnUpdatedBy_Changed) 
             {
-                storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,objSysSetupMaster.UpdatedBy));
+                storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String,objSysSetupMaster.UpdatedBy));
             }
             if (objSysSetupMaster.mblnUpdatedDate_Changed) 
             {
-                storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,objSysSetupMaster.UpdatedDate));
+                storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime,objSysSetupMaster.UpdatedDate));
             }
-    storeParameters.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassSETUPID", DbType.String, objSysSetupMaster.OriginalClass.SetupID));
+    storeParameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassSETUPID", DbType.String, objSysSetupMaster.OriginalClass.SetupID));
 if (blnValueChanged)
              {
 rtnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,storeSql.ToString(),storeParameters,TxObject);

@@ -48,13 +48,13 @@ namespace DORLAVEX.DAL
                 strInsert.Append(" ) ");
 				
                 //Insert資料參數
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATEID",DbType.String,objSysTemplateMaster.TemplateID,false)); 				            
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATENO",DbType.String,objSysTemplateMaster.TemplateNo,false)); 				            
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATENAME",DbType.String,objSysTemplateMaster.TemplateName,false)); 				            
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATELEVEL",DbType.Int32,objSysTemplateMaster.TemplateLevel,false)); 				            
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean,objSysTemplateMaster.ActiveFlag,false)); 				            
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objSysTemplateMaster.UpdatedBy,false)); 				            
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objSysTemplateMaster.UpdatedDate,false)); 
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATEID",DbType.String,objSysTemplateMaster.TemplateID,false)); 				            
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATENO",DbType.String,objSysTemplateMaster.TemplateNo,false)); 				            
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATENAME",DbType.String,objSysTemplateMaster.TemplateName,false)); 				            
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATELEVEL",DbType.Int32,objSysTemplateMaster.TemplateLevel,false)); 				            
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean,objSysTemplateMaster.ActiveFlag,false)); 				            
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objSysTemplateMaster.UpdatedBy,false)); 				            
+                lstPars.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objSysTemplateMaster.UpdatedDate,false)); 
                 cllReturnInfo.RtnRecordCount=DBHelper.RunCommandByIDBConnection(CnObject,strInsert.ToString(),lstPars,TxObject);
                 cllReturnInfo.RtnExecuteSuccess = true;
             }
@@ -109,7 +109,7 @@ namespace DORLAVEX.DAL
                     strDelete.Append("TEMPLATEID = "+" @OriginalClassTEMPLATEID");		
  
                 //Delete條件式參數
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassTEMPLATEID", DbType.String, objSysTemplateMaster.OriginalClass.TemplateID));     
+                lstPars.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTEMPLATEID", DbType.String, objSysTemplateMaster.OriginalClass.TemplateID));     
 				
                 cllReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strDelete.ToString(),lstPars,TxObject);
                 cllReturnInfo.RtnExecuteSuccess = true;
@@ -262,34 +262,34 @@ namespace DORLAVEX.DAL
                 //Update資料參數
                 if(objSysTemplateMaster.mblnTemplateID_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATEID",DbType.String,objSysTemplateMaster.TemplateID)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATEID",DbType.String,objSysTemplateMaster.TemplateID)); 
                 }						               
                 if(objSysTemplateMaster.mblnTemplateNo_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATENO",DbType.String,objSysTemplateMaster.TemplateNo)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATENO",DbType.String,objSysTemplateMaster.TemplateNo)); 
                 }						               
                 if(objSysTemplateMaster.mblnTemplateName_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATENAME",DbType.String,objSysTemplateMaster.TemplateName)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATENAME",DbType.String,objSysTemplateMaster.TemplateName)); 
                 }						               
                 if(objSysTemplateMaster.mblnTemplateLevel_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@TEMPLATELEVEL",DbType.Int32,objSysTemplateMaster.TemplateLevel)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@TEMPLATELEVEL",DbType.Int32,objSysTemplateMaster.TemplateLevel)); 
                 }						               
                 if(objSysTemplateMaster.mblnActiveFlag_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean,objSysTemplateMaster.ActiveFlag)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@ACTIVEFLAG",DbType.Boolean,objSysTemplateMaster.ActiveFlag)); 
                 }						               
                 if(objSysTemplateMaster.mblnUpdatedBy_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objSysTemplateMaster.UpdatedBy)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objSysTemplateMaster.UpdatedBy)); 
                 }						               
                 if(objSysTemplateMaster.mblnUpdatedDate_Changed)
                 {
-                    lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objSysTemplateMaster.UpdatedDate)); 
+                    lstPars.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objSysTemplateMaster.UpdatedDate)); 
                 }						      
                 //Update條件式參數
-                lstPars.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassTEMPLATEID", DbType.String, objSysTemplateMaster.OriginalClass.TemplateID));     
+                lstPars.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTEMPLATEID", DbType.String, objSysTemplateMaster.OriginalClass.TemplateID));     
 				
                 if(blnDoFlag)
                 {

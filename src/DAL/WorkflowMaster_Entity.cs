@@ -61,14 +61,14 @@ namespace DORLAVEX.DAL
 
 				strSql.Append(" ) " );
 
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@WORKFLOWID",System.Data.DbType.String, objWorkflowMaster.WorkflowID, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@WORKFLOWNAME",System.Data.DbType.String, objWorkflowMaster.WorkflowName, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EFFECTIVEDATEFLAG",System.Data.DbType.Boolean, objWorkflowMaster.EffectiveDateFlag, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY",System.Data.DbType.String, objWorkflowMaster.CreateBy, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE",System.Data.DbType.DateTime, objWorkflowMaster.CreateDate, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY",System.Data.DbType.String, objWorkflowMaster.UpdatedBy, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE",System.Data.DbType.DateTime, objWorkflowMaster.UpdatedDate, false ));
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ORDERFLAG",System.Data.DbType.Boolean, objWorkflowMaster.OrderFlag, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@WORKFLOWID",System.Data.DbType.String, objWorkflowMaster.WorkflowID, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@WORKFLOWNAME",System.Data.DbType.String, objWorkflowMaster.WorkflowName, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@EFFECTIVEDATEFLAG",System.Data.DbType.Boolean, objWorkflowMaster.EffectiveDateFlag, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY",System.Data.DbType.String, objWorkflowMaster.CreateBy, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE",System.Data.DbType.DateTime, objWorkflowMaster.CreateDate, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY",System.Data.DbType.String, objWorkflowMaster.UpdatedBy, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE",System.Data.DbType.DateTime, objWorkflowMaster.UpdatedDate, false ));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ORDERFLAG",System.Data.DbType.Boolean, objWorkflowMaster.OrderFlag, false ));
 
 				cllReturnInfo.RtnRecordCount=DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), TmpListDataParameter, TxObject);
 
@@ -129,7 +129,7 @@ namespace DORLAVEX.DAL
 
 
 
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassWORKFLOWID",System.Data.DbType.String, objWorkflowMaster.OriginalClass.WorkflowID));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassWORKFLOWID",System.Data.DbType.String, objWorkflowMaster.OriginalClass.WorkflowID));
 
 
 				cllReturnInfo.RtnRecordCount=DBHelper.RunCommandByIDBConnection(CnObject, strSql.ToString(), TmpListDataParameter, TxObject);
@@ -304,38 +304,38 @@ namespace DORLAVEX.DAL
 
                 if (objWorkflowMaster.mblnWorkflowID_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@WORKFLOWID",System.Data.DbType.String, objWorkflowMaster.WorkflowID));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@WORKFLOWID",System.Data.DbType.String, objWorkflowMaster.WorkflowID));
                 }
                 if (objWorkflowMaster.mblnWorkflowName_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@WORKFLOWNAME",System.Data.DbType.String, objWorkflowMaster.WorkflowName));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@WORKFLOWNAME",System.Data.DbType.String, objWorkflowMaster.WorkflowName));
                 }
                 if (objWorkflowMaster.mblnEffectiveDateFlag_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@EFFECTIVEDATEFLAG",System.Data.DbType.Boolean, objWorkflowMaster.EffectiveDateFlag));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@EFFECTIVEDATEFLAG",System.Data.DbType.Boolean, objWorkflowMaster.EffectiveDateFlag));
                 }
                 if (objWorkflowMaster.mblnCreateBy_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEBY",System.Data.DbType.String, objWorkflowMaster.CreateBy));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY",System.Data.DbType.String, objWorkflowMaster.CreateBy));
                 }
                 if (objWorkflowMaster.mblnCreateDate_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@CREATEDATE",System.Data.DbType.DateTime, objWorkflowMaster.CreateDate));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE",System.Data.DbType.DateTime, objWorkflowMaster.CreateDate));
                 }
                 if (objWorkflowMaster.mblnUpdatedBy_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDBY",System.Data.DbType.String, objWorkflowMaster.UpdatedBy));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY",System.Data.DbType.String, objWorkflowMaster.UpdatedBy));
                 }
                 if (objWorkflowMaster.mblnUpdatedDate_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE",System.Data.DbType.DateTime, objWorkflowMaster.UpdatedDate));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE",System.Data.DbType.DateTime, objWorkflowMaster.UpdatedDate));
                 }
                 if (objWorkflowMaster.mblnOrderFlag_Changed)
                 {
-				    TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@ORDERFLAG",System.Data.DbType.Boolean, objWorkflowMaster.OrderFlag));
+				    TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@ORDERFLAG",System.Data.DbType.Boolean, objWorkflowMaster.OrderFlag));
                 }
 
-				TmpListDataParameter.Add((IDataParameter)DBHelper.GetDataParameter(CnObject, "@OriginalClassWORKFLOWID",System.Data.DbType.String, objWorkflowMaster.OriginalClass.WorkflowID));
+				TmpListDataParameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassWORKFLOWID",System.Data.DbType.String, objWorkflowMaster.OriginalClass.WorkflowID));
 
                 if (booChangeFlag)
                 {
