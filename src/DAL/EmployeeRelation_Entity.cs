@@ -780,7 +780,7 @@ namespace DORLAVEX.DAL
                 {
                     if (lstData[intRow].RtnRowStatus == Model.ObjectRowStatus.Deleted)
                     {
-                        objReturnInfo = Delete(CnObject, (Model.EmployeeRelation)lstData[intRow],TxObject);
+                        objReturnInfo = Delete(CnObject, lstData[intRow],TxObject);
                         if (!objReturnInfo.RtnExecuteSuccess)
                         {
                             return objReturnInfo;
@@ -793,7 +793,7 @@ namespace DORLAVEX.DAL
                 {
                     if (lstData[intRow].RtnRowStatus == Model.ObjectRowStatus.Modified)
                     {
-                        objReturnInfo = Update(CnObject, (Model.EmployeeRelation)lstData[intRow],TxObject);
+                        objReturnInfo = Update(CnObject, lstData[intRow],TxObject);
                         if (!objReturnInfo.RtnExecuteSuccess)
                         {
                             return objReturnInfo;
@@ -806,7 +806,7 @@ namespace DORLAVEX.DAL
                 {
                     if (lstData[intRow].RtnRowStatus == Model.ObjectRowStatus.New)
                     {
-                        objReturnInfo = Insert(CnObject, (Model.EmployeeRelation)lstData[intRow],TxObject);
+                        objReturnInfo = Insert(CnObject, lstData[intRow],TxObject);
                         if (!objReturnInfo.RtnExecuteSuccess)
                         {
                             return objReturnInfo;

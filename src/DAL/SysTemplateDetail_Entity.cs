@@ -1261,7 +1261,7 @@ namespace DORLAVEX.DAL
 				return strFunctionID;
 			}
 
-			return (string)(dtTmp.Rows[0]["FUNCTIONID"] == System.DBNull.Value ? strFunctionID : Convert.ToString(dtTmp.Rows[0]["FUNCTIONID"]));
+			return (dtTmp.Rows[0]["FUNCTIONID"] == System.DBNull.Value ? strFunctionID : Convert.ToString(dtTmp.Rows[0]["FUNCTIONID"]));
 
 		}
 
@@ -1297,7 +1297,7 @@ namespace DORLAVEX.DAL
 				return strFunctionID;
 			}
 
-			return (string)(dtTmp.Rows[0]["FUNCTIONID"] == System.DBNull.Value ? strFunctionID : Convert.ToString(dtTmp.Rows[0]["FUNCTIONID"]));
+			return (dtTmp.Rows[0]["FUNCTIONID"] == System.DBNull.Value ? strFunctionID : Convert.ToString(dtTmp.Rows[0]["FUNCTIONID"]));
 
 		}
 		#endregion

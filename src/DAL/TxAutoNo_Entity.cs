@@ -552,7 +552,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnTxTypeID_isNull = false;
-                    objTxAutoNo.TxTypeID = (string)dtTmp.Rows[intRow]["TXTYPEID", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.TxTypeID = dtTmp.Rows[intRow]["TXTYPEID", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
                 //没有Old值，
                 if (objTxAutoNo.RtnRowStatus != ObjectRowStatus.New)
@@ -566,7 +566,7 @@ namespace DORLAVEX.DAL//custom module
                     else
                     {
                         objTxAutoNo.OriginalClass.mblnTxTypeID_isNull = false;
-                        objTxAutoNo.OriginalClass.TxTypeID = (string)dtTmp.Rows[intRow]["TXTYPEID", DataRowVersion.Original].ToString();
+                        objTxAutoNo.OriginalClass.TxTypeID = dtTmp.Rows[intRow]["TXTYPEID", DataRowVersion.Original].ToString();
                     }
                 }
 
@@ -582,7 +582,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnYearMonth_isNull = false;
-                    objTxAutoNo.YearMonth = (string)dtTmp.Rows[intRow]["YEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.YearMonth = dtTmp.Rows[intRow]["YEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
                 //没有Old值，
                 if (objTxAutoNo.RtnRowStatus != ObjectRowStatus.New)
@@ -596,7 +596,7 @@ namespace DORLAVEX.DAL//custom module
                     else
                     {
                         objTxAutoNo.OriginalClass.mblnYearMonth_isNull = false;
-                        objTxAutoNo.OriginalClass.YearMonth = (string)dtTmp.Rows[intRow]["YEARMONTH", DataRowVersion.Original].ToString();
+                        objTxAutoNo.OriginalClass.YearMonth = dtTmp.Rows[intRow]["YEARMONTH", DataRowVersion.Original].ToString();
                     }
                 }
 
@@ -612,7 +612,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnPrefixYearMonth_isNull = false;
-                    objTxAutoNo.PrefixYearMonth = (string)dtTmp.Rows[intRow]["PREFIXYEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.PrefixYearMonth = dtTmp.Rows[intRow]["PREFIXYEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
                 //没有Old值，
                 if (objTxAutoNo.RtnRowStatus != ObjectRowStatus.New)
@@ -626,7 +626,7 @@ namespace DORLAVEX.DAL//custom module
                     else
                     {
                         objTxAutoNo.OriginalClass.mblnPrefixYearMonth_isNull = false;
-                        objTxAutoNo.OriginalClass.PrefixYearMonth = (string)dtTmp.Rows[intRow]["PREFIXYEARMONTH", DataRowVersion.Original].ToString();
+                        objTxAutoNo.OriginalClass.PrefixYearMonth = dtTmp.Rows[intRow]["PREFIXYEARMONTH", DataRowVersion.Original].ToString();
                     }
                 }
 
@@ -642,7 +642,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnPrefixAutoNo_isNull = false;
-                    objTxAutoNo.PrefixAutoNo = (string)dtTmp.Rows[intRow]["PREFIXAUTONO", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.PrefixAutoNo = dtTmp.Rows[intRow]["PREFIXAUTONO", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
                 //没有Old值，
                 if (objTxAutoNo.RtnRowStatus != ObjectRowStatus.New)
@@ -656,7 +656,7 @@ namespace DORLAVEX.DAL//custom module
                     else
                     {
                         objTxAutoNo.OriginalClass.mblnPrefixAutoNo_isNull = false;
-                        objTxAutoNo.OriginalClass.PrefixAutoNo = (string)dtTmp.Rows[intRow]["PREFIXAUTONO", DataRowVersion.Original].ToString();
+                        objTxAutoNo.OriginalClass.PrefixAutoNo = dtTmp.Rows[intRow]["PREFIXAUTONO", DataRowVersion.Original].ToString();
                     }
                 }
 
@@ -732,7 +732,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnCreateBy_isNull = false;
-                    objTxAutoNo.CreateBy = (string)dtTmp.Rows[intRow]["CREATEBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.CreateBy = dtTmp.Rows[intRow]["CREATEBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
                 //没有Old值，
                 if (objTxAutoNo.RtnRowStatus != ObjectRowStatus.New)
@@ -746,7 +746,7 @@ namespace DORLAVEX.DAL//custom module
                     else
                     {
                         objTxAutoNo.OriginalClass.mblnCreateBy_isNull = false;
-                        objTxAutoNo.OriginalClass.CreateBy = (string)dtTmp.Rows[intRow]["CREATEBY", DataRowVersion.Original].ToString();
+                        objTxAutoNo.OriginalClass.CreateBy = dtTmp.Rows[intRow]["CREATEBY", DataRowVersion.Original].ToString();
                     }
                 }
 
@@ -792,7 +792,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnUpdatedBy_isNull = false;
-                    objTxAutoNo.UpdatedBy = (string)dtTmp.Rows[intRow]["UPDATEDBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.UpdatedBy = dtTmp.Rows[intRow]["UPDATEDBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
                 //没有Old值，
                 if (objTxAutoNo.RtnRowStatus != ObjectRowStatus.New)
@@ -806,7 +806,7 @@ namespace DORLAVEX.DAL//custom module
                     else
                     {
                         objTxAutoNo.OriginalClass.mblnUpdatedBy_isNull = false;
-                        objTxAutoNo.OriginalClass.UpdatedBy = (string)dtTmp.Rows[intRow]["UPDATEDBY", DataRowVersion.Original].ToString();
+                        objTxAutoNo.OriginalClass.UpdatedBy = dtTmp.Rows[intRow]["UPDATEDBY", DataRowVersion.Original].ToString();
                     }
                 }
 
@@ -879,7 +879,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnTxTypeID_isNull = false;
-                    objTxAutoNo.TxTypeID = (string)dtTmp.Rows[intRow]["TXTYPEID", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.TxTypeID = dtTmp.Rows[intRow]["TXTYPEID", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
             }
             //change property value by database value
@@ -893,7 +893,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnYearMonth_isNull = false;
-                    objTxAutoNo.YearMonth = (string)dtTmp.Rows[intRow]["YEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.YearMonth = dtTmp.Rows[intRow]["YEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
             }
             //change property value by database value
@@ -907,7 +907,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnPrefixYearMonth_isNull = false;
-                    objTxAutoNo.PrefixYearMonth = (string)dtTmp.Rows[intRow]["PREFIXYEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.PrefixYearMonth = dtTmp.Rows[intRow]["PREFIXYEARMONTH", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
             }
             //change property value by database value
@@ -921,7 +921,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnPrefixAutoNo_isNull = false;
-                    objTxAutoNo.PrefixAutoNo = (string)dtTmp.Rows[intRow]["PREFIXAUTONO", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.PrefixAutoNo = dtTmp.Rows[intRow]["PREFIXAUTONO", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
             }
             //change property value by database value
@@ -963,7 +963,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnCreateBy_isNull = false;
-                    objTxAutoNo.CreateBy = (string)dtTmp.Rows[intRow]["CREATEBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.CreateBy = dtTmp.Rows[intRow]["CREATEBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
             }
             //change property value by database value
@@ -991,7 +991,7 @@ namespace DORLAVEX.DAL//custom module
                 else
                 {
                     objTxAutoNo.mblnUpdatedBy_isNull = false;
-                    objTxAutoNo.UpdatedBy = (string)dtTmp.Rows[intRow]["UPDATEDBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
+                    objTxAutoNo.UpdatedBy = dtTmp.Rows[intRow]["UPDATEDBY", GeVersion(dtTmp.Rows[intRow].RowState)].ToString();
                 }
             }
             //change property value by database value
