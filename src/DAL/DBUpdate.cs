@@ -370,7 +370,7 @@ namespace DORLAVEX.DAL
 
                                     if (dtData.DefaultView[intI][objUpdateList[intJ].ColumnName] == System.DBNull.Value)
                                     {
-                                        strSQL = strSQL + " = " + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSQL = strSQL + " = " + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     else
                                     {
@@ -468,7 +468,7 @@ namespace DORLAVEX.DAL
 
                                     if (dtData.DefaultView[intI][objInsertList[intJ].ColumnName] == System.DBNull.Value)
                                     {
-                                        strSQL = strSQL + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSQL = strSQL + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     else
                                     {
@@ -726,7 +726,7 @@ namespace DORLAVEX.DAL
                                             }
                                             else
                                             {
-                                                strSQL = strSQL + " = " + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                                strSQL = strSQL + " = " + DBHelper.FormatDate(DBHelper.DateEmpty);
                                             }
                                         }
                                         else
@@ -858,7 +858,7 @@ namespace DORLAVEX.DAL
                                     }
                                     else
                                     {
-                                        strSQL = strSQL + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSQL = strSQL + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                 }
                                 else

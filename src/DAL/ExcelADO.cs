@@ -190,7 +190,7 @@ namespace DORLAVEX.DAL
                             case "system.datetime":
                                 if (dtExcel.Rows[count][i] == System.DBNull.Value)
                                 {
-                                    sqlCreateExcel += DBHelper.FormatOLEDate(new DateTime(1900,1,1)) + " ,";
+                                    sqlCreateExcel += DBHelper.FormatOLEDate(DBHelper.DateEmpty) + " ,";
                                 }
                                 else
                                 {
