@@ -657,7 +657,7 @@ namespace DORLAVEX.Model
 		/// The row status starts at 0 until a caller assigns one. The setters only act on it when
 		/// it equals ObjectRowStatus.Unchanged.
 		/// </summary>
-		private int mintRowStatus=0;
+		private int mintRowStatus=ObjectRowStatus.Unchanged;
 		DeliveryTypeMaster mobjOriginal=null;
 
 		#endregion

@@ -151,7 +151,7 @@ namespace DORLAVEX.Model
 				private bool blnValueChanged_Flag = false;
 				private string mstrRtnLastOperateInfo = null;
 				private bool mblnRtnExecuteSuccess = false;
-				private int mintRtnRowStatus = 0;
+				private int mintRtnRowStatus = ObjectRowStatus.Unchanged;
 				/// <summary>
 				/// Holds the object returned by OriginalClass and is filled by CreateMySelfCopy. It
 				/// stays null until one of them sets it.

@@ -588,7 +588,7 @@ namespace DORLAVEX.Model
         /// ObjectRowStatus.Unchanged, so whether a new object ever becomes Modified depends on that
         /// constant's value.
         /// </summary>
-        private int _RtnRowStatus = 0;
+        private int _RtnRowStatus = ObjectRowStatus.Unchanged;
         [System.ComponentModel.DefaultValue(1)]
         public int RtnRowStatus
         {
