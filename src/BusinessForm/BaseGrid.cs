@@ -21,7 +21,7 @@ namespace DORLAVEX.BusinessForm
     /// and keep the form in write mode.
     /// </summary>
     protected bool blnExcuteSuccess = false;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     public ImageList ImageList1;
     public ToolTip ttp_Title;
     public FlowLayoutPanel flp_Tools;
@@ -174,13 +174,13 @@ namespace DORLAVEX.BusinessForm
           // could not.
           if (!this.btn_Edit.Enabled || !this.btn_Edit.Visible)
             break;
-          this.btn_Edit_Click((object) null, (EventArgs) null);
+          this.btn_Edit_Click(null, null);
           break;
         case Keys.F4:
           if (!this.btn_Save.Enabled || !this.btn_Save.Visible)
             break;
           this.grd_Detail.EndEdit();
-          this.btn_Save_Click((object) null, (EventArgs) null);
+          this.btn_Save_Click(null, null);
           break;
         case Keys.F5:
           break;
@@ -189,12 +189,12 @@ namespace DORLAVEX.BusinessForm
         case Keys.F7:
           if (!this.btn_Cancel.Enabled || !this.btn_Cancel.Visible)
             break;
-          this.btn_Cancel_Click((object) null, (EventArgs) null);
+          this.btn_Cancel_Click(null, null);
           break;
         case Keys.F8:
           if (!this.btn_Preview.Enabled || !this.btn_Preview.Visible)
             break;
-          this.btn_Preview_Click((object) null, (EventArgs) null);
+          this.btn_Preview_Click(null, null);
           break;
         case Keys.F9:
           break;
@@ -203,14 +203,14 @@ namespace DORLAVEX.BusinessForm
         case Keys.F11:
           if (!this.btn_Exit.Enabled || !this.btn_Exit.Visible)
             break;
-          this.btn_Exit_Click((object) null, (EventArgs) null);
+          this.btn_Exit_Click(null, null);
           break;
         case Keys.F12:
           // Ctrl+F12 changes the language instead of opening help, then refreshes captions through
           // UserDefine_RefreshScreen.
           if (e.Modifiers == Keys.Control)
           {
-            Common.ShowDialogChangeLanguage((Form) this);
+            Common.ShowDialogChangeLanguage(this);
             this.UserDefine_RefreshScreen();
             break;
           }
@@ -218,13 +218,13 @@ namespace DORLAVEX.BusinessForm
           {
             if (!this.btn_Help.Enabled || !this.btn_Help.Visible)
               break;
-            this.btn_Help_Click((object) null, (EventArgs) null);
+            this.btn_Help_Click(null, null);
             break;
           }
         // Enter moves focus like Tab, except in multiline text boxes and in any control whose type
         // name contains GRID, where Enter keeps its own meaning.
         case Keys.Enter:
-          object activeControl = (object) this.ActiveControl;
+          object activeControl = this.ActiveControl;
           if (activeControl == null)
             break;
           // Compares the exact type name, so a subclass of TextBox falls through to the general
@@ -255,7 +255,7 @@ namespace DORLAVEX.BusinessForm
         return;
       this.UserDefine_SaveData();
       if (this.blnExcuteSuccess)
-        this.btn_Cancel_Click((object) this.btn_Cancel, (EventArgs) null);
+        this.btn_Cancel_Click(this.btn_Cancel, null);
       else
         MessageBox.Show(this.strSystemMessage, this.btn_Save.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
@@ -351,7 +351,7 @@ namespace DORLAVEX.BusinessForm
       this.UserDefine_LoadComboBox();
       // Starting through the Cancel path puts a new screen into read mode with data loaded, using
       // the same steps as a real cancel.
-      this.btn_Cancel_Click((object) this.btn_Cancel, (EventArgs) null);
+      this.btn_Cancel_Click(this.btn_Cancel, null);
     }
 
     protected override void Dispose(bool disposing)
@@ -363,7 +363,7 @@ namespace DORLAVEX.BusinessForm
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       ComponentResourceManager resources = new ComponentResourceManager(typeof (BaseGrid));
       this.ImageList1 = new ImageList(this.components);
       this.ttp_Title = new ToolTip(this.components);
@@ -403,12 +403,12 @@ namespace DORLAVEX.BusinessForm
       this.ImageList1.Images.SetKeyName(17, "C4.ico");
       this.flp_Tools.AutoSize = true;
       this.flp_Tools.BorderStyle = BorderStyle.Fixed3D;
-      this.flp_Tools.Controls.Add((Control) this.btn_Edit);
-      this.flp_Tools.Controls.Add((Control) this.btn_Save);
-      this.flp_Tools.Controls.Add((Control) this.btn_Cancel);
-      this.flp_Tools.Controls.Add((Control) this.btn_Preview);
-      this.flp_Tools.Controls.Add((Control) this.btn_Exit);
-      this.flp_Tools.Controls.Add((Control) this.btn_Help);
+      this.flp_Tools.Controls.Add(this.btn_Edit);
+      this.flp_Tools.Controls.Add(this.btn_Save);
+      this.flp_Tools.Controls.Add(this.btn_Cancel);
+      this.flp_Tools.Controls.Add(this.btn_Preview);
+      this.flp_Tools.Controls.Add(this.btn_Exit);
+      this.flp_Tools.Controls.Add(this.btn_Help);
       this.flp_Tools.Dock = DockStyle.Top;
       this.flp_Tools.Location = new Point(0, 0);
       this.flp_Tools.Name = "flp_Tools";
@@ -480,7 +480,7 @@ namespace DORLAVEX.BusinessForm
       this.btn_Help.Text = "Help";
       this.btn_Help.UseVisualStyleBackColor = true;
       this.btn_Help.Click += new EventHandler(this.btn_Help_Click);
-      this.panel1.Controls.Add((Control) this.lbl_FormName);
+      this.panel1.Controls.Add(this.lbl_FormName);
       this.panel1.Dock = DockStyle.Top;
       this.panel1.Location = new Point(0, 67);
       this.panel1.Name = "panel1";
@@ -493,7 +493,7 @@ namespace DORLAVEX.BusinessForm
       this.lbl_FormName.Name = "lbl_FormName";
       this.lbl_FormName.Size = new Size(562, 38);
       this.lbl_FormName.TabIndex = 0;
-      this.lbl_FormName.Tag = (object) "F";
+      this.lbl_FormName.Tag = "F";
       this.lbl_FormName.Text = "Form Name";
       this.lbl_FormName.TextAlign = ContentAlignment.MiddleCenter;
       this.grd_Detail.BorderStyle = BorderStyle.Fixed3D;
@@ -517,9 +517,9 @@ namespace DORLAVEX.BusinessForm
       this.grd_Detail.SelectionChanged += new EventHandler(this.grd_Detail_SelectionChanged);
       this.AutoScaleMode = AutoScaleMode.None;
       this.ClientSize = new Size(562, 428);
-      this.Controls.Add((Control) this.grd_Detail);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.flp_Tools);
+      this.Controls.Add(this.grd_Detail);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.flp_Tools);
       this.KeyPreview = true;
       this.Name = "BaseGrid";
       this.StartPosition = FormStartPosition.CenterParent;
