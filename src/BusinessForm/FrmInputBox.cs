@@ -68,13 +68,13 @@ namespace DORLAVEX.BusinessForm
       strInputData = "";
       strTitleData = "";
       blnInputPassword = false;
-      components = (IContainer) null;
+      components = null;
       InitializeComponent();
     }
 
     private void FrmInputBox_Load(object sender, EventArgs e)
     {
-      Common.FormControlSize((Form) this);
+      Common.FormControlSize(this);
       // Centres on the primary screen's working area after resizing, e.g. a 1080-high area and a
       // 196-high form give Top 442.
       Top = (Screen.PrimaryScreen.WorkingArea.Height - Height) / 2;
@@ -108,10 +108,10 @@ namespace DORLAVEX.BusinessForm
         // KeyPreview makes Enter confirm and Escape cancel from any control, including the text
         // box.
         case Keys.Return:
-          lbl_ConfirmEnter_Click((object) null, (EventArgs) null);
+          lbl_ConfirmEnter_Click(null, null);
           break;
         case Keys.Escape:
-          lbl_CancelESC_Click((object) null, (EventArgs) null);
+          lbl_CancelESC_Click(null, null);
           break;
       }
     }
@@ -164,7 +164,7 @@ namespace DORLAVEX.BusinessForm
       txt_InputData.TabIndex = 1;
       pnl_CancelESC.BackgroundImage = (Image) resources.GetObject("pnl_CancelESC.BackgroundImage");
       pnl_CancelESC.BackgroundImageLayout = ImageLayout.Stretch;
-      pnl_CancelESC.Controls.Add((Control) lbl_CancelESC);
+      pnl_CancelESC.Controls.Add(lbl_CancelESC);
       pnl_CancelESC.Location = new Point(196, 112);
       pnl_CancelESC.Name = "pnl_CancelESC";
       pnl_CancelESC.Size = new Size(110, 46);
@@ -180,7 +180,7 @@ namespace DORLAVEX.BusinessForm
       lbl_CancelESC.Click += new EventHandler(lbl_CancelESC_Click);
       pnl_ConfirmEnter.BackgroundImage = (Image) resources.GetObject("pnl_ConfirmEnter.BackgroundImage");
       pnl_ConfirmEnter.BackgroundImageLayout = ImageLayout.Stretch;
-      pnl_ConfirmEnter.Controls.Add((Control) lbl_ConfirmEnter);
+      pnl_ConfirmEnter.Controls.Add(lbl_ConfirmEnter);
       pnl_ConfirmEnter.Location = new Point(52, 112);
       pnl_ConfirmEnter.Name = "pnl_ConfirmEnter";
       pnl_ConfirmEnter.Size = new Size(110, 46);
@@ -196,10 +196,10 @@ namespace DORLAVEX.BusinessForm
       lbl_ConfirmEnter.Click += new EventHandler(lbl_ConfirmEnter_Click);
       pnl_Background.BackColor = Color.FromArgb(192, 255, 255);
       pnl_Background.BorderStyle = BorderStyle.Fixed3D;
-      pnl_Background.Controls.Add((Control) pnl_CancelESC);
-      pnl_Background.Controls.Add((Control) pnl_ConfirmEnter);
-      pnl_Background.Controls.Add((Control) txt_InputData);
-      pnl_Background.Controls.Add((Control) lbl_InputData);
+      pnl_Background.Controls.Add(pnl_CancelESC);
+      pnl_Background.Controls.Add(pnl_ConfirmEnter);
+      pnl_Background.Controls.Add(txt_InputData);
+      pnl_Background.Controls.Add(lbl_InputData);
       pnl_Background.Dock = DockStyle.Fill;
       pnl_Background.Location = new Point(0, 0);
       pnl_Background.Name = "pnl_Background";
@@ -209,7 +209,7 @@ namespace DORLAVEX.BusinessForm
       BackColor = Color.FromArgb(132, 164, 196);
       ClientSize = new Size(361, 196);
       ControlBox = false;
-      Controls.Add((Control) pnl_Background);
+      Controls.Add(pnl_Background);
       Font = new Font("Microsoft YaHei", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       KeyPreview = true;
       Name = "FrmInputBox";
