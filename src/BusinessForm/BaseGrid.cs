@@ -311,7 +311,7 @@ namespace DORLAVEX.BusinessForm
 
     public virtual void grd_Detail_DataError(object sender, DataGridViewDataErrorEventArgs e)
     {
-      int num = (int) MessageBox.Show(e.Exception.Message, "DataError", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      MessageBox.Show(e.Exception.Message, "DataError", MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
 
     public virtual void grd_Detail_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
