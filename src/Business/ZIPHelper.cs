@@ -37,11 +37,11 @@ namespace DORLAVEX.Business
                 byte[] bytResult = null;
                 if (requiredCompress)
                 {
-                    bytResult = ZIPHelper.Compress(BinarySerialize((object)dsDataSet));
+                    bytResult = ZIPHelper.Compress(BinarySerialize(dsDataSet));
                 }
                 else
                 {
-                    bytResult = BinarySerialize((object)dsDataSet);
+                    bytResult = BinarySerialize(dsDataSet);
                 }
                 sQuery1.Stop();
 
