@@ -4382,7 +4382,7 @@ namespace DORLAVEX.BusinessForm
             if (character.Length == 1)
             {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
-                int intAsciiCode = (int)asciiEncoding.GetBytes(character)[0];
+                int intAsciiCode = asciiEncoding.GetBytes(character)[0];
                 return (intAsciiCode);
             }
             else

@@ -386,7 +386,7 @@ namespace DORLAVEX.BusinessForm
             else
             {
                 string strSeekValue = strSeek;
-                decimal decValue = (decimal)0;
+                decimal decValue = 0;
                 if (obj.CheckValue1.Length > 0) strSeekValue = strSeekValue.Replace(obj.CheckValue1, obj.ReplaceValue1);
                 if (obj.CheckValue2.Length > 0) strSeekValue = strSeekValue.Replace(obj.CheckValue2, obj.ReplaceValue2);
                 if (obj.CheckValue3.Length > 0) strSeekValue = strSeekValue.Replace(obj.CheckValue3, obj.ReplaceValue3);
@@ -445,7 +445,7 @@ namespace DORLAVEX.BusinessForm
             else
             {
                 string strSeekValue = strSeek;
-                decimal decValue = (decimal)0;
+                decimal decValue = 0;
                 if (obj.CheckValue1.Length > 0) strSeekValue = strSeekValue.Replace(obj.CheckValue1, obj.ReplaceValue1);
                 if (obj.CheckValue2.Length > 0) strSeekValue = strSeekValue.Replace(obj.CheckValue2, obj.ReplaceValue2);
                 if (obj.CheckValue3.Length > 0) strSeekValue = strSeekValue.Replace(obj.CheckValue3, obj.ReplaceValue3);
@@ -865,11 +865,11 @@ namespace DORLAVEX.BusinessForm
                 {
                     return Math.Round(Convert.ToDecimal(strValue), 4);
                 }
-                return (decimal)0;
+                return 0;
             }
             catch
             {
-                return (decimal)0;
+                return 0;
             }
         }
 
