@@ -332,7 +332,7 @@ namespace DORLAVEX.BusinessForm
         {
             try
             {
-                Excel.Range rc = (Excel.Range)this.XLWorkSheet.get_Range(strRange, NULL);
+                Excel.Range rc = this.XLWorkSheet.get_Range(strRange, NULL);
                 rc.Value2 = strValue;   
             }
             catch (Exception e)
@@ -351,7 +351,7 @@ namespace DORLAVEX.BusinessForm
         {
             try
             {
-                Excel.Range rc = (Excel.Range)this.XLWorkSheet.get_Range(strRange, NULL);
+                Excel.Range rc = this.XLWorkSheet.get_Range(strRange, NULL);
                 // An empty cell has a null Value2 and is returned as "".
                 if (rc.Value2 == null) 
                 { return ""; }
