@@ -695,7 +695,7 @@ namespace DORLAVEX.BusinessForm
                     {
                         // A single match is allowed only if it is the record being edited.
                         // Otherwise it is another operator with the same name.
-                        if (((NetOperatorMaster)busNetOperatorMasterLIST[0]).NetOperatorID != strNetOperatorID)
+                        if (busNetOperatorMasterLIST[0].NetOperatorID != strNetOperatorID)
                         {
                             blnExcuteSuccess = false;
                             strSystemMessage = Common.TextChange("DoubleData", "数据重复了", "Double Data");
