@@ -42,8 +42,8 @@ namespace DORLAVEX.BusinessForm
 
 			// Convert.ToInt16 throws OverflowException if the centred offset is outside -32768 to
 			// 32767.
-			this.Left = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
-            this.Top = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
+			this.Left = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
+            this.Top = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
 
             // The desktop database is backed up by copying its file, giving ".mdb"; the server
             // database is backed up with a server-side BACKUP, giving ".bak". Shrinking applies

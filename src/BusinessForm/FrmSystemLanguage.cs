@@ -91,8 +91,8 @@ namespace DORLAVEX.BusinessForm
             Common.FormControlSetText(this);
             Common.FormControlSize(this);
             //set location
-            this.Left = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
-            this.Top = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
+            this.Left = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
+            this.Top = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
             UserDefine_RefreshScreen();       
 		}
 

@@ -190,8 +190,8 @@ namespace DORLAVEX.BusinessForm
 		private void FrmSystemLogin_Load(object sender, System.EventArgs e)
 		{
             //set location
-            this.Left = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
-            this.Top = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
+            this.Left = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
+            this.Top = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
             this.Text = DORLAVEX.Const.SystemInfo.Version;
             strLoginFile = Variables.gstrApplictionPath + "SetupLogin.txt";
             LoadComboBox();

@@ -36,8 +36,8 @@ namespace DORLAVEX.BusinessForm
 		{
             Common.FormControlSetText(this);
             //set location
-            this.Left = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
-            this.Top = (int)Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
+            this.Left = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2);
+            this.Top = Convert.ToInt16((System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2);
             num_MaterialQuantityRate.Value = Variables.gdecMaterialQuantityRate;
             num_MaterialPriceRate.Value = Variables.gdecMaterialPriceRate;
 		}
