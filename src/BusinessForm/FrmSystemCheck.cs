@@ -293,7 +293,7 @@ namespace DORLAVEX.BusinessForm
                 // 行高
                 grd_Detail.RowTemplate.Height = Variables.gintRowDetailHeight;
                 // 格式化GRID
-                Common.DataGridView_ChangeStyle((DataGridView)grd_Detail, dtFind, 30, true, "");
+                Common.DataGridView_ChangeStyle(grd_Detail, dtFind, 30, true, "");
                 // 按SYSTEMCOLUMNNAME改变列标题
                 Common.DataGridView_ChangeHeaderText(grd_Detail, true);
                 // 根据文本内容，自适应列宽。以免显示不全
