@@ -1683,12 +1683,12 @@ namespace DORLAVEX.BusinessForm
             dtData.Columns.Add("ID", typeof(string));
             dtData.Columns.Add("Name", typeof(string));
             drData = dtData.NewRow();
-            drData[0] = "1";
+            drData[0] = Const.LanguageDBType.English;
             drData[1] = TextChange("LanguageEnglish", "英文", "English");
             dtData.Rows.Add(drData);
 
             drData = dtData.NewRow();
-            drData[0] = "2";
+            drData[0] = Const.LanguageDBType.SimplifiedChinese;
             drData[1] = TextChange("LanguageLocal", "简体中文", "Chinese");
             dtData.Rows.Add(drData);
 

@@ -727,7 +727,7 @@ namespace DORLAVEX.BusinessForm
             {
                 objEmployeeMaster.EmployeeID = strEmployeeID;
                 objEmployeeMaster.LoginFlag = true;
-                objEmployeeMaster.LanguageID = "2";
+                objEmployeeMaster.LanguageID = DORLAVEX.Const.LanguageDBType.SimplifiedChinese;
                 blnNewRecordFlag = true;
 
             }

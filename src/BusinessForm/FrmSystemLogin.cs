@@ -291,7 +291,7 @@ namespace DORLAVEX.BusinessForm
                 Variables.gblnManagerFlag = true;
                 if (rdtEMPS.Columns.Contains("TECHFLAG")) Variables.gblnTechFlag = Convert.ToBoolean(rdtEMPS.Rows[0]["TECHFLAG"]);
                 if (rdtEMPS.Columns.Contains("DEPARTMENTID")) Variables.gstrDepartmentID = rdtEMPS.Rows[0]["DEPARTMENTID"].ToString();
-                if (rdtEMPS.Rows[0]["LANGUAGEID"].ToString() == "1")
+                if (rdtEMPS.Rows[0]["LANGUAGEID"].ToString() == LanguageDBType.English)
                 {
                     Variables.glanLanguageID = LanguageType.English;
                 }
