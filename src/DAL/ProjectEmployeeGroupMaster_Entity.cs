@@ -9,7 +9,6 @@ namespace DORLAVEX.DAL
 {
     public class ProjectEmployeeGroupMaster_Entity : IDisposable
     {
-        //Code:30
         #region "RT->Insert"
         public DORLAVEX.Model.ReturnInfo Insert(IDbConnection CnObject, /*Input*/ DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster, IDbTransaction TxObject)
         {
@@ -43,13 +42,12 @@ namespace DORLAVEX.DAL
                 if (SqlCommand.ToString().Substring(SqlCommand.Length - " , ".Length, " , ".Length) == " , ") SqlCommand.Remove(SqlCommand.Length - " , ".Length, " , ".Length);
                 SqlCommand.Append(" ) ");
 
-                //Code:34 start
                 Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupID, false));
                 Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPNAME", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupName, false));
                 Parameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEBY", DbType.String, objProjectEmployeeGroupMaster.CreateBy, false));
                 Parameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objProjectEmployeeGroupMaster.CreateDate, false));
                 Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objProjectEmployeeGroupMaster.UpdatedBy, false));
-                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate, false));//Code:34 end
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate, false));
 
                 RtnObject.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, SqlCommand.ToString(), Parameter, TxObject);
                 RtnObject.RtnExecuteSuccess = true;
@@ -86,7 +84,6 @@ namespace DORLAVEX.DAL
         }
         #endregion
 
-        //Code:30
         #region "RT->Delete"
         public DORLAVEX.Model.ReturnInfo Delete(IDbConnection CnObject, /*Input*/ DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster, IDbTransaction TxObject)
         {
@@ -104,7 +101,6 @@ namespace DORLAVEX.DAL
                 SqlCommand.Append(" Where ");
                 SqlCommand.Append("PROJECTEMPLOYEEGROUPID = " + " @OriginalClassPROJECTEMPLOYEEGROUPID");
 
-                //Code:36
                 Parameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));
 
                 RtnObject.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, SqlCommand.ToString(), Parameter, TxObject);
@@ -142,7 +138,6 @@ namespace DORLAVEX.DAL
         }
         #endregion
 
-        //Code:30
         #region "RT->DeleteByWhere"
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(IDbConnection CnObject, /*Input*/ string strWhere, IDbTransaction TxObject)
         {
@@ -195,7 +190,6 @@ namespace DORLAVEX.DAL
         }
         #endregion
 
-        //Code:30
         #region "RT->Update"
         public DORLAVEX.Model.ReturnInfo Update(IDbConnection CnObject, /*Input*/ DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster, IDbTransaction TxObject)
         {
@@ -253,7 +247,6 @@ namespace DORLAVEX.DAL
                 SqlCommand.Append(" Where ");
                 SqlCommand.Append("PROJECTEMPLOYEEGROUPID = " + " @OriginalClassPROJECTEMPLOYEEGROUPID");
 
-                //Code:39 -- Start
                 if (objProjectEmployeeGroupMaster.mblnProjectEmployeeGroupID_Changed)
                 {
                     Parameter.Add(DBHelper.GetDataParameter(CnObject, "@PROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.ProjectEmployeeGroupID));
@@ -278,7 +271,7 @@ namespace DORLAVEX.DAL
                 {
                     Parameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objProjectEmployeeGroupMaster.UpdatedDate));
                 }
-                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));//Code:39 -- End
+                Parameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassPROJECTEMPLOYEEGROUPID", DbType.String, objProjectEmployeeGroupMaster.OriginalClass.ProjectEmployeeGroupID));
 
                 if (blnUpdate)
                 {
@@ -322,7 +315,6 @@ namespace DORLAVEX.DAL
         }
         #endregion
 
-        //Code:30
         #region "RT->Object"
         public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster, Boolean blnView)
         {
@@ -516,7 +508,6 @@ namespace DORLAVEX.DAL
         }
         #endregion
 
-        //Code:30
         #region "RT->SaveDataTable"
         public void DataTableToPropertyValue(DataTable dtTmp, int intRow, DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster)
         {
@@ -928,13 +919,11 @@ namespace DORLAVEX.DAL
         {
             DataTable dtTmp = new DataTable();
 
-            //Code:44 Start
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
             try
             {
-                //Code:44 End
                 StringBuilder SqlCommand = new StringBuilder();
                 SqlCommand.Append(" Select  ProjectEmployeeGroupID,ProjectEmployeeGroupName,CreateBy,CreateDate,UpdatedBy,UpdatedDate ");
                 SqlCommand.Append(" From PROJECTEMPLOYEEGROUPMASTER");
@@ -961,7 +950,6 @@ namespace DORLAVEX.DAL
         {
             DataTable dtTmp = new DataTable();
 
-            //Code:44 Start
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
@@ -988,15 +976,12 @@ namespace DORLAVEX.DAL
         public DataTable GetDataTableByWhere(IDbConnection CnObject, /*Input*/ string strSelectField, /*Input*/ string strWhere, string strOrderBy, IDbTransaction TxObject)
         {
             DataTable dtTmp = new DataTable();
-            //Code:44 Start
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
             try
             {
-                //Code:44 End
 
-                //Cust:3.4 Start
                 StringBuilder SqlCommand = new StringBuilder();
                 SqlCommand.Append(" Select " + strSelectField + " From PROJECTEMPLOYEEGROUPMASTER");
                 if (strWhere.Length > 0)
@@ -1010,7 +995,6 @@ namespace DORLAVEX.DAL
                     SqlCommand.Append(strOrderBy);
                 }
                 dtTmp = DBHelper.GetTableByIDBConnection(CnObject, SqlCommand.ToString(), TxObject);
-                //Cust:3.4 End
 
                 cllReturnInfo.RtnExecuteSuccess = true;
                 cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1030,7 +1014,6 @@ namespace DORLAVEX.DAL
         {
             DataTable dtTmp = new DataTable();
 
-            //Code:44 Start
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
@@ -1059,18 +1042,15 @@ namespace DORLAVEX.DAL
         public IList<DORLAVEX.Model.ProjectEmployeeGroupMaster> GetListByWhere(IDbConnection CnObject, /*Input*/ string strSelectField, /*Input*/ string strWhere, string strOrderBy, IDbTransaction TxObject)
         {
             IList<DORLAVEX.Model.ProjectEmployeeGroupMaster> lstData = new List<DORLAVEX.Model.ProjectEmployeeGroupMaster>();
-            //Code:44 Start
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
             try
             {
-                //Code:44 End
 
 
                 DataTable dtTmp = new DataTable();
 
-                //Cust:3.5 Start
                 StringBuilder SqlCommand = new StringBuilder();
                 SqlCommand.Append(" Select " + strSelectField + " From PROJECTEMPLOYEEGROUPMASTER");
                 if (strWhere.Length > 0)
@@ -1090,7 +1070,6 @@ namespace DORLAVEX.DAL
                     DataTableToProperty(dtTmp, i, objProjectEmployeeGroupMaster, true);
                     lstData.Add(objProjectEmployeeGroupMaster);
                 }
-                //Cust:3.5 End
 
                 cllReturnInfo.RtnExecuteSuccess = true;
                 cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1110,7 +1089,6 @@ namespace DORLAVEX.DAL
         {
             IList<DORLAVEX.Model.ProjectEmployeeGroupMaster> lstData = new List<DORLAVEX.Model.ProjectEmployeeGroupMaster>();
 
-            //Code:44 Start
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
