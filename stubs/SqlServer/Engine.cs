@@ -295,7 +295,7 @@ sealed class Engine : IDisposable
     }
 
     /// <summary>@@TRANCOUNT is answered from the connection's state.</summary>
-    List<Tok> Prepare(List<Tok> toks) => toks.ConvertAll(t => t.Kind == K.Param && t.Text == "@@TRANCOUNT" ? new Tok(K.Num, InTransaction ? "1" : "0") : t);
+    List<Tok> Prepare(List<Tok> toks) => toks.ConvertAll(t => t.Kind == TokKind.Param && t.Text == "@@TRANCOUNT" ? new Tok(TokKind.Num, InTransaction ? "1" : "0") : t);
 
     void Done(int curCmd, long count, bool counted) =>
         w.Done((byte)(inProc ? 0xFF : 0xFD), TokenWriter.DoneMore | (counted ? TokenWriter.DoneCount : 0), curCmd, counted ? count : 0);
@@ -304,7 +304,7 @@ sealed class Engine : IDisposable
     {
         Catalog.Refresh();
         var first = t[0];
-        string second = t.Count > 1 && t[1].Kind == K.Word ? t[1].Text.ToUpperInvariant() : "";
+        string second = t.Count > 1 && t[1].Kind == TokKind.Word ? t[1].Text.ToUpperInvariant() : "";
         if (pending && !(first.Is("SELECT") || first.Is("SET") || first.Is("PRINT") || first.Is("BACKUP") || first.Is("DBCC") || first.Is("USE") || first.Is("COMMIT") || first.Is("ROLLBACK")))
         {
             NonQuery("BEGIN IMMEDIATE");
@@ -338,7 +338,7 @@ sealed class Engine : IDisposable
     {
         var cmd = Db.CreateCommand();
         cmd.CommandText = sql;
-        foreach (var name in source.Where(x => x.Kind == K.Param).Select(x => x.Text).Distinct())
+        foreach (var name in source.Where(x => x.Kind == TokKind.Param).Select(x => x.Text).Distinct())
         {
             if (!parameters.TryGetValue(name, out var value)) throw new SqlError(137, "Must declare the scalar variable \"" + name + "\".");
             cmd.Parameters.AddWithValue(name, Values.ToSqlite(value));
@@ -356,7 +356,7 @@ sealed class Engine : IDisposable
     void Backup(List<Tok> t)
     {
         int disk = t.FindIndex(x => x.Is("DISK"));
-        var file = disk > 0 ? t.Skip(disk).FirstOrDefault(x => x.Kind == K.Str)?.Text : null;
+        var file = disk > 0 ? t.Skip(disk).FirstOrDefault(x => x.Kind == TokKind.Str)?.Text : null;
         if (t.Count < 3 || file == null) throw new SqlError(102, "Incorrect syntax near 'BACKUP'.");
         if (InTransaction) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
         string name = t[2].Text;

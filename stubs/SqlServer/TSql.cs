@@ -4,20 +4,20 @@
 using System.Globalization;
 using System.Text;
 
-enum K { Word, Quoted, Str, Num, Param, Op }
+enum TokKind { Word, Quoted, Str, Num, Param, Op }
 
 sealed class Tok
 {
-    public K Kind;
+    public TokKind Kind;
     public string Text;   // Str: the content; Quoted: the name; others: the source text
-    public Tok(K kind, string text) { Kind = kind; Text = text; }
-    public bool Is(string word) => Kind == K.Word && Text.Equals(word, StringComparison.OrdinalIgnoreCase);
-    public bool IsOp(string op) => Kind == K.Op && Text == op;
-    public bool IsName => Kind == K.Word || Kind == K.Quoted;
+    public Tok(TokKind kind, string text) { Kind = kind; Text = text; }
+    public bool Is(string word) => Kind == TokKind.Word && Text.Equals(word, StringComparison.OrdinalIgnoreCase);
+    public bool IsOp(string op) => Kind == TokKind.Op && Text == op;
+    public bool IsName => Kind == TokKind.Word || Kind == TokKind.Quoted;
     public override string ToString() => Kind switch
     {
-        K.Str => "'" + Text.Replace("'", "''") + "'",
-        K.Quoted => "\"" + Text.Replace("\"", "\"\"") + "\"",
+        TokKind.Str => "'" + Text.Replace("'", "''") + "'",
+        TokKind.Quoted => "\"" + Text.Replace("\"", "\"\"") + "\"",
         _ => Text
     };
 }
@@ -37,18 +37,18 @@ static class Lexer
             if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\''))
             {
                 if (c != '\'') i++;
-                list.Add(new Tok(K.Str, Delimited(sql, ref i, '\'', '\'')));
+                list.Add(new Tok(TokKind.Str, Delimited(sql, ref i, '\'', '\'')));
                 continue;
             }
-            if (c == '[') { list.Add(new Tok(K.Quoted, Delimited(sql, ref i, '[', ']'))); continue; }
-            if (c == '"') { list.Add(new Tok(K.Quoted, Delimited(sql, ref i, '"', '"'))); continue; }
+            if (c == '[') { list.Add(new Tok(TokKind.Quoted, Delimited(sql, ref i, '[', ']'))); continue; }
+            if (c == '"') { list.Add(new Tok(TokKind.Quoted, Delimited(sql, ref i, '"', '"'))); continue; }
             int start = i;
             if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
             {
                 while (i < n && (char.IsDigit(sql[i]) || sql[i] == '.')) i++;
                 int e = i + 1 < n && (sql[i + 1] == '+' || sql[i + 1] == '-') ? i + 2 : i + 1;
                 if (i < n && (sql[i] == 'e' || sql[i] == 'E') && e < n && char.IsDigit(sql[e])) { i = e; while (i < n && char.IsDigit(sql[i])) i++; }
-                list.Add(new Tok(K.Num, sql.Substring(start, i - start)));
+                list.Add(new Tok(TokKind.Num, sql.Substring(start, i - start)));
                 continue;
             }
             if (char.IsLetter(c) || c == '_' || c == '#' || c == '@')
@@ -56,17 +56,17 @@ static class Lexer
                 i++;
                 while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] is '_' or '#' or '@' or '$')) i++;
                 var word = sql.Substring(start, i - start);
-                list.Add(c == '@' ? new Tok(K.Param, word.ToUpperInvariant()) : new Tok(K.Word, word));
+                list.Add(c == '@' ? new Tok(TokKind.Param, word.ToUpperInvariant()) : new Tok(TokKind.Word, word));
                 continue;
             }
             string two = i + 1 < n ? sql.Substring(i, 2) : "";
             if (two is "<=" or ">=" or "<>" or "!=" or "||" or "!<" or "!>" or "==")
             {
-                list.Add(new Tok(K.Op, two == "!<" ? ">=" : two == "!>" ? "<=" : two));
+                list.Add(new Tok(TokKind.Op, two == "!<" ? ">=" : two == "!>" ? "<=" : two));
                 i += 2;
                 continue;
             }
-            list.Add(new Tok(K.Op, c.ToString()));
+            list.Add(new Tok(TokKind.Op, c.ToString()));
             i++;
         }
         return list;
@@ -178,7 +178,7 @@ sealed class Parser
                 if (t.IsOp(";")) break;
                 if (t.Is("CASE")) cases++;
                 else if (t.Is("END") && cases > 0) cases--;
-                else if (cases == 0 && t.Kind == K.Word && StatementWords.Contains(t.Text) && !Continues(first, t, list)) break;
+                else if (cases == 0 && t.Kind == TokKind.Word && StatementWords.Contains(t.Text) && !Continues(first, t, list)) break;
             }
             list.Add(t);
         }
@@ -238,22 +238,22 @@ static class Rewriter
             // INFORMATION_SCHEMA.COLUMNS and friends are views of this connection
             if (t[i].IsName && t[i].Text.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase) && i + 2 < t.Count && t[i + 1].IsOp("."))
             {
-                t[i] = new Tok(K.Quoted, "INFORMATION_SCHEMA_" + t[i + 2].Text.ToUpperInvariant());
+                t[i] = new Tok(TokKind.Quoted, "INFORMATION_SCHEMA_" + t[i + 2].Text.ToUpperInvariant());
                 t.RemoveRange(i + 1, 2);
                 continue;
             }
-            if (t[i].Kind == K.Word && i + 1 < t.Count && t[i + 1].IsOp("("))
+            if (t[i].Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsOp("("))
             {
                 if (t[i].Is("CONVERT")) { RewriteConvert(t, i); i--; continue; }
-                if (Functions.TryGetValue(t[i].Text, out var name)) t[i] = new Tok(K.Word, name);
+                if (Functions.TryGetValue(t[i].Text, out var name)) t[i] = new Tok(TokKind.Word, name);
             }
             // INSERT table ... and DELETE table ... without INTO / FROM
             if ((t[i].Is("INSERT") && i + 1 < t.Count && !t[i + 1].Is("INTO")) || (t[i].Is("DELETE") && i + 1 < t.Count && t[i + 1].IsName && !t[i + 1].Is("FROM") && !(i > 0 && t[i - 1].Is("ON"))))
-                t.Insert(i + 1, new Tok(K.Word, t[i].Is("INSERT") ? "INTO" : "FROM"));
+                t.Insert(i + 1, new Tok(TokKind.Word, t[i].Is("INSERT") ? "INTO" : "FROM"));
         }
         RewriteTop(t);
         for (int i = 1; i + 1 < t.Count; i++)
-            if (t[i].IsOp("+") && (IsText(t, i - 1, -1, catalog) || IsText(t, i + 1, 1, catalog))) t[i] = new Tok(K.Op, "||");
+            if (t[i].IsOp("+") && (IsText(t, i - 1, -1, catalog) || IsText(t, i + 1, 1, catalog))) t[i] = new Tok(TokKind.Op, "||");
         return t;
     }
 
@@ -272,17 +272,17 @@ static class Rewriter
         }
         if (type is "datetime" or "smalldatetime" or "date" or "datetime2")
         {
-            if (close - comma == 2 && t[comma + 1].Kind == K.Str
+            if (close - comma == 2 && t[comma + 1].Kind == TokKind.Str
                 && DateTime.TryParse(t[comma + 1].Text, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out var d))
-                t[comma + 1] = new Tok(K.Str, Values.DateText(d));
+                t[comma + 1] = new Tok(TokKind.Str, Values.DateText(d));
             t.RemoveAt(close);
             t.RemoveRange(i, comma - i + 1);
             return;
         }
         string affinity = IsTextType(type) ? "TEXT" : type.Contains("int") || type == "bit" ? "INTEGER" : "REAL";
-        t.Insert(end, new Tok(K.Word, "AS " + affinity));
+        t.Insert(end, new Tok(TokKind.Word, "AS " + affinity));
         t.RemoveRange(i + 2, comma - (i + 1));
-        t[i] = new Tok(K.Word, "CAST");
+        t[i] = new Tok(TokKind.Word, "CAST");
     }
 
     public static int Match(List<Tok> t, int open)
@@ -315,7 +315,7 @@ static class Rewriter
                 if (t[end].IsOp("(")) depth++;
                 else if (t[end].IsOp(")") && --depth < 0) break;
             }
-            t.Insert(end, new Tok(K.Word, "LIMIT " + n));
+            t.Insert(end, new Tok(TokKind.Word, "LIMIT " + n));
         }
     }
 
@@ -324,13 +324,13 @@ static class Rewriter
     static bool IsText(List<Tok> t, int i, int dir, Catalog catalog)
     {
         var tok = t[i];
-        if (tok.Kind == K.Str) return true;
-        if (tok.Kind == K.Num || tok.Kind == K.Param) return false;
+        if (tok.Kind == TokKind.Str) return true;
+        if (tok.Kind == TokKind.Num || tok.Kind == TokKind.Param) return false;
         if (dir < 0 && tok.IsOp(")"))
         {
             int depth = 0, j = i;
             for (; j >= 0; j--) { if (t[j].IsOp(")")) depth++; else if (t[j].IsOp("(") && --depth == 0) break; }
-            return j > 0 && t[j - 1].Kind == K.Word && (TextFunctions.Contains(t[j - 1].Text) || t[j - 1].Is("CAST") && t[i - 1].Text == "AS TEXT");
+            return j > 0 && t[j - 1].Kind == TokKind.Word && (TextFunctions.Contains(t[j - 1].Text) || t[j - 1].Is("CAST") && t[i - 1].Text == "AS TEXT");
         }
         if (!tok.IsName) return false;
         if (dir > 0)
@@ -422,7 +422,7 @@ static class Rewriter
         for (int depth = 0; end < t.Count; end++)
         {
             if (t[end].IsOp("(")) depth++; else if (t[end].IsOp(")")) depth--;
-            else if (depth == 0 && (t[end].Is("FROM") || t[end].Kind == K.Word && t[end].Text.StartsWith("LIMIT ", StringComparison.Ordinal) || t[end].Is("ORDER") || t[end].Is("UNION"))) break;
+            else if (depth == 0 && (t[end].Is("FROM") || t[end].Kind == TokKind.Word && t[end].Text.StartsWith("LIMIT ", StringComparison.Ordinal) || t[end].Is("ORDER") || t[end].Is("UNION"))) break;
         }
         return SplitCommas(t, i, end);
     }
