@@ -116,7 +116,7 @@ sealed class TdsReader
                     if (len == 0) return DBNull.Value;
                     switch (type)
                     {
-                        case 0x26: return len == 1 ? U8() : len == 2 ? (short)U16() : len == 4 ? (long)(int)U32() : (long)U64();
+                        case 0x26: return len == 1 ? U8() : len == 2 ? (short)U16() : len == 4 ? (int)U32() : (long)U64();
                         case 0x68: return U8() != 0;
                         case 0x6D: return len == 4 ? BitConverter.Int32BitsToSingle((int)U32()) : BitConverter.Int64BitsToDouble((long)U64());
                         case 0x6E: return ReadMoney(len);
