@@ -37,7 +37,7 @@ namespace DORLAVEX.Tests
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     int i = queue.FindIndex(q => q.type == f.GetType().Name);
                     Action<Form> act = text != null ? x => { Boxes.Add((string)text.GetValue(x)); All(x).OfType<Button>().First().PerformClick(); }
-                        : i < 0 ? (Action<Form>)null : queue[i].act;
+                        : i < 0 ? null : queue[i].act;
                     if (text == null && i >= 0) queue.RemoveAt(i);
                     // Posted, so a dialog the handler opens runs outside this tick (Mono holds a timer while its tick runs).
                     if (act != null) f.BeginInvoke(act, f);
