@@ -294,7 +294,7 @@ namespace DORLAVEX.Model
         /// Starts at 0, not the attribute's 1. Edits promote it only from
         /// ObjectRowStatus.Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public System.Int32 RtnRowStatus { get; set; }
 
         public ContinentMaster OriginalClass { get; set; }

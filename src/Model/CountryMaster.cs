@@ -855,7 +855,7 @@ namespace DORLAVEX.Model
         /// <summary> 
         /// Row Operate Status 
         /// </summary> 
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         {
             // Compared against ObjectRowStatus values by the property setters; the int field

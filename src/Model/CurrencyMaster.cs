@@ -492,7 +492,7 @@ namespace DORLAVEX.Model
         /// Auto-properties start at 0 whatever the attribute says. The setters compare this against
         /// ObjectRowStatus.Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus{ get; set; }
         public CurrencyMaster OriginalClass{ get; set; }
         /// <summary>

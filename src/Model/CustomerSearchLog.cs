@@ -229,7 +229,7 @@ namespace DORLAVEX.Model
 		/// The setters test this against ObjectRowStatus.Unchanged before marking the record
 		/// modified.
 		/// </summary>
-		[DefaultValue(1)]public int RtnRowStatus {get; set;}
+		[DefaultValue(ObjectRowStatus.New)]public int RtnRowStatus {get; set;}
 		public CustomerSearchLog OriginalClass {get; set;}
 		/// <summary>
 		/// Creates a copy of this CustomerSearchLog as OriginalClass only when none is set; the

@@ -291,7 +291,7 @@ namespace DORLAVEX.Model
         /// A new instance starts at 0, not 1, until a caller sets it. The setters only react when
         /// it equals ObjectRowStatus.Unchanged.
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
 
 

@@ -253,7 +253,7 @@ namespace DORLAVEX.Model
 		/// Compared against ObjectRowStatus in every setter, so its value must use that set of
 		/// constants.
 		/// </summary>
-		[System.ComponentModel.DefaultValue(1)]
+		[System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus { get; set; }
 		public SysSetupMaster OriginalClass { get; set; }
 		/// <summary>
@@ -500,7 +500,7 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(true)]
 		public bool RtnExecuteSuccess { get; set; }
 
-		[System.ComponentModel.DefaultValue(1)]
+		[System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus { get; set; }
 		public ProjectEmployeeGroupMaster OriginalClass { get; set; }
 		/// <summary>

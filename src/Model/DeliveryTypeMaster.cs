@@ -597,7 +597,7 @@ namespace DORLAVEX.Model
 		/// <summary>
 		/// 客戶端使用,判斷問題,判斷資料列狀態
 		/// </summary>
-		[System.ComponentModel.DefaultValue(1)] 
+		[System.ComponentModel.DefaultValue(ObjectRowStatus.New)] 
 		public	int RtnRowStatus
 		{
 			set

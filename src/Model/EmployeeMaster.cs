@@ -811,7 +811,7 @@ public  class EmployeeMaster
     /// The attribute does not set the field, so a new instance starts with RtnRowStatus 0. The
     /// setters only switch to Modified when the status equals ObjectRowStatus.Unchanged.
     /// </summary>
-    [DefaultValue(1)]
+    [DefaultValue(ObjectRowStatus.New)]
     public int RtnRowStatus
     {
         get{ return mintRtnRowStatus; }

@@ -222,7 +222,7 @@ namespace DORLAVEX.Model
         [DefaultValue(true)]
         public bool RtnExecuteSuccess { get; set; }
 
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
 
         /// <summary>

@@ -229,7 +229,7 @@ namespace DORLAVEX.Model
 
 
         //Initialize the Row Status...
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; } = 1;
 
         //Initialize the Original value..

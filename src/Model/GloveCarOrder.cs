@@ -241,7 +241,7 @@ namespace DORLAVEX.Model
 		private bool mblnExecuteSuccess;
 		/// <summary>
 		/// Compared with ObjectRowStatus.Unchanged and Modified in the setters; it starts at 0
-		/// despite DefaultValue(1).
+		/// despite DefaultValue(ObjectRowStatus.New).
 		/// </summary>
 		private int mintRowStatus;
 		[DefaultValue("")]
@@ -254,7 +254,7 @@ namespace DORLAVEX.Model
 			get { return mblnExecuteSuccess; }
 			set { mblnExecuteSuccess = value; }
 		}
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus {
 			get { return mintRowStatus; }
 			set { mintRowStatus = value; }

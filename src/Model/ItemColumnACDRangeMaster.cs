@@ -190,7 +190,7 @@ namespace DORLAVEX.Model
         /// never move it back or out of any other state. Resetting after a save has to happen
         /// outside this class.
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
         private bool mblnActiveFlag = false;
         private string mstrCheckValue1 = "";

@@ -919,10 +919,10 @@ namespace DORLAVEX.Model
 			// 表格已異動:1, 執行新增
 			// 表格已異動:2, 執行修改
 			// 表格已異動:3, 執行刪除
-			[DefaultValue(1)]
+			[DefaultValue(ObjectRowStatus.New)]
 			public int RtnRowStatus
 			{
-				// The field starts at 0 (Unchanged), while DefaultValue(1) does not change that.
+				// The field starts at 0 (Unchanged), while DefaultValue(ObjectRowStatus.New) does not change that.
 				// The setters above rely on 0 to move the row to Modified (2).
 				get { return mintRtnRowStatus; }
 				set { mintRtnRowStatus = value; }

@@ -424,7 +424,7 @@ namespace DORLAVEX.Model
 		/// <summary>
 		/// Compared against ObjectRowStatus values; the setters promote Unchanged to Modified.
 		/// </summary>
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus { get; set; }
 
 		public ItemColumnClearTypeMaster OriginalClass { get; set; }

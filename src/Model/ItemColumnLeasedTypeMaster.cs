@@ -363,7 +363,7 @@ namespace DORLAVEX.Model
 		[DefaultValue(true)]
 		public bool RtnExecuteSuccess { get; set; }
 
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus { get; set; }
 
 		public ItemColumnLeasedTypeMaster OriginalClass { get; set; }

@@ -806,7 +806,7 @@ namespace DORLAVEX.Model
         /// The attribute does not initialise the field, so RtnRowStatus is 0 until assigned.
         /// Callers must set the starting status for the Modified transition to apply.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         
         public Int32 RtnRowStatus
         {

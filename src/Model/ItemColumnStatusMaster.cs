@@ -448,7 +448,7 @@ namespace DORLAVEX.Model
 		/// with ObjectRowStatus values, so callers should set it before relying on the Modified
 		/// transition.
 		/// </summary>
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus
 		{
 			get

@@ -195,7 +195,7 @@ namespace DORLAVEX.Model
         /// <summary>
         /// Starts at 0 in code, not 1, because DefaultValue does not assign the value.
         /// </summary>
-        [DefaultValue(1)] 
+        [DefaultValue(ObjectRowStatus.New)] 
         public int RtnRowStatus{get;set;}
         public ItemExcelColumnMaster OriginalClass{get;set;}
 

@@ -1054,7 +1054,7 @@ namespace DORLAVEX.Model {
         /// 对象状态。（ObjectRowStatus.Unchanged, ObjectRowStatus.Added,
         ///  ObjectRowStatus.Modified, or ObjectRowStatus.Deleted.）
         /// </value>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
 
         /// <summary>

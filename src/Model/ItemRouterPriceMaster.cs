@@ -232,7 +232,7 @@ namespace DORLAVEX.Model
 		/// Compared with ObjectRowStatus values by every setter; only a record whose status is
 		/// Unchanged is switched to Modified.
 		/// </summary>
-		[DefaultValue(1)]public int RtnRowStatus {get; set;}
+		[DefaultValue(ObjectRowStatus.New)]public int RtnRowStatus {get; set;}
 		public ItemRouterPriceMaster OriginalClass {get; set;}
 		/// <summary>
 		/// Creates a copy only when none exists yet; the field values are copied into it,

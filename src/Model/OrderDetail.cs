@@ -694,7 +694,7 @@ namespace DORLAVEX.Model
         [System.ComponentModel.DefaultValue(true)]
         public bool RtnExecuteSuccess {get;set;}
         /// <summary>此物件被再編修改前的狀態</summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus {get;set;}
         /// <summary>紀錄異動前的原始資料</summary>
         public OrderDetail OriginalClass {get;set;} = null ;

@@ -819,7 +819,7 @@ namespace DORLAVEX.Model
 		/// Compared with ObjectRowStatus.Unchanged in every setter, so a row is only auto-marked
 		/// Modified when this holds that value before the set.
 		/// </summary>
-		[System.ComponentModel.DefaultValue(1)]public int  RtnRowStatus { get; set; }
+		[System.ComponentModel.DefaultValue(ObjectRowStatus.New)]public int  RtnRowStatus { get; set; }
 
 		#endregion
 

@@ -666,10 +666,10 @@ namespace DORLAVEX.Model
         private Int32 mintRtnRowStatus;
 
         /// <summary>
-        /// DefaultValue(1) does not initialise the field. mintRtnRowStatus starts at 0 until a
+        /// DefaultValue(ObjectRowStatus.New) does not initialise the field. mintRtnRowStatus starts at 0 until a
         /// caller assigns a status, and the setters compare it against ObjectRowStatus.Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         
         public Int32 RtnRowStatus
         {

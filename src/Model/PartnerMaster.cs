@@ -1436,7 +1436,7 @@ namespace DORLAVEX.Model
         /// at the DefaultValue of 1.
         /// </summary>
         private int m_RtnRowStatus;
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         {
             get { return this.m_RtnRowStatus; }

@@ -493,7 +493,7 @@ namespace DORLAVEX.Model
         public string RtnLastOperateInfo{ get; set; }
         [System.ComponentModel.DefaultValue(true)]
         public Boolean RtnExecuteSuccess{ get; set; }
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus{ get; set; }
         /// <summary>
         /// This is a separate instance slot. CreateMySelfCopy fills it with a copy of the current

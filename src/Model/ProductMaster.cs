@@ -589,7 +589,7 @@ namespace DORLAVEX.Model
         /// constant's value.
         /// </summary>
         private int _RtnRowStatus = ObjectRowStatus.Unchanged;
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         {
             get { return _RtnRowStatus; }

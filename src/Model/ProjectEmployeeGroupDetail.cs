@@ -409,7 +409,7 @@ namespace DORLAVEX.Model
 			set {this.mblnRtnExecuteSuccess = value;}
 		}
 
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus
 		{
 			get {return this.mintRtnRowStatus;}

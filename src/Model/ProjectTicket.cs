@@ -381,7 +381,7 @@ namespace DORLAVEX.Model
         /// Modified.
         /// </summary>
         int mintRtnRowStatus; 
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         { 
             set 

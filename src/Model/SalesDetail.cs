@@ -386,7 +386,7 @@ namespace DORLAVEX.Model
         /// Starts at 0 at run time despite the attribute. The Unchanged-to-Modified step in the
         /// setters only fires if a caller first sets RtnRowStatus to Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
 
         /// <summary>

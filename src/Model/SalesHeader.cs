@@ -847,7 +847,7 @@ namespace DORLAVEX.Model
 		/// This starts at 0, not 1, unless code sets it. The setters promote the row to Modified
 		/// only when it equals ObjectRowStatus.Unchanged.
 		/// </summary>
-		[System.ComponentModel.DefaultValue(1)]
+		[System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus { get; set; }
 
 		public SalesHeader OriginalClass { get; set; }

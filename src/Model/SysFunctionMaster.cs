@@ -221,7 +221,7 @@ namespace DORLAVEX.Model
         /// Like the flags, this starts at 0, not 1. Setters promote it only when it equals
         /// ObjectRowStatus.Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public System.Int32 RtnRowStatus { get; set; }
 
         public SysFunctionMaster OriginalClass { get; set; }

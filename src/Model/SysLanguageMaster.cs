@@ -652,7 +652,7 @@ namespace DORLAVEX.Model
         /// <summary>
         /// <para>Row Status (Query Use)</para>
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
         #endregion
 

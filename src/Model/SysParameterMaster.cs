@@ -602,7 +602,7 @@ namespace DORLAVEX.Model
         /// The row status field starts at 0, not 1; the attribute does not assign it. Setters move
         /// only Unchanged rows to Modified.
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         {
             get

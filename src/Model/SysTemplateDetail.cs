@@ -418,7 +418,7 @@ namespace DORLAVEX.Model
 		/// This starts at 0, not 1; the Unchanged comparison in the setters relies on the caller
 		/// having set the status.
 		/// </summary>
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus
 		{
 			get { return mintRtnRowStatus; }

@@ -476,10 +476,10 @@ namespace DORLAVEX.Model
 		/// </summary>
 		private int mintRtnRowStatus;
 		/// <summary>
-		/// The field starts at 0 regardless of DefaultValue(1), so the setters' Unchanged test
+		/// The field starts at 0 regardless of DefaultValue(ObjectRowStatus.New), so the setters' Unchanged test
 		/// depends on the caller setting RtnRowStatus first.
 		/// </summary>
-		[DefaultValue(1)]
+		[DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus
 		{
 			get { return mintRtnRowStatus; }

@@ -391,7 +391,7 @@ namespace DORLAVEX.Model
         /// <summary>
         /// DefaultValue is metadata only; the field starts at 0 until a caller assigns it.
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         {
             get

@@ -533,7 +533,7 @@ namespace DORLAVEX.Model
         /// vs
         /// "Modified"
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
         /// <summary>
         /// 原始從資料庫帶出來的物件

@@ -413,7 +413,7 @@ namespace DORLAVEX.Model
         /// The attribute says 1, but mintRowStatus starts as 0 until assigned. The setters compare
         /// it with ObjectRowStatus.Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus
 		{
 			get {return mintRowStatus; }

@@ -560,7 +560,7 @@ namespace DORLAVEX.Model
 			set{_mblnRtnExecuteSuccess = value;}
 		}
 
-		[System.ComponentModel.DefaultValue(1)]
+		[System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
 		public int RtnRowStatus
 		{
 			get{return _mintRtnRowStatus;}

@@ -1520,7 +1520,7 @@ namespace DORLAVEX.Model
         /// does not initialise anything. The backing field starts at 0, the bool flags start false,
         /// and lastOperateInfo starts null, whatever the attributes say.
         /// </summary>
-        [DefaultValue(1)]
+        [DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus
         {
             get => 

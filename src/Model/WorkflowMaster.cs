@@ -371,7 +371,7 @@ namespace DORLAVEX.Model
         /// This starts at 0, not 1, for the same reason. The Modified step in the setters only
         /// fires once this equals ObjectRowStatus.Unchanged.
         /// </summary>
-        [System.ComponentModel.DefaultValue(1)]
+        [System.ComponentModel.DefaultValue(ObjectRowStatus.New)]
         public int RtnRowStatus { get; set; }
 
 
