@@ -33,8 +33,8 @@ namespace DORLAVEX.Business
 
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(string strWhere)
         {
-            DORLAVEX.DAL.CountryMaster_Entity objSet_Entity = new DORLAVEX.DAL.CountryMaster_Entity();
-            return objSet_Entity.DeleteByWhere(strWhere);
+            DORLAVEX.DAL.CountryMaster_Entity objCountryMaster_Entity = new DORLAVEX.DAL.CountryMaster_Entity();
+            return objCountryMaster_Entity.DeleteByWhere(strWhere);
         }
         #endregion
 
@@ -58,7 +58,7 @@ namespace DORLAVEX.Business
         }
         #endregion
 
-        #region SaveXX
+        #region Save
         public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.CountryMaster objCountryMaster)
         {
             using (DORLAVEX.DAL.CountryMaster_Entity objCountryMaster_Entity = new DORLAVEX.DAL.CountryMaster_Entity())
