@@ -23,9 +23,9 @@ namespace DORLAVEX.Business
         {
             // Each call opens and disposes its own entity, so the service object holds no
             // connection state.
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.Insert(objDeliveryTypeMaster);
+                return objEntity.Insert(objDeliveryTypeMaster);
             }
         }
         /// <summary>
@@ -35,9 +35,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Delete(DeliveryTypeMaster objDeliveryTypeMaster)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.Delete(objDeliveryTypeMaster);
+                return objEntity.Delete(objDeliveryTypeMaster);
             }
         }
         /// <summary>
@@ -48,8 +48,8 @@ namespace DORLAVEX.Business
         public ReturnInfo DeleteByWhere(string strWhere)
         {
             // The where text is passed through as written, and it alone decides what is deleted.
-            DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity();
-            return DeliveryTypeMaster.DeleteByWhere(strWhere);
+            DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
         /// <summary>
         /// 更新table的一筆資料
@@ -58,9 +58,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Update(DeliveryTypeMaster objDeliveryTypeMaster)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.Update(objDeliveryTypeMaster);
+                return objEntity.Update(objDeliveryTypeMaster);
             }
         }
         /// <summary>
@@ -72,9 +72,9 @@ namespace DORLAVEX.Business
         public void DataTableToProperty(System.Data.DataTable dtTmp, int intRow, DeliveryTypeMaster objDeliveryTypeMaster, bool blnView)
         {
             // The result arrives in objDeliveryTypeMaster, filled from row intRow of dtTmp.
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                DeliveryTypeMaster.DataTableToProperty(dtTmp, intRow, objDeliveryTypeMaster, blnView);
+                objEntity.DataTableToProperty(dtTmp, intRow, objDeliveryTypeMaster, blnView);
             }
         }
         /// <summary>
@@ -84,9 +84,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Save(DeliveryTypeMaster objDeliveryTypeMaster)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.Save(objDeliveryTypeMaster);
+                return objEntity.Save(objDeliveryTypeMaster);
             }
         }
         /// <summary>
@@ -96,9 +96,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
         /// <summary>
@@ -109,9 +109,9 @@ namespace DORLAVEX.Business
         public ReturnInfo SaveList(IList<DeliveryTypeMaster> lstData)
         {
             // Each list item is inserted or updated by key inside the data layer.
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
         /// <summary>
@@ -120,10 +120,10 @@ namespace DORLAVEX.Business
         /// <pparam name="strDeliveryTypeID"></pparam>
         public DeliveryTypeMaster View(string strDeliveryTypeID)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
                 // The lookup uses only DeliveryTypeID.
-                return DeliveryTypeMaster.View(strDeliveryTypeID);
+                return objEntity.View(strDeliveryTypeID);
             }
         }
         /// <summary>
@@ -132,9 +132,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strDeliveryTypeID"></pparam>
         public System.Data.DataTable GetDataTableByKey(string strDeliveryTypeID)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.GetDataTableByKey(strDeliveryTypeID);
+                return objEntity.GetDataTableByKey(strDeliveryTypeID);
             }
         }
         /// <summary>
@@ -145,9 +145,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">排序</pparam>
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -158,9 +158,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">Order条件</pparam>
         public IList<DeliveryTypeMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -172,9 +172,9 @@ namespace DORLAVEX.Business
         public string ValueNext(string strDeliveryTypeID, string strAndWhere)
         {
             // The key and the extra filter are forwarded unchanged to step to the next record.
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.ValueNext(strDeliveryTypeID, strAndWhere);
+                return objEntity.ValueNext(strDeliveryTypeID, strAndWhere);
             }
         }
         /// <summary>
@@ -186,9 +186,9 @@ namespace DORLAVEX.Business
         public string ValueForward(string strDeliveryTypeID, string strAndWhere)
         {
             // Mirrors ValueNext and moves to the previous record.
-            using (DAL.DeliveryTypeMaster_Entity DeliveryTypeMaster = new DAL.DeliveryTypeMaster_Entity())
+            using (DAL.DeliveryTypeMaster_Entity objEntity = new DAL.DeliveryTypeMaster_Entity())
             {
-                return DeliveryTypeMaster.ValueForward(strDeliveryTypeID, strAndWhere);
+                return objEntity.ValueForward(strDeliveryTypeID, strAndWhere);
             }
         }
         #region IDisposable 成員

@@ -23,9 +23,9 @@ namespace DORLAVEX.Business
         {
             // A new entity is created per call and disposed when the using block ends. The
             // data-layer result is returned unchanged.
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.Insert(objItemColumnASRRangeMaster);
+                return objEntity.Insert(objItemColumnASRRangeMaster);
             }
         }
         /// <summary>
@@ -35,9 +35,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Delete(ItemColumnASRRangeMaster objItemColumnASRRangeMaster)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.Delete(objItemColumnASRRangeMaster);
+                return objEntity.Delete(objItemColumnASRRangeMaster);
             }
         }
         /// <summary>
@@ -49,8 +49,8 @@ namespace DORLAVEX.Business
         {
             // The where text is handed over as written, so its content decides which rows are
             // removed.
-            DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity();
-            return ItemColumnASRRangeMaster.DeleteByWhere(strWhere);
+            DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
         /// <summary>
         /// 更新table的一筆資料
@@ -59,9 +59,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Update(ItemColumnASRRangeMaster objItemColumnASRRangeMaster)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.Update(objItemColumnASRRangeMaster);
+                return objEntity.Update(objItemColumnASRRangeMaster);
             }
         }
         /// <summary>
@@ -73,9 +73,9 @@ namespace DORLAVEX.Business
         public void DataTableToProperty(System.Data.DataTable dtTmp, int intRow, ItemColumnASRRangeMaster objItemColumnASRRangeMaster, bool blnView)
         {
             // The target object is filled from row intRow of dtTmp. Nothing is returned.
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                ItemColumnASRRangeMaster.DataTableToProperty(dtTmp, intRow, objItemColumnASRRangeMaster, blnView);
+                objEntity.DataTableToProperty(dtTmp, intRow, objItemColumnASRRangeMaster, blnView);
             }
         }
         /// <summary>
@@ -85,9 +85,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Save(ItemColumnASRRangeMaster objItemColumnASRRangeMaster)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.Save(objItemColumnASRRangeMaster);
+                return objEntity.Save(objItemColumnASRRangeMaster);
             }
         }
         /// <summary>
@@ -99,9 +99,9 @@ namespace DORLAVEX.Business
         {
             // Every row of dtSave is inserted or updated by key inside the data layer, in one
             // call.
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
         /// <summary>
@@ -111,9 +111,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveList(IList<ItemColumnASRRangeMaster> lstData)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
         /// <summary>
@@ -123,9 +123,9 @@ namespace DORLAVEX.Business
         public ItemColumnASRRangeMaster View(string strItemASRRangeID)
         {
             // The lookup uses only ItemASRRangeID.
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.View(strItemASRRangeID);
+                return objEntity.View(strItemASRRangeID);
             }
         }
         /// <summary>
@@ -134,9 +134,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strItemASRRangeID"></pparam>
         public System.Data.DataTable GetDataTableByKey(string strItemASRRangeID)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.GetDataTableByKey(strItemASRRangeID);
+                return objEntity.GetDataTableByKey(strItemASRRangeID);
             }
         }
         /// <summary>
@@ -147,9 +147,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">排序</pparam>
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -160,9 +160,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">Order条件</pparam>
         public IList<ItemColumnASRRangeMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -174,9 +174,9 @@ namespace DORLAVEX.Business
         public string ValueNext(string strItemASRRangeID, string strAndWhere)
         {
             // The key and strAndWhere go through unchanged to find the next record.
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.ValueNext(strItemASRRangeID, strAndWhere);
+                return objEntity.ValueNext(strItemASRRangeID, strAndWhere);
             }
         }
         /// <summary>
@@ -188,9 +188,9 @@ namespace DORLAVEX.Business
         public string ValueForward(string strItemASRRangeID, string strAndWhere)
         {
             // Mirrors ValueNext and moves to the previous record.
-            using (DAL.ItemColumnASRRangeMaster_Entity ItemColumnASRRangeMaster = new DAL.ItemColumnASRRangeMaster_Entity())
+            using (DAL.ItemColumnASRRangeMaster_Entity objEntity = new DAL.ItemColumnASRRangeMaster_Entity())
             {
-                return ItemColumnASRRangeMaster.ValueForward(strItemASRRangeID, strAndWhere);
+                return objEntity.ValueForward(strItemASRRangeID, strAndWhere);
             }
         }
         #region IDisposable 成員

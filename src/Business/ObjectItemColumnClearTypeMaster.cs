@@ -23,9 +23,9 @@ namespace DORLAVEX.Business
         {
             // Each call opens its own entity and disposes it before returning. ReturnInfo holds
             // the outcome.
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.Insert(objItemColumnClearTypeMaster);
+                return objEntity.Insert(objItemColumnClearTypeMaster);
             }
         }
         /// <summary>
@@ -35,9 +35,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Delete(ItemColumnClearTypeMaster objItemColumnClearTypeMaster)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.Delete(objItemColumnClearTypeMaster);
+                return objEntity.Delete(objItemColumnClearTypeMaster);
             }
         }
         /// <summary>
@@ -49,8 +49,8 @@ namespace DORLAVEX.Business
         {
             // The where text passes through untouched, and it alone decides which rows are
             // deleted.
-            DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity();
-            return ItemColumnClearTypeMaster.DeleteByWhere(strWhere);
+            DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
         /// <summary>
         /// 更新table的一筆資料
@@ -59,9 +59,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Update(ItemColumnClearTypeMaster objItemColumnClearTypeMaster)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.Update(objItemColumnClearTypeMaster);
+                return objEntity.Update(objItemColumnClearTypeMaster);
             }
         }
         /// <summary>
@@ -74,9 +74,9 @@ namespace DORLAVEX.Business
         {
             // The object is filled in place from row intRow of dtTmp, and blnView is forwarded
             // unchanged.
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                ItemColumnClearTypeMaster.DataTableToProperty(dtTmp, intRow, objItemColumnClearTypeMaster, blnView);
+                objEntity.DataTableToProperty(dtTmp, intRow, objItemColumnClearTypeMaster, blnView);
             }
         }
         /// <summary>
@@ -86,9 +86,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Save(ItemColumnClearTypeMaster objItemColumnClearTypeMaster)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.Save(objItemColumnClearTypeMaster);
+                return objEntity.Save(objItemColumnClearTypeMaster);
             }
         }
         /// <summary>
@@ -98,9 +98,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
         /// <summary>
@@ -110,9 +110,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveList(IList<ItemColumnClearTypeMaster> lstData)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
         /// <summary>
@@ -122,9 +122,9 @@ namespace DORLAVEX.Business
         public ItemColumnClearTypeMaster View(string strItemClearTypeID)
         {
             // The lookup uses only ItemClearTypeID.
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.View(strItemClearTypeID);
+                return objEntity.View(strItemClearTypeID);
             }
         }
         /// <summary>
@@ -133,9 +133,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strItemClearTypeID"></pparam>
         public System.Data.DataTable GetDataTableByKey(string strItemClearTypeID)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.GetDataTableByKey(strItemClearTypeID);
+                return objEntity.GetDataTableByKey(strItemClearTypeID);
             }
         }
         /// <summary>
@@ -146,9 +146,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">排序</pparam>
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -159,9 +159,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">Order条件</pparam>
         public IList<ItemColumnClearTypeMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -174,9 +174,9 @@ namespace DORLAVEX.Business
         {
             // The key and the extra filter are forwarded unchanged. What the data layer returns at
             // the last record is passed straight back.
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.ValueNext(strItemClearTypeID, strAndWhere);
+                return objEntity.ValueNext(strItemClearTypeID, strAndWhere);
             }
         }
         /// <summary>
@@ -188,9 +188,9 @@ namespace DORLAVEX.Business
         public string ValueForward(string strItemClearTypeID, string strAndWhere)
         {
             // Mirrors ValueNext and moves to the previous record.
-            using (DAL.ItemColumnClearTypeMaster_Entity ItemColumnClearTypeMaster = new DAL.ItemColumnClearTypeMaster_Entity())
+            using (DAL.ItemColumnClearTypeMaster_Entity objEntity = new DAL.ItemColumnClearTypeMaster_Entity())
             {
-                return ItemColumnClearTypeMaster.ValueForward(strItemClearTypeID, strAndWhere);
+                return objEntity.ValueForward(strItemClearTypeID, strAndWhere);
             }
         }
         #region IDisposable 成員

@@ -23,9 +23,9 @@ namespace DORLAVEX.Business
         {
             // A new entity is created for each call and disposed when the using block ends. The
             // result is returned as-is.
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.Insert(objItemRouterMaster);
+                return objEntity.Insert(objItemRouterMaster);
             }
         }
         /// <summary>
@@ -35,9 +35,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Delete(ItemRouterMaster objItemRouterMaster)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.Delete(objItemRouterMaster);
+                return objEntity.Delete(objItemRouterMaster);
             }
         }
         /// <summary>
@@ -48,8 +48,8 @@ namespace DORLAVEX.Business
         public ReturnInfo DeleteByWhere(string strWhere)
         {
             // The where text is not checked here. The data layer applies it exactly as written.
-            DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity();
-            return ItemRouterMaster.DeleteByWhere(strWhere);
+            DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
         /// <summary>
         /// 更新table的一筆資料
@@ -58,9 +58,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Update(ItemRouterMaster objItemRouterMaster)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.Update(objItemRouterMaster);
+                return objEntity.Update(objItemRouterMaster);
             }
         }
         /// <summary>
@@ -72,9 +72,9 @@ namespace DORLAVEX.Business
         public void DataTableToProperty(System.Data.DataTable dtTmp, int intRow, ItemRouterMaster objItemRouterMaster, bool blnView)
         {
             // The result goes into objItemRouterMaster, filled from row intRow of dtTmp.
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                ItemRouterMaster.DataTableToProperty(dtTmp, intRow, objItemRouterMaster, blnView);
+                objEntity.DataTableToProperty(dtTmp, intRow, objItemRouterMaster, blnView);
             }
         }
         /// <summary>
@@ -84,9 +84,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Save(ItemRouterMaster objItemRouterMaster)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.Save(objItemRouterMaster);
+                return objEntity.Save(objItemRouterMaster);
             }
         }
         /// <summary>
@@ -96,9 +96,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
         /// <summary>
@@ -108,9 +108,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveList(IList<ItemRouterMaster> lstData)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
         /// <summary>
@@ -121,9 +121,9 @@ namespace DORLAVEX.Business
         {
             // There is a single key part here, unlike the multi-part keys of the process file and
             // ticket services.
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.View(strItemRouterID);
+                return objEntity.View(strItemRouterID);
             }
         }
         /// <summary>
@@ -132,9 +132,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strItemRouterID"></pparam>
         public System.Data.DataTable GetDataTableByKey(string strItemRouterID)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.GetDataTableByKey(strItemRouterID);
+                return objEntity.GetDataTableByKey(strItemRouterID);
             }
         }
         /// <summary>
@@ -145,9 +145,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">排序</pparam>
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -158,9 +158,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">Order条件</pparam>
         public IList<ItemRouterMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -173,9 +173,9 @@ namespace DORLAVEX.Business
         {
             // Navigation uses the single key plus an optional extra filter, and both are forwarded
             // unchanged.
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.ValueNext(strItemRouterID, strAndWhere);
+                return objEntity.ValueNext(strItemRouterID, strAndWhere);
             }
         }
         /// <summary>
@@ -187,9 +187,9 @@ namespace DORLAVEX.Business
         public string ValueForward(string strItemRouterID, string strAndWhere)
         {
             // Mirrors ValueNext and steps to the previous record.
-            using (DAL.ItemRouterMaster_Entity ItemRouterMaster = new DAL.ItemRouterMaster_Entity())
+            using (DAL.ItemRouterMaster_Entity objEntity = new DAL.ItemRouterMaster_Entity())
             {
-                return ItemRouterMaster.ValueForward(strItemRouterID, strAndWhere);
+                return objEntity.ValueForward(strItemRouterID, strAndWhere);
             }
         }
         #region IDisposable 成員

@@ -23,9 +23,9 @@ namespace DORLAVEX.Business
         {
             // Each call gets its own entity, which is disposed before the method returns. The
             // returned ReturnInfo is whatever the data layer produced.
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.Insert(objProjectTicket);
+                return objEntity.Insert(objProjectTicket);
             }
         }
         /// <summary>
@@ -35,9 +35,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Delete(ProjectTicket objProjectTicket)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.Delete(objProjectTicket);
+                return objEntity.Delete(objProjectTicket);
             }
         }
         /// <summary>
@@ -49,8 +49,8 @@ namespace DORLAVEX.Business
         {
             // The where text reaches the data layer exactly as given, so its content alone decides
             // which rows are deleted.
-            DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity();
-            return ProjectTicket.DeleteByWhere(strWhere);
+            DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
         /// <summary>
         /// 更新table的一筆資料
@@ -59,9 +59,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Update(ProjectTicket objProjectTicket)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.Update(objProjectTicket);
+                return objEntity.Update(objProjectTicket);
             }
         }
         /// <summary>
@@ -74,9 +74,9 @@ namespace DORLAVEX.Business
         {
             // The target object is filled in place from row intRow of dtTmp. The caller must
             // supply a row index that exists in the table.
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                ProjectTicket.DataTableToProperty(dtTmp, intRow, objProjectTicket, blnView);
+                objEntity.DataTableToProperty(dtTmp, intRow, objProjectTicket, blnView);
             }
         }
         /// <summary>
@@ -86,9 +86,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Save(ProjectTicket objProjectTicket)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.Save(objProjectTicket);
+                return objEntity.Save(objProjectTicket);
             }
         }
         /// <summary>
@@ -98,9 +98,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
         /// <summary>
@@ -110,9 +110,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveList(IList<ProjectTicket> lstData)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
         /// <summary>
@@ -125,9 +125,9 @@ namespace DORLAVEX.Business
         {
             // The key order is ProjectID, CandidateID, EmployeeID. Swapping two of them would look
             // up a different key.
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.View(strProjectID, strCandidateID, strEmployeeID);
+                return objEntity.View(strProjectID, strCandidateID, strEmployeeID);
             }
         }
         /// <summary>
@@ -138,9 +138,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strEmployeeID"></pparam>
         public System.Data.DataTable GetDataTableByKey(string strProjectID, string strCandidateID, string strEmployeeID)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.GetDataTableByKey(strProjectID, strCandidateID, strEmployeeID);
+                return objEntity.GetDataTableByKey(strProjectID, strCandidateID, strEmployeeID);
             }
         }
         /// <summary>
@@ -151,9 +151,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">排序</pparam>
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -164,9 +164,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">Order条件</pparam>
         public IList<ProjectTicket> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -181,9 +181,9 @@ namespace DORLAVEX.Business
         {
             // The key parts and strAndWhere are forwarded unchanged. The ordering used to find the
             // next record is set in the data layer.
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.ValueNext(strProjectID, strCandidateID, strEmployeeID, strAndWhere);
+                return objEntity.ValueNext(strProjectID, strCandidateID, strEmployeeID, strAndWhere);
             }
         }
         /// <summary>
@@ -197,9 +197,9 @@ namespace DORLAVEX.Business
         public string ValueForward(string strProjectID, string strCandidateID, string strEmployeeID, string strAndWhere)
         {
             // Same contract as ValueNext, but it moves to the previous record.
-            using (DAL.ProjectTicket_Entity ProjectTicket = new DAL.ProjectTicket_Entity())
+            using (DAL.ProjectTicket_Entity objEntity = new DAL.ProjectTicket_Entity())
             {
-                return ProjectTicket.ValueForward(strProjectID, strCandidateID, strEmployeeID, strAndWhere);
+                return objEntity.ValueForward(strProjectID, strCandidateID, strEmployeeID, strAndWhere);
             }
         }
         #region IDisposable 成員

@@ -23,11 +23,11 @@ namespace DORLAVEX.Business
         {
             // A new entity is created for every call and is disposed when the using block ends, so
             // no connection or state is kept between calls on this object.
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
                 // The data-layer result is passed back unchanged. Callers read ReturnCode and
                 // ReturnMessage to see whether the insert worked.
-                return WorkProcessFiles.Insert(objWorkProcessFiles);
+                return objEntity.Insert(objWorkProcessFiles);
             }
         }
         /// <summary>
@@ -37,9 +37,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Delete(WorkProcessFiles objWorkProcessFiles)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.Delete(objWorkProcessFiles);
+                return objEntity.Delete(objWorkProcessFiles);
             }
         }
         /// <summary>
@@ -51,8 +51,8 @@ namespace DORLAVEX.Business
         {
             // The where text goes to the data layer exactly as given. Nothing here checks or
             // narrows it, so its content alone decides which rows are removed.
-            DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity();
-            return WorkProcessFiles.DeleteByWhere(strWhere);
+            DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
         /// <summary>
         /// 更新table的一筆資料
@@ -61,9 +61,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Update(WorkProcessFiles objWorkProcessFiles)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.Update(objWorkProcessFiles);
+                return objEntity.Update(objWorkProcessFiles);
             }
         }
         /// <summary>
@@ -76,9 +76,9 @@ namespace DORLAVEX.Business
         {
             // There is no return value. The result arrives through objWorkProcessFiles, which the
             // data layer fills from row intRow of dtTmp, and blnView is passed through unchanged.
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                WorkProcessFiles.DataTableToProperty(dtTmp, intRow, objWorkProcessFiles, blnView);
+                objEntity.DataTableToProperty(dtTmp, intRow, objWorkProcessFiles, blnView);
             }
         }
         /// <summary>
@@ -88,9 +88,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo Save(WorkProcessFiles objWorkProcessFiles)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.Save(objWorkProcessFiles);
+                return objEntity.Save(objWorkProcessFiles);
             }
         }
         /// <summary>
@@ -102,9 +102,9 @@ namespace DORLAVEX.Business
         {
             // The whole table goes over in one call. Each row is inserted or updated by key inside
             // the data layer.
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
         /// <summary>
@@ -114,9 +114,9 @@ namespace DORLAVEX.Business
         /// <returns>ReturnInfo(ReturnCode,TotalRecord,ReturnMessage)</returns>
         public ReturnInfo SaveList(IList<WorkProcessFiles> lstData)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
         /// <summary>
@@ -129,9 +129,9 @@ namespace DORLAVEX.Business
         {
             // The three key parts must keep the order WorkProcessID, SeqGuid, FileName, because
             // they are passed by position.
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.View(strWorkProcessID, strSeqGuid, strFileName);
+                return objEntity.View(strWorkProcessID, strSeqGuid, strFileName);
             }
         }
         /// <summary>
@@ -142,9 +142,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strFileName"></pparam>
         public System.Data.DataTable GetDataTableByKey(string strWorkProcessID, string strSeqGuid, string strFileName)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.GetDataTableByKey(strWorkProcessID, strSeqGuid, strFileName);
+                return objEntity.GetDataTableByKey(strWorkProcessID, strSeqGuid, strFileName);
             }
         }
         /// <summary>
@@ -155,9 +155,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">排序</pparam>
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -168,9 +168,9 @@ namespace DORLAVEX.Business
         /// <pparam name="strOrderBy">Order条件</pparam>
         public IList<WorkProcessFiles> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
         /// <summary>
@@ -185,9 +185,9 @@ namespace DORLAVEX.Business
         {
             // The key parts and the extra filter are passed through unchanged. What comes back
             // when there is no next record is up to the data layer.
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.ValueNext(strWorkProcessID, strSeqGuid, strFileName, strAndWhere);
+                return objEntity.ValueNext(strWorkProcessID, strSeqGuid, strFileName, strAndWhere);
             }
         }
         /// <summary>
@@ -202,9 +202,9 @@ namespace DORLAVEX.Business
         {
             // Mirrors ValueNext but steps back one record, with the same argument order and the
             // same pass-through filter.
-            using (DAL.WorkProcessFiles_Entity WorkProcessFiles = new DAL.WorkProcessFiles_Entity())
+            using (DAL.WorkProcessFiles_Entity objEntity = new DAL.WorkProcessFiles_Entity())
             {
-                return WorkProcessFiles.ValueForward(strWorkProcessID, strSeqGuid, strFileName, strAndWhere);
+                return objEntity.ValueForward(strWorkProcessID, strSeqGuid, strFileName, strAndWhere);
             }
         }
         #region IDisposable 成員
