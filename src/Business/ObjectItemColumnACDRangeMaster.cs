@@ -14,17 +14,17 @@ namespace DORLAVEX.Business
         {
             // A new entity is created per request and disposed at the end of the using block. The
             // returned ReturnInfo remains usable afterwards.
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.Insert(objItemColumnACDRangeMaster);
+                return objEntity.Insert(objItemColumnACDRangeMaster);
             }
 		}
 
         public DORLAVEX.Model.ReturnInfo Delete(DORLAVEX.Model.ItemColumnACDRangeMaster objItemColumnACDRangeMaster)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.Delete(objItemColumnACDRangeMaster);
+                return objEntity.Delete(objItemColumnACDRangeMaster);
             }
         }
 
@@ -34,15 +34,15 @@ namespace DORLAVEX.Business
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(string strWhere)
         {
             // This entity is created outside a using block, so this method does not dispose it.
-            DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity();
-            return ObjectInfo.DeleteByWhere(strWhere);
+            DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
 
 		public DORLAVEX.Model.ReturnInfo Update(DORLAVEX.Model.ItemColumnACDRangeMaster objItemColumnACDRangeMaster)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.Update(objItemColumnACDRangeMaster);
+                return objEntity.Update(objItemColumnACDRangeMaster);
             }
 		}
 
@@ -52,25 +52,25 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.ItemColumnACDRangeMaster objItemColumnACDRangeMaster, bool blnView)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                 ObjectInfo.DataTableToProperty(dtTmp, intRow, objItemColumnACDRangeMaster, blnView);
+                 objEntity.DataTableToProperty(dtTmp, intRow, objItemColumnACDRangeMaster, blnView);
             }
 		}
 
 		public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.ItemColumnACDRangeMaster objItemColumnACDRangeMaster)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.Save(objItemColumnACDRangeMaster);
+                return objEntity.Save(objItemColumnACDRangeMaster);
             }
 		}
 
 		public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
 		}
 	
@@ -80,9 +80,9 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public DORLAVEX.Model.ReturnInfo SaveList(IList<DORLAVEX.Model.ItemColumnACDRangeMaster> lstData)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
 		}
 
@@ -91,33 +91,33 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public DORLAVEX.Model.ItemColumnACDRangeMaster View(string strItemACDRangeID)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.View(strItemACDRangeID);
+                return objEntity.View(strItemACDRangeID);
             }
 		}
 
 		public  DataTable GetDataTableByKey(string strItemACDRangeID)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                 return ObjectInfo.GetDataTableByKey(strItemACDRangeID);
+                 return objEntity.GetDataTableByKey(strItemACDRangeID);
             }
 		}
 
 		public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
 		}
 
 		public IList<DORLAVEX.Model.ItemColumnACDRangeMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
 		}
   
@@ -127,9 +127,9 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public string ValueNext(string strItemACDRangeID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                 return ObjectInfo.ValueNext(strItemACDRangeID,strAndWhere);
+                 return objEntity.ValueNext(strItemACDRangeID,strAndWhere);
             }
         }
         
@@ -138,9 +138,9 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public string ValueForward(string strItemACDRangeID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity ObjectInfo = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
+            using (DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity objEntity = new DORLAVEX.DAL.ItemColumnACDRangeMaster_Entity())
             {
-                return ObjectInfo.ValueForward(strItemACDRangeID,strAndWhere);
+                return objEntity.ValueForward(strItemACDRangeID,strAndWhere);
             }
         }
 

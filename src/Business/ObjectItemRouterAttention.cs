@@ -14,17 +14,17 @@ namespace DORLAVEX.Business
         {
             // The entity lives only for this call and is disposed after Insert returns its
             // ReturnInfo.
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.Insert(objItemRouterAttention);
+                return objEntity.Insert(objItemRouterAttention);
             }
 		}
 
         public DORLAVEX.Model.ReturnInfo Delete(DORLAVEX.Model.ItemRouterAttention objItemRouterAttention)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.Delete(objItemRouterAttention);
+                return objEntity.Delete(objItemRouterAttention);
             }
         }
 
@@ -34,15 +34,15 @@ namespace DORLAVEX.Business
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(string strWhere)
         {
             // Not wrapped in using, so this entity is not disposed on return.
-            DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity();
-            return ObjectInfo.DeleteByWhere(strWhere);
+            DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
 
 		public DORLAVEX.Model.ReturnInfo Update(DORLAVEX.Model.ItemRouterAttention objItemRouterAttention)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.Update(objItemRouterAttention);
+                return objEntity.Update(objItemRouterAttention);
             }
 		}
 
@@ -52,25 +52,25 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.ItemRouterAttention objItemRouterAttention, bool blnView)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                 ObjectInfo.DataTableToProperty(dtTmp, intRow, objItemRouterAttention, blnView);
+                 objEntity.DataTableToProperty(dtTmp, intRow, objItemRouterAttention, blnView);
             }
 		}
 
 		public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.ItemRouterAttention objItemRouterAttention)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.Save(objItemRouterAttention);
+                return objEntity.Save(objItemRouterAttention);
             }
 		}
 
 		public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
 		}
 	
@@ -80,9 +80,9 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public DORLAVEX.Model.ReturnInfo SaveList(IList<DORLAVEX.Model.ItemRouterAttention> lstData)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
 		}
 
@@ -91,33 +91,33 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public DORLAVEX.Model.ItemRouterAttention View(string strAttentionID)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.View(strAttentionID);
+                return objEntity.View(strAttentionID);
             }
 		}
 
 		public  DataTable GetDataTableByKey(string strAttentionID)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                 return ObjectInfo.GetDataTableByKey(strAttentionID);
+                 return objEntity.GetDataTableByKey(strAttentionID);
             }
 		}
 
 		public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
 		}
 
 		public IList<DORLAVEX.Model.ItemRouterAttention> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
 		}
   
@@ -127,9 +127,9 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public string ValueNext(string strAttentionID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                 return ObjectInfo.ValueNext(strAttentionID,strAndWhere);
+                 return objEntity.ValueNext(strAttentionID,strAndWhere);
             }
         }
         
@@ -138,9 +138,9 @@ namespace DORLAVEX.Business
 		/// </summary>
 		public string ValueForward(string strAttentionID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ItemRouterAttention_Entity ObjectInfo = new DORLAVEX.DAL.ItemRouterAttention_Entity())
+            using (DORLAVEX.DAL.ItemRouterAttention_Entity objEntity = new DORLAVEX.DAL.ItemRouterAttention_Entity())
             {
-                return ObjectInfo.ValueForward(strAttentionID,strAndWhere);
+                return objEntity.ValueForward(strAttentionID,strAndWhere);
             }
         }
 

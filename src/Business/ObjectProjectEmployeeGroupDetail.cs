@@ -17,17 +17,17 @@ namespace DORLAVEX.Business
         {
             // A fresh entity per call means no connection or cache carries from one request to the
             // next. It is released when the method returns.
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.Insert(objProjectEmployeeGroupDetail);
+                return objEntity.Insert(objProjectEmployeeGroupDetail);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo Delete(DORLAVEX.Model.ProjectEmployeeGroupDetail objProjectEmployeeGroupDetail)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.Delete(objProjectEmployeeGroupDetail);
+                return objEntity.Delete(objProjectEmployeeGroupDetail);
             }
         }
 
@@ -38,15 +38,15 @@ namespace DORLAVEX.Business
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(string strWhere)
         {
             // Created without using, so this entity is never disposed by this method.
-            DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity();
-            return ObjectInfo.DeleteByWhere(strWhere);
+            DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
 
         public DORLAVEX.Model.ReturnInfo Update(DORLAVEX.Model.ProjectEmployeeGroupDetail objProjectEmployeeGroupDetail)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.Update(objProjectEmployeeGroupDetail);
+                return objEntity.Update(objProjectEmployeeGroupDetail);
             }
         }
 
@@ -56,33 +56,33 @@ namespace DORLAVEX.Business
         /// </summary>
         public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.ProjectEmployeeGroupDetail objProjectEmployeeGroupDetail, bool blnView)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                 ObjectInfo.DataTableToProperty(dtTmp, intRow, objProjectEmployeeGroupDetail,blnView);
+                 objEntity.DataTableToProperty(dtTmp, intRow, objProjectEmployeeGroupDetail,blnView);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.ProjectEmployeeGroupDetail objProjectEmployeeGroupDetail)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.Save(objProjectEmployeeGroupDetail);
+                return objEntity.Save(objProjectEmployeeGroupDetail);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveList(IList<DORLAVEX.Model.ProjectEmployeeGroupDetail> lstData)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
 
@@ -92,9 +92,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public DORLAVEX.Model.ProjectEmployeeGroupDetail View(string strProjectEmployeeGroupID, string strEmployeeID)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.View(strProjectEmployeeGroupID, strEmployeeID);
+                return objEntity.View(strProjectEmployeeGroupID, strEmployeeID);
             }
         }
 
@@ -103,25 +103,25 @@ namespace DORLAVEX.Business
         /// </summary>
         public DataTable GetDataTableByKey(string strProjectEmployeeGroupID, string strEmployeeID)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                 return ObjectInfo.GetDataTableByKey(strProjectEmployeeGroupID, strEmployeeID);
+                 return objEntity.GetDataTableByKey(strProjectEmployeeGroupID, strEmployeeID);
             }
         }
 
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
 
         public IList<DORLAVEX.Model.ProjectEmployeeGroupDetail> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
 
@@ -131,9 +131,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public string ValueNext(string strProjectEmployeeGroupID, string strEmployeeID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                 return ObjectInfo.ValueNext(strProjectEmployeeGroupID, strEmployeeID,strAndWhere);
+                 return objEntity.ValueNext(strProjectEmployeeGroupID, strEmployeeID,strAndWhere);
             }
         }
 
@@ -142,9 +142,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public string ValueForward(string strProjectEmployeeGroupID, string strEmployeeID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupDetail_Entity())
             {
-                return ObjectInfo.ValueForward(strProjectEmployeeGroupID, strEmployeeID,strAndWhere);
+                return objEntity.ValueForward(strProjectEmployeeGroupID, strEmployeeID,strAndWhere);
             }
         }
 

@@ -18,17 +18,17 @@ namespace DORLAVEX.Business
             // A new entity is created for each request and disposed as the using block exits. What
             // it returns is handed back after disposal, so results must not depend on the entity
             // staying alive.
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.Insert(objProjectEmployeeGroupMaster);
+                return objEntity.Insert(objProjectEmployeeGroupMaster);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo Delete(DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.Delete(objProjectEmployeeGroupMaster);
+                return objEntity.Delete(objProjectEmployeeGroupMaster);
             }
         }
 
@@ -39,15 +39,15 @@ namespace DORLAVEX.Business
         {
             // This entity is not wrapped in using, so it is left to the garbage collector rather
             // than disposed on return.
-            DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity();
-            return ObjectInfo.DeleteByWhere(strWhere);
+            DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
 
         public DORLAVEX.Model.ReturnInfo Update(DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.Update(objProjectEmployeeGroupMaster);
+                return objEntity.Update(objProjectEmployeeGroupMaster);
             }
         }
 
@@ -57,33 +57,33 @@ namespace DORLAVEX.Business
         /// </summary>
         public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster, bool blnView)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                 ObjectInfo.DataTableToProperty(dtTmp, intRow, objProjectEmployeeGroupMaster,blnView);
+                 objEntity.DataTableToProperty(dtTmp, intRow, objProjectEmployeeGroupMaster,blnView);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.Save(objProjectEmployeeGroupMaster);
+                return objEntity.Save(objProjectEmployeeGroupMaster);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveList(IList<DORLAVEX.Model.ProjectEmployeeGroupMaster> lstData)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
 
@@ -93,33 +93,33 @@ namespace DORLAVEX.Business
         /// </summary>
         public DORLAVEX.Model.ProjectEmployeeGroupMaster View(string strProjectEmployeeGroupID)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.View(strProjectEmployeeGroupID);
+                return objEntity.View(strProjectEmployeeGroupID);
             }
         }
 
         public DataTable GetDataTableByKey(string strProjectEmployeeGroupID)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                 return ObjectInfo.GetDataTableByKey(strProjectEmployeeGroupID);
+                 return objEntity.GetDataTableByKey(strProjectEmployeeGroupID);
             }
         }
 
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
 
         public IList<DORLAVEX.Model.ProjectEmployeeGroupMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
 
@@ -129,9 +129,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public string ValueNext(string strProjectEmployeeGroupID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                 return ObjectInfo.ValueNext(strProjectEmployeeGroupID,strAndWhere);
+                 return objEntity.ValueNext(strProjectEmployeeGroupID,strAndWhere);
             }
         }
 
@@ -141,9 +141,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public string ValueForward(string strProjectEmployeeGroupID, string strAndWhere)
         {
-            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity ObjectInfo = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
+            using (DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity objEntity = new DORLAVEX.DAL.ProjectEmployeeGroupMaster_Entity())
             {
-                return ObjectInfo.ValueForward(strProjectEmployeeGroupID,strAndWhere);
+                return objEntity.ValueForward(strProjectEmployeeGroupID,strAndWhere);
             }
         }
 

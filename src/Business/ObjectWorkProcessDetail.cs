@@ -17,17 +17,17 @@ namespace DORLAVEX.Business
         {
             // Each call builds its own entity and disposes it on return. Nothing is shared between
             // calls, so two calls never see one another's entity.
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.Insert(objWorkProcessDetail);
+                return objEntity.Insert(objWorkProcessDetail);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo Delete(DORLAVEX.Model.WorkProcessDetail objWorkProcessDetail)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.Delete(objWorkProcessDetail);
+                return objEntity.Delete(objWorkProcessDetail);
             }
         }
 
@@ -39,15 +39,15 @@ namespace DORLAVEX.Business
         {
             // This entity is created without a using block, so it is not disposed here, unlike in
             // the other methods.
-            DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity();
-            return ObjectInfo.DeleteByWhere(strWhere);
+            DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity();
+            return objEntity.DeleteByWhere(strWhere);
         }
 
         public DORLAVEX.Model.ReturnInfo Update(DORLAVEX.Model.WorkProcessDetail objWorkProcessDetail)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.Update(objWorkProcessDetail);
+                return objEntity.Update(objWorkProcessDetail);
             }
         }
 
@@ -57,33 +57,33 @@ namespace DORLAVEX.Business
         /// </summary>
         public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.WorkProcessDetail objWorkProcessDetail, bool blnView)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                 ObjectInfo.DataTableToProperty(dtTmp, intRow, objWorkProcessDetail,blnView);
+                 objEntity.DataTableToProperty(dtTmp, intRow, objWorkProcessDetail,blnView);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.WorkProcessDetail objWorkProcessDetail)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.Save(objWorkProcessDetail);
+                return objEntity.Save(objWorkProcessDetail);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.SaveDataTable(dtSave);
+                return objEntity.SaveDataTable(dtSave);
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveList(IList<DORLAVEX.Model.WorkProcessDetail> lstData)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.SaveList(lstData);
+                return objEntity.SaveList(lstData);
             }
         }
 
@@ -93,33 +93,33 @@ namespace DORLAVEX.Business
         /// </summary>
         public DORLAVEX.Model.WorkProcessDetail View(string strWorkProcessID, string strSeqGuid)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.View(strWorkProcessID, strSeqGuid);
+                return objEntity.View(strWorkProcessID, strSeqGuid);
             }
         }
 
         public DataTable GetDataTableByKey(string strWorkProcessID, string strSeqGuid)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                 return ObjectInfo.GetDataTableByKey(strWorkProcessID, strSeqGuid);
+                 return objEntity.GetDataTableByKey(strWorkProcessID, strSeqGuid);
             }
         }
 
         public DataTable GetDataTableByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetDataTableByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
 
         public IList<DORLAVEX.Model.WorkProcessDetail> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.GetListByWhere(strSelectField, strWhere, strOrderBy);
+                return objEntity.GetListByWhere(strSelectField, strWhere, strOrderBy);
             }
         }
 
@@ -129,9 +129,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public string ValueNext(string strWorkProcessID, string strSeqGuid, string strAndWhere)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                 return ObjectInfo.ValueNext(strWorkProcessID, strSeqGuid,strAndWhere);
+                 return objEntity.ValueNext(strWorkProcessID, strSeqGuid,strAndWhere);
             }
         }
 
@@ -141,9 +141,9 @@ namespace DORLAVEX.Business
         /// </summary>
         public string ValueForward(string strWorkProcessID, string strSeqGuid, string strAndWhere)
         {
-            using (DORLAVEX.DAL.WorkProcessDetail_Entity ObjectInfo = new DORLAVEX.DAL.WorkProcessDetail_Entity())
+            using (DORLAVEX.DAL.WorkProcessDetail_Entity objEntity = new DORLAVEX.DAL.WorkProcessDetail_Entity())
             {
-                return ObjectInfo.ValueForward(strWorkProcessID, strSeqGuid,strAndWhere);
+                return objEntity.ValueForward(strWorkProcessID, strSeqGuid,strAndWhere);
             }
         }
 
