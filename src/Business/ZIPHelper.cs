@@ -32,8 +32,8 @@ namespace DORLAVEX.Business
             try
             {
 
-                System.Diagnostics.Stopwatch sQuery1 = new System.Diagnostics.Stopwatch();
-                sQuery1.Start();
+                System.Diagnostics.Stopwatch objStopwatch = new System.Diagnostics.Stopwatch();
+                objStopwatch.Start();
                 byte[] bytResult = null;
                 if (requiredCompress)
                 {
@@ -43,7 +43,7 @@ namespace DORLAVEX.Business
                 {
                     bytResult = BinarySerialize(dsDataSet);
                 }
-                sQuery1.Stop();
+                objStopwatch.Stop();
 
                 return bytResult;
 
@@ -70,8 +70,8 @@ namespace DORLAVEX.Business
         {
             try
             {
-                System.Diagnostics.Stopwatch sQuery1 = new System.Diagnostics.Stopwatch();
-                sQuery1.Start();
+                System.Diagnostics.Stopwatch objStopwatch = new System.Diagnostics.Stopwatch();
+                objStopwatch.Start();
                 DataSet myData = null;
                 if (requiredUnCompress)
                 {
@@ -81,7 +81,7 @@ namespace DORLAVEX.Business
                 {
                     myData = (DataSet)ZIPHelper.BinaryDeserialize(data);
                 }
-                sQuery1.Stop();
+                objStopwatch.Stop();
                 return myData;
             }
             catch
