@@ -815,7 +815,7 @@ namespace DORLAVEX.Business
                 IDbTransaction Trans = DBHelper.OpenTransaction(Conn);
                 System.DateTime datNow = Common.GetSysteDateTime(Conn, Trans);
                 System.DateTime datPre = new DateTime(1900, 1, 1);
-                System.TimeSpan intTimeSpan = datNow.Subtract(datPre);
+                System.TimeSpan tsElapsed = datNow.Subtract(datPre);
                 objWorkProcessMasterStruct = objWorkProcessMasterEnity.View(Conn, strWorkProcessID, Trans );
                 // This is an optimistic concurrency check. The caller must pass the master
                 // UpdatedDate it last read. Any save in between changes that value, and this call
@@ -863,11 +863,11 @@ namespace DORLAVEX.Business
                     // touching the time.
                     if (intProcessFlag == 1 || intProcessFlag == -1)
                     {
-                        intTimeSpan = datNow.Subtract(datPre);
+                        tsElapsed = datNow.Subtract(datPre);
                         objWorkProcessDetailStruct.ProcessDateTime = datNow;
                         // This is whole minutes, with seconds dropped. A span of 1 day, 2 h, 5 min
                         // and 40 s gives 1440 + 120 + 5 = 1565.
-                        objWorkProcessDetailStruct.ProcessMinute = intTimeSpan.Days * 24 * 60 + intTimeSpan.Hours * 60 + intTimeSpan.Minutes;
+                        objWorkProcessDetailStruct.ProcessMinute = tsElapsed.Days * 24 * 60 + tsElapsed.Hours * 60 + tsElapsed.Minutes;
                         objWorkProcessDetailStruct.UpdatedDate = datNow;
                     }
                     rtn = objWorkProcessDetailEntity.Save(Conn, objWorkProcessDetailStruct, Trans);
@@ -913,11 +913,11 @@ namespace DORLAVEX.Business
                         objWorkProcessMasterStruct.PartnerID = strPartnerID;
                         objWorkProcessMasterStruct.EffectiveDate = dtEffectiveDate;
                         objWorkProcessMasterStruct.UrgentFlag = intUrgentFlag;
-                        intTimeSpan = datNow.Subtract(objWorkProcessMasterStruct.StartDateTime);
+                        tsElapsed = datNow.Subtract(objWorkProcessMasterStruct.StartDateTime);
                         objWorkProcessMasterStruct.FinishFlag = true;
                         objWorkProcessMasterStruct.FinishDateTime = datNow;
                         objWorkProcessMasterStruct.CurrentProcessFlag = 1;
-                        objWorkProcessMasterStruct.WorkMinute = intTimeSpan.Days * 24 * 60 + intTimeSpan.Hours * 60 + intTimeSpan.Minutes;
+                        objWorkProcessMasterStruct.WorkMinute = tsElapsed.Days * 24 * 60 + tsElapsed.Hours * 60 + tsElapsed.Minutes;
                         objWorkProcessMasterStruct.UpdatedDate = datNow;
                         rtn = objWorkProcessMasterEnity.Save(Conn, objWorkProcessMasterStruct, Trans);
                     }
@@ -960,7 +960,7 @@ namespace DORLAVEX.Business
                 IDbTransaction Trans = DBHelper.OpenTransaction(Conn);
                 System.DateTime datNow = Common.GetSysteDateTime(Conn, Trans);
                 System.DateTime datPre = new DateTime(1900, 1, 1);
-                System.TimeSpan intTimeSpan = datNow.Subtract(datPre);
+                System.TimeSpan tsElapsed = datNow.Subtract(datPre);
                 objWorkProcessMasterStruct = objWorkProcessMasterEnity.View(Conn, strWorkProcessID, Trans );
                 // This uses the same UpdatedDate concurrency check as SaveWorkProcess.
                 if (objWorkProcessMasterStruct.UpdatedDate != dtUpdatedDate)
@@ -1038,11 +1038,11 @@ namespace DORLAVEX.Business
                     }
                     if (intCurIndex < 0)
                     {
-                        intTimeSpan = datNow.Subtract(objWorkProcessMasterStruct.StartDateTime);
+                        tsElapsed = datNow.Subtract(objWorkProcessMasterStruct.StartDateTime);
                         objWorkProcessMasterStruct.FinishFlag = true;
                         objWorkProcessMasterStruct.FinishDateTime = datNow;
                         objWorkProcessMasterStruct.CurrentProcessFlag = 1;
-                        objWorkProcessMasterStruct.WorkMinute = intTimeSpan.Days * 24 * 60 + intTimeSpan.Hours * 60 + intTimeSpan.Minutes;
+                        objWorkProcessMasterStruct.WorkMinute = tsElapsed.Days * 24 * 60 + tsElapsed.Hours * 60 + tsElapsed.Minutes;
                         objWorkProcessMasterStruct.UpdatedDate = datNow;
                         rtn = objWorkProcessMasterEnity.Save(Conn, objWorkProcessMasterStruct, Trans);
                     }
