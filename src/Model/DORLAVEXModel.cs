@@ -33,12 +33,12 @@ namespace DORLAVEX.Model
 		public const string m_CreateDate = "CREATEDATE";
 		public const string m_UpdatedBy = "UPDATEDBY";
 		public const string m_UpdatedDate = "UPDATEDDATE";
-		private bool m_SetupIDField;
-		private bool m_SetupValueField;
-		private bool m_CreateByField;
-		private bool m_CreateDateField;
-		private bool m_UpdatedByField;
-		private bool m_UpdatedDateField;
+		private bool m_SetupIDField_Changed;
+		private bool m_SetupValueField_Changed;
+		private bool m_CreateByField_Changed;
+		private bool m_CreateDateField_Changed;
+		private bool m_UpdatedByField_Changed;
+		private bool m_UpdatedDateField_Changed;
 		/// <summary>
 		/// A successful assignment through a property setter clears this, unless the init flag is
 		/// on.
@@ -69,7 +69,7 @@ namespace DORLAVEX.Model
 				// and the row status stay as they were. The shared change flag is still updated
 				// above.
 				if (m_Object_Initialization) {} else 
-				{m_SetupIDField = m_SetupIDField || m_Value_Changed_Flag; m_SetupIDField_IsNULL = false;
+				{m_SetupIDField_Changed = m_SetupIDField_Changed || m_Value_Changed_Flag; m_SetupIDField_IsNULL = false;
 					// Only an Unchanged row moves to Modified. Any other status is left alone by a
 					// value assignment.
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
@@ -83,8 +83,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnSetupID_Changed
 		{
-			get{ return m_SetupIDField;}
-			set{ m_SetupIDField=value;}
+			get{ return m_SetupIDField_Changed;}
+			set{ m_SetupIDField_Changed=value;}
 		}
 		/// <summary>
 		/// The property setters only ever clear this. Setting it to true must be done directly.
@@ -102,7 +102,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrSetupValue = value; 
 				if (m_Object_Initialization) {} else 
-				{m_SetupValueField = m_SetupValueField || m_Value_Changed_Flag; m_SetupValueField_IsNULL = false;
+				{m_SetupValueField_Changed = m_SetupValueField_Changed || m_Value_Changed_Flag; m_SetupValueField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -110,8 +110,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnSetupValue_Changed
 		{
-			get{ return m_SetupValueField;}
-			set{ m_SetupValueField=value;}
+			get{ return m_SetupValueField_Changed;}
+			set{ m_SetupValueField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnSetupValue_isNull
@@ -126,7 +126,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrCreateBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateByField = m_CreateByField || m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
+				{m_CreateByField_Changed = m_CreateByField_Changed || m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -134,8 +134,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnCreateBy_Changed
 		{
-			get{ return m_CreateByField;}
-			set{ m_CreateByField=value;}
+			get{ return m_CreateByField_Changed;}
+			set{ m_CreateByField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnCreateBy_isNull
@@ -152,7 +152,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatCreateDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateDateField = m_CreateDateField || m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
+				{m_CreateDateField_Changed = m_CreateDateField_Changed || m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -160,8 +160,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnCreateDate_Changed
 		{
-			get{ return m_CreateDateField;}
-			set{ m_CreateDateField=value;}
+			get{ return m_CreateDateField_Changed;}
+			set{ m_CreateDateField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnCreateDate_isNull
@@ -176,7 +176,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrUpdatedBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedByField = m_UpdatedByField || m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
+				{m_UpdatedByField_Changed = m_UpdatedByField_Changed || m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -184,8 +184,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnUpdatedBy_Changed
 		{
-			get{ return m_UpdatedByField;}
-			set{ m_UpdatedByField=value;}
+			get{ return m_UpdatedByField_Changed;}
+			set{ m_UpdatedByField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnUpdatedBy_isNull
@@ -200,7 +200,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatUpdatedDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedDateField = m_UpdatedDateField || m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
+				{m_UpdatedDateField_Changed = m_UpdatedDateField_Changed || m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -208,8 +208,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnUpdatedDate_Changed
 		{
-			get{ return m_UpdatedDateField;}
-			set{ m_UpdatedDateField=value;}
+			get{ return m_UpdatedDateField_Changed;}
+			set{ m_UpdatedDateField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnUpdatedDate_isNull
@@ -310,12 +310,12 @@ namespace DORLAVEX.Model
 		public const string m_CreateDate = "CREATEDATE";
 		public const string m_UpdatedBy = "UPDATEDBY";
 		public const string m_UpdatedDate = "UPDATEDDATE";
-		private bool m_ProjectEmployeeGroupIDField;
-		private bool m_ProjectEmployeeGroupNameField;
-		private bool m_CreateByField;
-		private bool m_CreateDateField;
-		private bool m_UpdatedByField;
-		private bool m_UpdatedDateField;
+		private bool m_ProjectEmployeeGroupIDField_Changed;
+		private bool m_ProjectEmployeeGroupNameField_Changed;
+		private bool m_CreateByField_Changed;
+		private bool m_CreateDateField_Changed;
+		private bool m_UpdatedByField_Changed;
+		private bool m_UpdatedDateField_Changed;
 		private bool m_ProjectEmployeeGroupIDField_IsNULL;
 		private bool m_ProjectEmployeeGroupNameField_IsNULL;
 		private bool m_CreateByField_IsNULL;
@@ -338,7 +338,7 @@ namespace DORLAVEX.Model
 				// During initialization the flags and row status are left alone, so loaded values
 				// do not mark the row Modified.
 				if (m_Object_Initialization) {} else 
-				{m_ProjectEmployeeGroupIDField = m_ProjectEmployeeGroupIDField || m_Value_Changed_Flag; m_ProjectEmployeeGroupIDField_IsNULL = false;
+				{m_ProjectEmployeeGroupIDField_Changed = m_ProjectEmployeeGroupIDField_Changed || m_Value_Changed_Flag; m_ProjectEmployeeGroupIDField_IsNULL = false;
 					// Only Unchanged moves to Modified, and other statuses survive an assignment.
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
@@ -347,8 +347,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnProjectEmployeeGroupID_Changed
 		{
-			get{ return m_ProjectEmployeeGroupIDField;}
-			set{ m_ProjectEmployeeGroupIDField=value;}
+			get{ return m_ProjectEmployeeGroupIDField_Changed;}
+			set{ m_ProjectEmployeeGroupIDField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnProjectEmployeeGroupID_isNull
@@ -363,7 +363,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrProjectEmployeeGroupName = value; 
 				if (m_Object_Initialization) {} else 
-				{m_ProjectEmployeeGroupNameField = m_ProjectEmployeeGroupNameField || m_Value_Changed_Flag; m_ProjectEmployeeGroupNameField_IsNULL = false;
+				{m_ProjectEmployeeGroupNameField_Changed = m_ProjectEmployeeGroupNameField_Changed || m_Value_Changed_Flag; m_ProjectEmployeeGroupNameField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -371,8 +371,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnProjectEmployeeGroupName_Changed
 		{
-			get{ return m_ProjectEmployeeGroupNameField;}
-			set{ m_ProjectEmployeeGroupNameField=value;}
+			get{ return m_ProjectEmployeeGroupNameField_Changed;}
+			set{ m_ProjectEmployeeGroupNameField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnProjectEmployeeGroupName_isNull
@@ -387,7 +387,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrCreateBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateByField = m_CreateByField || m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
+				{m_CreateByField_Changed = m_CreateByField_Changed || m_Value_Changed_Flag; m_CreateByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -395,8 +395,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnCreateBy_Changed
 		{
-			get{ return m_CreateByField;}
-			set{ m_CreateByField=value;}
+			get{ return m_CreateByField_Changed;}
+			set{ m_CreateByField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnCreateBy_isNull
@@ -412,7 +412,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatCreateDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_CreateDateField = m_CreateDateField || m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
+				{m_CreateDateField_Changed = m_CreateDateField_Changed || m_Value_Changed_Flag; m_CreateDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -420,8 +420,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnCreateDate_Changed
 		{
-			get{ return m_CreateDateField;}
-			set{ m_CreateDateField=value;}
+			get{ return m_CreateDateField_Changed;}
+			set{ m_CreateDateField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnCreateDate_isNull
@@ -436,7 +436,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mstrUpdatedBy = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedByField = m_UpdatedByField || m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
+				{m_UpdatedByField_Changed = m_UpdatedByField_Changed || m_Value_Changed_Flag; m_UpdatedByField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -444,8 +444,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnUpdatedBy_Changed
 		{
-			get{ return m_UpdatedByField;}
-			set{ m_UpdatedByField=value;}
+			get{ return m_UpdatedByField_Changed;}
+			set{ m_UpdatedByField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnUpdatedBy_isNull
@@ -460,7 +460,7 @@ namespace DORLAVEX.Model
 					{ m_Value_Changed_Flag = false; } else { m_Value_Changed_Flag = true; }
 				mdatUpdatedDate = value; 
 				if (m_Object_Initialization) {} else 
-				{m_UpdatedDateField = m_UpdatedDateField || m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
+				{m_UpdatedDateField_Changed = m_UpdatedDateField_Changed || m_Value_Changed_Flag; m_UpdatedDateField_IsNULL = false;
 					if (RtnRowStatus == ObjectRowStatus.Unchanged && m_Value_Changed_Flag)
 					{ RtnRowStatus = ObjectRowStatus.Modified; }}
 			}
@@ -468,8 +468,8 @@ namespace DORLAVEX.Model
 		[System.ComponentModel.DefaultValue(false)]
 		public bool mblnUpdatedDate_Changed
 		{
-			get{ return m_UpdatedDateField;}
-			set{ m_UpdatedDateField=value;}
+			get{ return m_UpdatedDateField_Changed;}
+			set{ m_UpdatedDateField_Changed=value;}
 		}
 		[System.ComponentModel.DefaultValue(true)]
 		public bool mblnUpdatedDate_isNull
