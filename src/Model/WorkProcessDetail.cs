@@ -136,7 +136,7 @@ namespace DORLAVEX.Model
 		/// Set through OriginalClass or CreateMySelfCopy, which fills it with a copy of this
 		/// object's values.
 		/// </summary>
-		private WorkProcessDetail OriCla = null;
+		private WorkProcessDetail originalClass = null;
 		#endregion
 		#endregion
 		#region "[F5] Initial Create Flag"
@@ -422,8 +422,8 @@ namespace DORLAVEX.Model
 		#region "[F71] Object Clone Class"
 		public WorkProcessDetail OriginalClass
 		{
-			get {return OriCla; }
-			set {OriCla = value; }
+			get {return originalClass; }
+			set {originalClass = value; }
 		}
 
 		/// <summary>
