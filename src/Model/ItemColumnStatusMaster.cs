@@ -32,80 +32,80 @@ namespace DORLAVEX.Model
 		public const string m_UpdatedBy = "UPDATEDBY";
 		public const string m_UpdatedDate = "UPDATEDDATE";
 
-		private bool mblnItemStatusID_Changed1;
-		private bool mblnItemStatusEnName_Changed1;
-		private bool mblnItemStatusChName_Changed1;
-		private bool mblnLikeValues_Changed1;
-		private bool mblnActiveFlag_Changed1;
-		private bool mblnCreateBy_Changed1;
-		private bool mblnCreateDate_Changed1;
-		private bool mblnUpdatedBy_Changed1;
-		private bool mblnUpdatedDate_Changed1;
-		private bool mblnItemStatusID_isNull1;
-		private bool mblnItemStatusEnName_isNull1;
-		private bool mblnItemStatusChName_isNull1;
-		private bool mblnLikeValues_isNull1;
-		private bool mblnActiveFlag_isNull1;
-		private bool mblnCreateBy_isNull1;
-		private bool mblnCreateDate_isNull1;
-		private bool mblnUpdatedBy_isNull1;
-		private bool mblnUpdatedDate_isNull1;
-		private bool mblnObjectInit_Flag1;
+		private bool _mblnItemStatusID_Changed;
+		private bool _mblnItemStatusEnName_Changed;
+		private bool _mblnItemStatusChName_Changed;
+		private bool _mblnLikeValues_Changed;
+		private bool _mblnActiveFlag_Changed;
+		private bool _mblnCreateBy_Changed;
+		private bool _mblnCreateDate_Changed;
+		private bool _mblnUpdatedBy_Changed;
+		private bool _mblnUpdatedDate_Changed;
+		private bool _mblnItemStatusID_isNull;
+		private bool _mblnItemStatusEnName_isNull;
+		private bool _mblnItemStatusChName_isNull;
+		private bool _mblnLikeValues_isNull;
+		private bool _mblnActiveFlag_isNull;
+		private bool _mblnCreateBy_isNull;
+		private bool _mblnCreateDate_isNull;
+		private bool _mblnUpdatedBy_isNull;
+		private bool _mblnUpdatedDate_isNull;
+		private bool _mblnObjectInit_Flag;
 		/// <summary>
 		/// This one flag is shared by every setter and holds only the result of the most recent
 		/// assignment, whichever field it was.
 		/// </summary>
-		private bool mblnValueChanged_Flag1;
-		private string RtnLastOperateInfo1;
-		private bool RtnExecuteSuccess1;
-		private int RtnRowStatus1;
-		private ItemColumnStatusMaster OriginalClass1;
+		private bool _mblnValueChanged_Flag;
+		private string _RtnLastOperateInfo;
+		private bool _RtnExecuteSuccess;
+		private int _RtnRowStatus;
+		private ItemColumnStatusMaster _OriginalClass;
 
 		private string mstrItemStatusID = "";
 		[DefaultValue(false)]
 		public bool mblnItemStatusID_Changed
-		{    get { return this.mblnItemStatusID_Changed1; }
-			set { this.mblnItemStatusID_Changed1 = value; }
+		{    get { return this._mblnItemStatusID_Changed; }
+			set { this._mblnItemStatusID_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnItemStatusEnName_Changed
-		{    get { return this.mblnItemStatusEnName_Changed1; }
-			set { this.mblnItemStatusEnName_Changed1 = value; }
+		{    get { return this._mblnItemStatusEnName_Changed; }
+			set { this._mblnItemStatusEnName_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnItemStatusChName_Changed
-		{    get { return this.mblnItemStatusChName_Changed1; }
-			set { this.mblnItemStatusChName_Changed1 = value; }
+		{    get { return this._mblnItemStatusChName_Changed; }
+			set { this._mblnItemStatusChName_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnLikeValues_Changed
-		{    get { return this.mblnLikeValues_Changed1; }
-			set { this.mblnLikeValues_Changed1 = value; }
+		{    get { return this._mblnLikeValues_Changed; }
+			set { this._mblnLikeValues_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnActiveFlag_Changed
-		{    get { return this.mblnActiveFlag_Changed1; }
-			set { this.mblnActiveFlag_Changed1 = value; }
+		{    get { return this._mblnActiveFlag_Changed; }
+			set { this._mblnActiveFlag_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnCreateBy_Changed
-		{    get { return this.mblnCreateBy_Changed1; }
-			set { this.mblnCreateBy_Changed1 = value; }
+		{    get { return this._mblnCreateBy_Changed; }
+			set { this._mblnCreateBy_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnCreateDate_Changed
-		{    get { return this.mblnCreateDate_Changed1; }
-			set { this.mblnCreateDate_Changed1 = value; }
+		{    get { return this._mblnCreateDate_Changed; }
+			set { this._mblnCreateDate_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnUpdatedBy_Changed
-		{    get { return this.mblnUpdatedBy_Changed1; }
-			set { this.mblnUpdatedBy_Changed1 = value; }
+		{    get { return this._mblnUpdatedBy_Changed; }
+			set { this._mblnUpdatedBy_Changed = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnUpdatedDate_Changed
-		{    get { return this.mblnUpdatedDate_Changed1; }
-			set { this.mblnUpdatedDate_Changed1 = value; }
+		{    get { return this._mblnUpdatedDate_Changed; }
+			set { this._mblnUpdatedDate_Changed = value; }
 		}
 
 		/// <summary>
@@ -114,60 +114,60 @@ namespace DORLAVEX.Model
 		/// </summary>
 		[DefaultValue(true)]
 		public bool mblnItemStatusID_isNull
-		{    get { return this.mblnItemStatusID_isNull1; }
-			set { this.mblnItemStatusID_isNull1 = value; }
+		{    get { return this._mblnItemStatusID_isNull; }
+			set { this._mblnItemStatusID_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnItemStatusEnName_isNull
-		{    get { return this.mblnItemStatusEnName_isNull1; }
-			set { this.mblnItemStatusEnName_isNull1 = value; }
+		{    get { return this._mblnItemStatusEnName_isNull; }
+			set { this._mblnItemStatusEnName_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnItemStatusChName_isNull
-		{    get { return this.mblnItemStatusChName_isNull1; }
-			set { this.mblnItemStatusChName_isNull1 = value; }
+		{    get { return this._mblnItemStatusChName_isNull; }
+			set { this._mblnItemStatusChName_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnLikeValues_isNull
-		{    get { return this.mblnLikeValues_isNull1; }
-			set { this.mblnLikeValues_isNull1 = value; }
+		{    get { return this._mblnLikeValues_isNull; }
+			set { this._mblnLikeValues_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnActiveFlag_isNull
-		{    get { return this.mblnActiveFlag_isNull1; }
-			set { this.mblnActiveFlag_isNull1 = value; }
+		{    get { return this._mblnActiveFlag_isNull; }
+			set { this._mblnActiveFlag_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnCreateBy_isNull
-		{    get { return this.mblnCreateBy_isNull1; }
-			set { this.mblnCreateBy_isNull1 = value; }
+		{    get { return this._mblnCreateBy_isNull; }
+			set { this._mblnCreateBy_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnCreateDate_isNull
-		{    get { return this.mblnCreateDate_isNull1; }
-			set { this.mblnCreateDate_isNull1 = value; }
+		{    get { return this._mblnCreateDate_isNull; }
+			set { this._mblnCreateDate_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnUpdatedBy_isNull
-		{    get { return this.mblnUpdatedBy_isNull1; }
-			set { this.mblnUpdatedBy_isNull1 = value; }
+		{    get { return this._mblnUpdatedBy_isNull; }
+			set { this._mblnUpdatedBy_isNull = value; }
 		}
 		[DefaultValue(true)]
 		public bool mblnUpdatedDate_isNull
-		{    get { return this.mblnUpdatedDate_isNull1; }
-			set { this.mblnUpdatedDate_isNull1 = value; }
+		{    get { return this._mblnUpdatedDate_isNull; }
+			set { this._mblnUpdatedDate_isNull = value; }
 		}
 
 
 		[DefaultValue(false)]
 		public bool mblnObjectInit_Flag
-		{    get { return this.mblnObjectInit_Flag1; }
-			set { this.mblnObjectInit_Flag1 = value; }
+		{    get { return this._mblnObjectInit_Flag; }
+			set { this._mblnObjectInit_Flag = value; }
 		}
 		[DefaultValue(false)]
 		public bool mblnValueChanged_Flag
-		{    get { return this.mblnValueChanged_Flag1; }
-			set { this.mblnValueChanged_Flag1 = value; }
+		{    get { return this._mblnValueChanged_Flag; }
+			set { this._mblnValueChanged_Flag = value; }
 		}
 
 
@@ -424,11 +424,11 @@ namespace DORLAVEX.Model
 		{
 			get
 			{
-				return this.RtnLastOperateInfo1;
+				return this._RtnLastOperateInfo;
 			}
 			set
 			{
-				this.RtnLastOperateInfo1 = value;
+				this._RtnLastOperateInfo = value;
 			}
 		}
 		[DefaultValue(true)]
@@ -436,11 +436,11 @@ namespace DORLAVEX.Model
 		{
 			get
 			{
-				return this.RtnExecuteSuccess1;
+				return this._RtnExecuteSuccess;
 			}
 			set
 			{
-				this.RtnExecuteSuccess1 = value;
+				this._RtnExecuteSuccess = value;
 			}
 		}
 		/// <summary>
@@ -453,22 +453,22 @@ namespace DORLAVEX.Model
 		{
 			get
 			{
-				return this.RtnRowStatus1;
+				return this._RtnRowStatus;
 			}
 			set
 			{
-				this.RtnRowStatus1 = value;
+				this._RtnRowStatus = value;
 			}
 		}
 		public ItemColumnStatusMaster OriginalClass
 		{
 			get
 			{
-				return this.OriginalClass1;
+				return this._OriginalClass;
 			}
 			set
 			{
-				this.OriginalClass1 = value;
+				this._OriginalClass = value;
 			}
 		}
 
