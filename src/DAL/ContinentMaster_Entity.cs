@@ -761,7 +761,7 @@ namespace DORLAVEX.DAL
         /// <returns></returns>
         public ReturnInfo Save(IDbConnection CnObject, ContinentMaster objContinentMaster, IDbTransaction TxObject)
         {
-            StringBuilder strSql = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo objReturnInfo = new ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -780,7 +780,7 @@ namespace DORLAVEX.DAL
             catch (Exception objException)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = strSql.ToString() + "\r\n" + objException.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + objException.Message;
             }
             return objReturnInfo;
         }

@@ -743,7 +743,7 @@ else
         /// <returns>RtnInfo</returns>
         public ReturnInfo Save(IDbConnection CnObject, CurrencyMaster objCurrencyMaster, IDbTransaction TxObject)
         {
-            StringBuilder stbReturn = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo objReturnInfo = new ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -766,7 +766,7 @@ else
             catch (System.Exception ex)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = stbReturn.ToString() + "\r\n" + ex.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return objReturnInfo;
         }

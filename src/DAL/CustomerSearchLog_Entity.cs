@@ -755,7 +755,7 @@ namespace DORLAVEX.DAL
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject,
             DORLAVEX.Model.CustomerSearchLog objCustomerSearchLog, IDbTransaction TxObject)
         {
-            StringBuilder sbReturnValue = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo objRT = new DORLAVEX.Model.ReturnInfo();
             objRT.RtnExecuteSuccess = true;
             objRT.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -778,7 +778,7 @@ namespace DORLAVEX.DAL
             catch (System.Exception ex)
             {
                 objRT.RtnExecuteSuccess = false;
-                objRT.RtnLastOperateInfo = sbReturnValue.ToString() + "\r\n" + ex.Message;
+                objRT.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return objRT;
         }

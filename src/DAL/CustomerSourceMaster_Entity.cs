@@ -567,7 +567,7 @@ namespace DORLAVEX.DAL
 		}
         public ReturnInfo Save(IDbConnection CnObject, CustomerSourceMaster objCustomerSourceMaster, IDbTransaction TxObject)
         {
-            StringBuilder s = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo objReturnInfo = new ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -590,7 +590,7 @@ namespace DORLAVEX.DAL
             catch (Exception objException)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = s.ToString()+"\r\n"+objException.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString()+"\r\n"+objException.Message;
             }
             return objReturnInfo;
         }

@@ -666,7 +666,7 @@ namespace DORLAVEX.DAL
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.DepartmentMaster objDepartmentMaster, IDbTransaction TxObject)
 		{
 
-			StringBuilder strSql = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
 			objReturn.RtnExecuteSuccess = true;
 			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -690,7 +690,7 @@ namespace DORLAVEX.DAL
 			catch (Exception Ex)
 			{
 				objReturn.RtnExecuteSuccess = false;
-				objReturn.RtnLastOperateInfo = strSql.ToString() + "\r\n" + Ex.Message;
+				objReturn.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + Ex.Message;
 			}
 
 			return objReturn;

@@ -1358,7 +1358,7 @@ namespace DORLAVEX.DAL
 		/// <returns></returns>
 		public ReturnInfo Save(IDbConnection CnObject, EmployeeMaster objEmployeeMaster, IDbTransaction TxObject)
 		{
-			StringBuilder strSql = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			ReturnInfo objReturnInfo = new ReturnInfo();
 			objReturnInfo.RtnExecuteSuccess = true;
 			objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1381,7 +1381,7 @@ namespace DORLAVEX.DAL
 			catch (Exception err)
 			{
 				objReturnInfo.RtnExecuteSuccess = false;
-				objReturnInfo.RtnLastOperateInfo = strSql.ToString() + "\r\n" + err.Message;
+				objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + err.Message;
 			}
 			return objReturnInfo;
 		}

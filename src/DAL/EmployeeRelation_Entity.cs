@@ -591,7 +591,7 @@ namespace DORLAVEX.DAL
         /// <param name="TxObject"></param>
         public Model.ReturnInfo Save(IDbConnection CnObject, Model.EmployeeRelation objEmployeeRelation, IDbTransaction TxObject)
         {
-            StringBuilder strCmd = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             Model.ReturnInfo objReturnInfo = new Model.ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -614,7 +614,7 @@ namespace DORLAVEX.DAL
             catch (Exception objErr)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = strCmd.ToString() + "\r\n" + objErr.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + objErr.Message;
             }
             return objReturnInfo;
         }

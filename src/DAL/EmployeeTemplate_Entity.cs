@@ -611,7 +611,7 @@ public class EmployeeTemplate_Entity :IDisposable
     /// <param name="objEmployeeTemplate">类EmployeeTemplate</param><returns></returns>
     public ReturnInfo Save(IDbConnection CnObject,EmployeeTemplate objEmployeeTemplate, IDbTransaction TxObject)
     {
-        StringBuilder strSql = new StringBuilder();
+        StringBuilder sbMessage = new StringBuilder();
 		ReturnInfo cllReturnInfo = new ReturnInfo();
         cllReturnInfo.RtnExecuteSuccess = true;
         cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -635,7 +635,7 @@ public class EmployeeTemplate_Entity :IDisposable
         catch (Exception Err)
         {
             cllReturnInfo.RtnExecuteSuccess = false;
-            cllReturnInfo.RtnLastOperateInfo = strSql.ToString() + "\r\n" + Err.Message;
+            cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + Err.Message;
         }
 
         return cllReturnInfo;

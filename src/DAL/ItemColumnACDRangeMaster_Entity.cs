@@ -1574,7 +1574,7 @@ namespace DORLAVEX.DAL
 
 				public ReturnInfo Save(IDbConnection CnObject,ItemColumnACDRangeMaster objItemColumnACDRangeMaster,IDbTransaction TxObject)
 				{
-                    StringBuilder SqlString = new StringBuilder();
+                    StringBuilder sbMessage = new StringBuilder();
 					ReturnInfo objReturnInfo=new ReturnInfo();
 					objReturnInfo.RtnExecuteSuccess=true;
                     objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1605,7 +1605,7 @@ namespace DORLAVEX.DAL
 					catch (Exception ex)
 					{
 						objReturnInfo.RtnExecuteSuccess=false;
-                        objReturnInfo.RtnLastOperateInfo = SqlString.ToString() + "\r\n" + ex.Message;
+                        objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 					}
 
 					return objReturnInfo;

@@ -1461,7 +1461,7 @@ namespace DORLAVEX.DAL
         /// </summary>
         public DORLAVEXModelObj.ReturnInfo Save(System.Data.IDbConnection CnObject, DORLAVEXModelObj.ItemColumnASRRangeMaster objItemColumnASRRangeMaster, System.Data.IDbTransaction TxObject)
         {
-            StringBuilder strcommand = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEXModelObj.ReturnInfo cllReturnInfo = new DORLAVEXModelObj.ReturnInfo();
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1488,7 +1488,7 @@ namespace DORLAVEX.DAL
             catch (System.Exception ex)
             {
                 cllReturnInfo.RtnExecuteSuccess = false;
-                cllReturnInfo.RtnLastOperateInfo = (strcommand.ToString() + "\r\n" + ex.Message);
+                cllReturnInfo.RtnLastOperateInfo = (sbMessage.ToString() + "\r\n" + ex.Message);
             }
             return cllReturnInfo;
         }

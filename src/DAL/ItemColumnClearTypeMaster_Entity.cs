@@ -898,7 +898,7 @@ namespace DORLAVEX.DAL
         /// <param name="TxObject">Transaction</param>
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, ItemColumnClearTypeMaster objItemColumnClearTypeMaster, IDbTransaction TxObject)
         {
-            System.Text.StringBuilder strSQLLog = new System.Text.StringBuilder();
+            System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
             DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -915,7 +915,7 @@ namespace DORLAVEX.DAL
             catch (Exception ex)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = strSQLLog.ToString() + "\r\n" + ex.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return objReturnInfo;
         }

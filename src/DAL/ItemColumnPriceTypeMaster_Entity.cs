@@ -725,7 +725,7 @@ namespace DORLAVEX.DAL
 
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster, IDbTransaction TxObject)
         {
-            StringBuilder strSQLCommand = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
             objNewRow.RtnExecuteSuccess = true;
             objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -750,7 +750,7 @@ namespace DORLAVEX.DAL
             catch (Exception Exc)
             {
                 objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = strSQLCommand.ToString() + "\r\n" + Exc.Message;
+                objNewRow.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + Exc.Message;
             }
             return objNewRow;
         }

@@ -817,7 +817,7 @@ namespace DORLAVEX.DAL
 		#region "Save"
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemColumnStatusMaster objItemColumnStatusMaster, IDbTransaction TxObject)
 		{
-			StringBuilder strExecuteSql = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
 			objReturnInfo.RtnExecuteSuccess = true;
 			objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -842,7 +842,7 @@ namespace DORLAVEX.DAL
 			catch (Exception ex)
 			{
 				objReturnInfo.RtnExecuteSuccess = false;
-				objReturnInfo.RtnLastOperateInfo = strExecuteSql.ToString() + "\r\n" + ex.Message;				
+				objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;				
 			}
 
 			return objReturnInfo;

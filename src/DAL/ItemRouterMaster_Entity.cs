@@ -1544,7 +1544,7 @@ namespace DORLAVEX.DAL
             DORLAVEX.Model.ItemRouterMaster objItemRouterMaster, IDbTransaction TxObject)
         {
 
-            StringBuilder sbSql = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             
             DORLAVEX.Model.ReturnInfo result = new DORLAVEX.Model.ReturnInfo();
             result.RtnExecuteSuccess = true;
@@ -1580,7 +1580,7 @@ namespace DORLAVEX.DAL
 			catch (Exception ex)
 			{
 				result.RtnExecuteSuccess = false;
-				result.RtnLastOperateInfo = sbSql.ToString() + "\r\n" + ex.Message;
+				result.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 				return result;
 			}			
         }

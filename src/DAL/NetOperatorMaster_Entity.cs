@@ -1003,7 +1003,7 @@ namespace DORLAVEX.DAL
         ***********************************************************************/
         public ReturnInfo Save(IDbConnection CnObject, NetOperatorMaster objNetOperatorMaster, IDbTransaction TxObject)
         {
-            StringBuilder strBuildTmp = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo objReturnInfo = new ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1033,7 +1033,7 @@ namespace DORLAVEX.DAL
             catch (Exception ex)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = strBuildTmp.ToString() + Common.C.CRLF + ex.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + Common.C.CRLF + ex.Message;
             }
 
             return objReturnInfo;

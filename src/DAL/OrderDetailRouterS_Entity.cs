@@ -1459,7 +1459,7 @@ namespace DORLAVEX.DAL
 
         public DORLAVEX.Model.ReturnInfo Save(System.Data.IDbConnection CnObject, DORLAVEX.Model.OrderDetailRouterS objOrderDetailRouterS, System.Data.IDbTransaction TxObject)
         {
-            System.Text.StringBuilder strNote = new System.Text.StringBuilder();
+            System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
             DORLAVEX.Model.ReturnInfo returnInfo = new DORLAVEX.Model.ReturnInfo();
             returnInfo.RtnExecuteSuccess = true;
             returnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1485,7 +1485,7 @@ namespace DORLAVEX.DAL
             catch (System.Exception e)
             {
                 returnInfo.RtnExecuteSuccess = false;
-                returnInfo.RtnLastOperateInfo = strNote.ToString() + "\r\n" + e.Message;
+                returnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + e.Message;
             }
 
             return returnInfo;

@@ -1258,7 +1258,7 @@ namespace DORLAVEX.DAL
         /// <returns></returns>
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.OrderDetail objOrderDetail, IDbTransaction TxObject)
         {
-            System.Text.StringBuilder sblTmp = new System.Text.StringBuilder();
+            System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
             DORLAVEX.Model.ReturnInfo RtnInfo = new DORLAVEX.Model.ReturnInfo();
             RtnInfo.RtnExecuteSuccess = true;
             RtnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1281,7 +1281,7 @@ namespace DORLAVEX.DAL
             catch (Exception ex)
             {
                 RtnInfo.RtnExecuteSuccess = false;
-                RtnInfo.RtnLastOperateInfo = sblTmp.ToString() + "\r\n" + ex.Message;
+                RtnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return RtnInfo;
         }

@@ -1233,7 +1233,7 @@ namespace DORLAVEX.DAL
         /// </summary>
 		public ReturnInfo Save(IDbConnection CnObject, OrderHeader objOrderHeader, IDbTransaction TxObject)
         {
-            StringBuilder strbuilder = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
 
             ReturnInfo objReturnInfo = new ReturnInfo();
 
@@ -1260,7 +1260,7 @@ namespace DORLAVEX.DAL
             {
                 objReturnInfo.RtnExecuteSuccess = false;
 
-                objReturnInfo.RtnLastOperateInfo = strbuilder.ToString() + "\r\n" + myException.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + myException.Message;
             }
 
             return objReturnInfo;

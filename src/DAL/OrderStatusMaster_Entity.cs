@@ -619,7 +619,7 @@ if (objOrderStatusMaster.mblnUpdatedDate_Changed) lstParameters.Add(DBHelper.Get
         /// </summary>    
         public ReturnInfo Save(IDbConnection CnObject, OrderStatusMaster objOrderStatusMaster, IDbTransaction TxObject)
         {
-            StringBuilder strSQL = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo objReturnInfo = new ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -642,7 +642,7 @@ if (objOrderStatusMaster.mblnUpdatedDate_Changed) lstParameters.Add(DBHelper.Get
             catch(Exception ex)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = strSQL.ToString() + "\r\n" + ex.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return objReturnInfo;
         }

@@ -779,7 +779,7 @@ namespace DORLAVEX.DAL
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.SalesPayment objSalesPayment, IDbTransaction TxObject)
 		{
 
-			StringBuilder strSql = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
 			cllReturnInfo.RtnExecuteSuccess = true;
 			cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -803,7 +803,7 @@ namespace DORLAVEX.DAL
 			catch (System.Exception ex)
 			{
 				cllReturnInfo.RtnExecuteSuccess = false;
-				cllReturnInfo.RtnLastOperateInfo = strSql.ToString() + "\r\n" + ex.Message;
+				cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 
 			return cllReturnInfo;

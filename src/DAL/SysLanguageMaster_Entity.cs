@@ -862,7 +862,7 @@ namespace DORLAVEX.DAL
               /// <param name="TxObject">TxObject 类型:System.Data.SqlClient.SqlTransaction(事务对象)</param>
               public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.SysLanguageMaster objSysLanguageMaster, IDbTransaction TxObject)
               {
-                  StringBuilder sbSql = new StringBuilder();
+                  StringBuilder sbMessage = new StringBuilder();
                   DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
                   cllReturnInfo.RtnExecuteSuccess = true;
                   cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -886,7 +886,7 @@ namespace DORLAVEX.DAL
                   catch (Exception ex)
                   {
                       cllReturnInfo.RtnExecuteSuccess = false;
-                      cllReturnInfo.RtnLastOperateInfo = sbSql.ToString() + "\r\n" + ex.Message;
+                      cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 
                   }
                   return cllReturnInfo;

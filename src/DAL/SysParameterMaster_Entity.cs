@@ -776,7 +776,7 @@ namespace DORLAVEX.DAL
 
         public DORLAVEX.Model.ReturnInfo Save(System.Data.IDbConnection CnObject, DORLAVEX.Model.SysParameterMaster objSysParameterMaster, System.Data.IDbTransaction TxObject)
         {
-            StringBuilder strSQL = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DORLAVEX.DAL.DBHelper.StringEmpty;
@@ -799,7 +799,7 @@ namespace DORLAVEX.DAL
             catch (Exception ex)
             {
                 cllReturnInfo.RtnExecuteSuccess = false;
-                cllReturnInfo.RtnLastOperateInfo = strSQL.ToString() + "\r\n" + ex.Message;
+                cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return cllReturnInfo;
         }

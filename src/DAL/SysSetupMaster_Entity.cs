@@ -641,7 +641,7 @@ return rtnInfo;
         
         public ReturnInfo Save(IDbConnection CnObject, SysSetupMaster objSysSetupMaster, IDbTransaction TxObject)
         {
-            StringBuilder strSql = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo rtnInfo = new ReturnInfo();
             rtnInfo.RtnExecuteSuccess = true;
             rtnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -665,7 +665,7 @@ return rtnInfo;
             catch (Exception ex)
             {
                 rtnInfo.RtnExecuteSuccess = false;
-                rtnInfo.RtnLastOperateInfo = strSql.ToString() + "\r\n" + ex.Message;
+                rtnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 
             }
 

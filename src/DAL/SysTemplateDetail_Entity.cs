@@ -657,7 +657,7 @@ namespace DORLAVEX.DAL
 		// 方法Save(更新数据) 
 		public DORLAVEX.Model.ReturnInfo Save(System.Data.IDbConnection CnObject, DORLAVEX.Model.SysTemplateDetail objSysTemplateDetail, System.Data.IDbTransaction TxObject)
 		{
-			System.Text.StringBuilder strSQL = new System.Text.StringBuilder();
+			System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
 			DORLAVEX.Model.ReturnInfo rtnReturnInfo = new DORLAVEX.Model.ReturnInfo();
 			rtnReturnInfo.RtnExecuteSuccess = true;
 			rtnReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -680,7 +680,7 @@ namespace DORLAVEX.DAL
 			catch (Exception ex)
 			{
 				rtnReturnInfo.RtnExecuteSuccess = false;
-				rtnReturnInfo.RtnLastOperateInfo = strSQL + "\r\n" + ex.Message;
+				rtnReturnInfo.RtnLastOperateInfo = sbMessage + "\r\n" + ex.Message;
 			}
 			return rtnReturnInfo;
 

@@ -617,7 +617,7 @@ Parameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTRANSPORTCOMPA
 
 		public ReturnInfo Save(IDbConnection CnObject, TransportCompanyMaster objTransportCompanyMaster, IDbTransaction TxObject)
 		{
-			StringBuilder strCommandText=new StringBuilder();
+			StringBuilder sbMessage=new StringBuilder();
             ReturnInfo rtnInfo = new ReturnInfo();
 
             rtnInfo.RtnExecuteSuccess = true;
@@ -642,7 +642,7 @@ Parameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassTRANSPORTCOMPA
             catch (Exception ExecptionErr)
             {
                 rtnInfo.RtnExecuteSuccess = false;
-                rtnInfo.RtnLastOperateInfo = strCommandText.ToString() + "\r\n" + ExecptionErr.Message;
+                rtnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ExecptionErr.Message;
             } 
 
             return rtnInfo;

@@ -1018,7 +1018,7 @@ namespace DORLAVEX.DAL//custom module
         /// </summary>
         public ReturnInfo Save(IDbConnection CnObject, TxAutoNo objTxAutoNo, IDbTransaction TxObject)
         {
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             //初始化cllReturnInfo对像
             ReturnInfo cllReturnInfo = new ReturnInfo();
             cllReturnInfo.RtnExecuteSuccess = true;
@@ -1043,7 +1043,7 @@ namespace DORLAVEX.DAL//custom module
             catch (Exception ex)
             {//执行失败
                 cllReturnInfo.RtnExecuteSuccess = false;
-                cllReturnInfo.RtnLastOperateInfo = sb.ToString() + "\r\n" + ex.Message;
+                cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 
             }
             return cllReturnInfo;
