@@ -1442,10 +1442,10 @@ namespace DORLAVEX.DAL
 					switch (dtSave.Rows[i].RowState)
 					{
 						case System.Data.DataRowState.Deleted:
-							EmployeeMaster objEmployeeMaster0 = new EmployeeMaster();
-							DataTableToProperty(dtSave, i, objEmployeeMaster0, false);
-							objReturnInfo = Delete(CnObject, objEmployeeMaster0, TxObject);
-							objEmployeeMaster0 = null;
+							EmployeeMaster objEmployeeMasterDeleted = new EmployeeMaster();
+							DataTableToProperty(dtSave, i, objEmployeeMasterDeleted, false);
+							objReturnInfo = Delete(CnObject, objEmployeeMasterDeleted, TxObject);
+							objEmployeeMasterDeleted = null;
 							if (objReturnInfo.RtnExecuteSuccess == false)
 							{
 								return objReturnInfo;
@@ -1461,9 +1461,9 @@ namespace DORLAVEX.DAL
 					switch (dtSave.Rows[i].RowState)
 					{
 						case System.Data.DataRowState.Modified:
-							EmployeeMaster objEmployeeMaster1 = new EmployeeMaster();
-							DataTableToProperty(dtSave, i, objEmployeeMaster1, false);
-							objReturnInfo = Save(CnObject, objEmployeeMaster1, TxObject);
+							EmployeeMaster objEmployeeMasterModified = new EmployeeMaster();
+							DataTableToProperty(dtSave, i, objEmployeeMasterModified, false);
+							objReturnInfo = Save(CnObject, objEmployeeMasterModified, TxObject);
 							if (objReturnInfo.RtnExecuteSuccess == false)
 							{
 								return objReturnInfo;
@@ -1479,9 +1479,9 @@ namespace DORLAVEX.DAL
 					switch (dtSave.Rows[i].RowState)
 					{
 						case System.Data.DataRowState.Added:
-							EmployeeMaster objEmployeeMaster2 = new EmployeeMaster();
-							DataTableToProperty(dtSave, i, objEmployeeMaster2, false);
-							objReturnInfo = Save(CnObject, objEmployeeMaster2, TxObject);
+							EmployeeMaster objEmployeeMasterAdded = new EmployeeMaster();
+							DataTableToProperty(dtSave, i, objEmployeeMasterAdded, false);
+							objReturnInfo = Save(CnObject, objEmployeeMasterAdded, TxObject);
 							if (objReturnInfo.RtnExecuteSuccess == false)
 							{
 								return objReturnInfo;
@@ -1861,9 +1861,9 @@ namespace DORLAVEX.DAL
 				dtTmp = DBHelper.GetTableByIDBConnection(CnObject, strSql.ToString(),TxObject);
 				for (int i = 0; i < dtTmp.Rows.Count; i++)
 				{
-					EmployeeMaster objEmployeeMastertmp = new EmployeeMaster();
-					DataTableToProperty(dtTmp, i, objEmployeeMastertmp, true);
-					lstEmployeeMaster.Add(objEmployeeMastertmp);
+					EmployeeMaster objEmployeeMaster = new EmployeeMaster();
+					DataTableToProperty(dtTmp, i, objEmployeeMaster, true);
+					lstEmployeeMaster.Add(objEmployeeMaster);
 				}
 				cllReturnInfo.RtnExecuteSuccess = true;
 				cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;

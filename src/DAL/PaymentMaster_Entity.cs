@@ -1107,10 +1107,10 @@ namespace DORLAVEX.DAL
 					strbySQL.Append(strOrderBy);
 				}
 				dtTmp = DBHelper.GetTableByIDBConnection(CnObject,strbySQL.ToString() ,TxObject);
-				for (int kk =0 ; kk < dtTmp.Rows.Count;kk++)
+				for (int intRow =0 ; intRow < dtTmp.Rows.Count;intRow++)
 				{
 					DORLAVEX.Model.PaymentMaster objPaymentMaster = new DORLAVEX.Model.PaymentMaster();
-					DataTableToProperty(dtTmp, kk, objPaymentMaster,true);
+					DataTableToProperty(dtTmp, intRow, objPaymentMaster,true);
 					lstTmp.Add(objPaymentMaster);
 				}
 				cllReturnInfo.RtnExecuteSuccess = true;

@@ -1124,11 +1124,11 @@ namespace DORLAVEX.DAL//custom module
                     {
                         case DataRowState.Deleted:
                             //构造新类
-                            TxAutoNo objTxAutoNo_1 = new TxAutoNo();
+                            TxAutoNo objTxAutoNo = new TxAutoNo();
                             //赋值
-                            DataTableToProperty(dtSave, i, objTxAutoNo_1, false);
-                            cllReturnInfo = Delete(CnObject, objTxAutoNo_1, TxObject);
-                            objTxAutoNo_1 = null;
+                            DataTableToProperty(dtSave, i, objTxAutoNo, false);
+                            cllReturnInfo = Delete(CnObject, objTxAutoNo, TxObject);
+                            objTxAutoNo = null;
                             if (!cllReturnInfo.RtnExecuteSuccess)
                             {//出错返回出错信息
                                 return cllReturnInfo;
@@ -1144,10 +1144,10 @@ namespace DORLAVEX.DAL//custom module
                     {
                         case DataRowState.Modified:
                             //构造新类
-                            TxAutoNo objTxAutoNo_1 = new TxAutoNo();
+                            TxAutoNo objTxAutoNo = new TxAutoNo();
                             //赋值
-                            DataTableToProperty(dtSave, i, objTxAutoNo_1, false);
-                            cllReturnInfo = Save(CnObject, objTxAutoNo_1, TxObject);
+                            DataTableToProperty(dtSave, i, objTxAutoNo, false);
+                            cllReturnInfo = Save(CnObject, objTxAutoNo, TxObject);
                             if (!cllReturnInfo.RtnExecuteSuccess)
                             {//出错返回出错信息
                                 return cllReturnInfo;
@@ -1163,10 +1163,10 @@ namespace DORLAVEX.DAL//custom module
                     {
                         case DataRowState.Added:
                             //构造新类
-                            TxAutoNo objTxAutoNo_1 = new TxAutoNo();
+                            TxAutoNo objTxAutoNo = new TxAutoNo();
                             //赋值
-                            DataTableToProperty(dtSave, i, objTxAutoNo_1, false);
-                            cllReturnInfo = Save(CnObject, objTxAutoNo_1, TxObject);
+                            DataTableToProperty(dtSave, i, objTxAutoNo, false);
+                            cllReturnInfo = Save(CnObject, objTxAutoNo, TxObject);
                             if (!cllReturnInfo.RtnExecuteSuccess)
                             {//出错返回出错信息
                                 return cllReturnInfo;
