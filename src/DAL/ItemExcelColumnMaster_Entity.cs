@@ -1150,7 +1150,7 @@ namespace DORLAVEX.DAL
 		///<returns>Extension File List: ItemExcelColumnMaster</returns>
 		public IList<ItemExcelColumnMaster> GetListByWhere(IDbConnection CnObject , string strSelectField , string strWhere , string strOrderBy , IDbTransaction TxObject)
 		{
-			IList<ItemExcelColumnMaster> objItemExcelColumnMaster = new List<ItemExcelColumnMaster>();
+			IList<ItemExcelColumnMaster> lstItemExcelColumnMaster = new List<ItemExcelColumnMaster>();
 			cllReturnInfo.RtnExecuteSuccess = true;
 			cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
 			cllReturnInfo.RtnRecordCount = -1;
@@ -1178,9 +1178,9 @@ namespace DORLAVEX.DAL
 				
 				for(int i = 0;i < objData.Rows.Count ; i++)
 				{
-					ItemExcelColumnMaster objItemExcelColumnMaster_Tmp = new ItemExcelColumnMaster();
-					DataTableToProperty(objData ,i ,objItemExcelColumnMaster_Tmp, true);
-					objItemExcelColumnMaster.Add(objItemExcelColumnMaster_Tmp);
+					ItemExcelColumnMaster objItemExcelColumnMaster = new ItemExcelColumnMaster();
+					DataTableToProperty(objData ,i ,objItemExcelColumnMaster, true);
+					lstItemExcelColumnMaster.Add(objItemExcelColumnMaster);
 				}
 
 				cllReturnInfo.RtnExecuteSuccess = true;
@@ -1193,7 +1193,7 @@ namespace DORLAVEX.DAL
 				cllReturnInfo.RtnLastOperateInfo = ex.Message;
 				throw new Exception(ex.Message);
 			}
-			return objItemExcelColumnMaster;
+			return lstItemExcelColumnMaster;
 		}
 
 		///<summary>
