@@ -25,10 +25,10 @@ namespace DORLAVEX.DAL
 		{
 			
 			//Prepare Return Info.---------------------------------
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = -1;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = -1;
 			//-------------------------------------------------------------
 
 			List<IDataParameter> cmdParms = new List<IDataParameter>();
@@ -76,16 +76,16 @@ namespace DORLAVEX.DAL
 				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY", DbType.String, objItemColumnLeasedTypeMaster.UpdatedBy,false));
 				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE", DbType.DateTime, objItemColumnLeasedTypeMaster.UpdatedDate,false));
 
-				mReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
-				mReturn.RtnExecuteSuccess = true;
+				objReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
+				objReturn.RtnExecuteSuccess = true;
 			}
 			catch (Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
             }
 
-			return mReturn;
+			return objReturn;
 		}
 
 		/// <summary>
@@ -130,10 +130,10 @@ namespace DORLAVEX.DAL
 		public DORLAVEX.Model.ReturnInfo Delete(IDbConnection CnObject, DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster, IDbTransaction TxObject)
 		{
 			
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = -1;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = -1;
 
 			List<IDataParameter> cmdParms = new List<IDataParameter>();
 			
@@ -147,16 +147,16 @@ namespace DORLAVEX.DAL
 				strSql.Append("ITEMLEASEDTYPEID =  @OriginalClassITEMLEASEDTYPEID");
 				cmdParms.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassITEMLEASEDTYPEID", DbType.String, objItemColumnLeasedTypeMaster.OriginalClass.ItemLeasedTypeID));
 
-				mReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
-				mReturn.RtnExecuteSuccess = true;
+				objReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
+				objReturn.RtnExecuteSuccess = true;
 			}
 			catch (Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
             }
 
-			return mReturn;
+			return objReturn;
 		}
 
 		/// <summary>
@@ -167,27 +167,27 @@ namespace DORLAVEX.DAL
 		{
 			
 			//Prepare Return Info.---------------------------------
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = -1;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = -1;
 			//-------------------------------------------------------------
 			try	
 			{
 				//Connect DB.
 				using(IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
 				{				
-					mReturn = Delete(CnObject,objItemColumnLeasedTypeMaster, null);
+					objReturn = Delete(CnObject,objItemColumnLeasedTypeMaster, null);
 					DBHelper.CloseConnection(CnObject);
 				}
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
 			}
 
-			return mReturn;
+			return objReturn;
 		}
 
 		#endregion
@@ -203,10 +203,10 @@ namespace DORLAVEX.DAL
 		{
 			
 			//Prepare Return Info.---------------------------------
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = -1;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = -1;
 			//-------------------------------------------------------------
 			
 			try	
@@ -218,16 +218,16 @@ namespace DORLAVEX.DAL
 					strSql.Append(" Where ");
 					strSql.Append(strWhere);
 				}
-				mReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), TxObject);
-				mReturn.RtnExecuteSuccess = true;
+				objReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), TxObject);
+				objReturn.RtnExecuteSuccess = true;
 			}
 			catch (Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
             }
 
-			return mReturn;
+			return objReturn;
 		}
 
 		/// <summary>
@@ -238,27 +238,27 @@ namespace DORLAVEX.DAL
 		{
 			
 			//Prepare Return Info.---------------------------------
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = -1;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = -1;
 			//-------------------------------------------------------------
 			
 			try
 			{
 				using(IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
 				{			
-					mReturn = DeleteByWhere(CnObject, strWhere,null);
+					objReturn = DeleteByWhere(CnObject, strWhere,null);
 					DBHelper.CloseConnection(CnObject);
 				}
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
 			}
 
-			return mReturn;
+			return objReturn;
 		}
 		#endregion
 
@@ -272,10 +272,10 @@ namespace DORLAVEX.DAL
 		{
 
 			//Prepare Return Info.---------------------------------
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = -1;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = -1;
 			//-------------------------------------------------------------
 			bool blnHasOneFieldUpd = false;
 			List<IDataParameter> cmdParms = new List<IDataParameter>();
@@ -379,21 +379,21 @@ namespace DORLAVEX.DAL
 
 				if (blnHasOneFieldUpd) 
 				{
-					mReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
+					objReturn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strSql.ToString(), cmdParms, TxObject);
 				}
 				else 
 				{
-					mReturn.RtnRecordCount = 0;
+					objReturn.RtnRecordCount = 0;
 				}
-				mReturn.RtnExecuteSuccess = true;
+				objReturn.RtnExecuteSuccess = true;
 			}
 			catch (Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
             }
 
-			return mReturn;
+			return objReturn;
         }
 
 		/// <summary>
@@ -834,32 +834,32 @@ namespace DORLAVEX.DAL
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster, IDbTransaction TxObject)
 		{
 		StringBuilder strExecuteMessage= new StringBuilder();
-		DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-		mReturn.RtnExecuteSuccess = true;
-		mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-		mReturn.RtnRecordCount = -1;
+		DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+		objReturn.RtnExecuteSuccess = true;
+		objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+		objReturn.RtnRecordCount = -1;
 			try
 			{
 				if (objItemColumnLeasedTypeMaster.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Deleted)
 				{
-					mReturn = Delete(CnObject, objItemColumnLeasedTypeMaster, TxObject);
+					objReturn = Delete(CnObject, objItemColumnLeasedTypeMaster, TxObject);
 				}
 				else if (objItemColumnLeasedTypeMaster.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Modified)
 				{
-					mReturn = Update(CnObject, objItemColumnLeasedTypeMaster, TxObject);
+					objReturn = Update(CnObject, objItemColumnLeasedTypeMaster, TxObject);
 				}
 				else if (objItemColumnLeasedTypeMaster.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.New)
 				{
-					mReturn = Insert(CnObject, objItemColumnLeasedTypeMaster, TxObject);
+					objReturn = Insert(CnObject, objItemColumnLeasedTypeMaster, TxObject);
 				}
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-                mReturn.RtnLastOperateInfo = strExecuteMessage.ToString() + "\r\n" + ex.Message;
+				objReturn.RtnExecuteSuccess = false;
+                objReturn.RtnLastOperateInfo = strExecuteMessage.ToString() + "\r\n" + ex.Message;
 			}
 
-			return mReturn;
+			return objReturn;
 		}
 
 		public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster)
@@ -904,10 +904,10 @@ namespace DORLAVEX.DAL
 		public DORLAVEX.Model.ReturnInfo SaveDataTable(IDbConnection CnObject, DataTable dtSave, IDbTransaction TxObject)
 		{
 
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = 0;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = 0;
 			int intRow;
 
 			try	
@@ -920,11 +920,11 @@ namespace DORLAVEX.DAL
 						
 					DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster = new DORLAVEX.Model.ItemColumnLeasedTypeMaster() ;
 					DataTableToProperty(dtSave, intRow, objItemColumnLeasedTypeMaster, false);
-					mReturn = Delete(CnObject, objItemColumnLeasedTypeMaster,TxObject);
+					objReturn = Delete(CnObject, objItemColumnLeasedTypeMaster,TxObject);
 					objItemColumnLeasedTypeMaster = null;
-					if (!mReturn.RtnExecuteSuccess)
+					if (!objReturn.RtnExecuteSuccess)
 					{
-						return mReturn;
+						return objReturn;
 					}
 					inti = inti + 1;
 				}
@@ -935,10 +935,10 @@ namespace DORLAVEX.DAL
 						
 					DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster = new DORLAVEX.Model.ItemColumnLeasedTypeMaster() ;
 					DataTableToProperty(dtSave, intRow, objItemColumnLeasedTypeMaster, false);
-					mReturn = Save(CnObject, objItemColumnLeasedTypeMaster,TxObject);
-					if (!mReturn.RtnExecuteSuccess)
+					objReturn = Save(CnObject, objItemColumnLeasedTypeMaster,TxObject);
+					if (!objReturn.RtnExecuteSuccess)
 					{
-						return mReturn;
+						return objReturn;
 					}
 					inti = inti + 1;
 				}
@@ -949,49 +949,49 @@ namespace DORLAVEX.DAL
 						
 					DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster = new DORLAVEX.Model.ItemColumnLeasedTypeMaster() ;
 					DataTableToProperty(dtSave, intRow, objItemColumnLeasedTypeMaster, false);
-					mReturn = Save(CnObject, objItemColumnLeasedTypeMaster,TxObject);
-					if (!mReturn.RtnExecuteSuccess)
+					objReturn = Save(CnObject, objItemColumnLeasedTypeMaster,TxObject);
+					if (!objReturn.RtnExecuteSuccess)
 					{
-						return mReturn;
+						return objReturn;
 					}
 					inti = inti + 1;
 				}
 
-				mReturn.RtnRecordCount = inti;
-				return mReturn;
+				objReturn.RtnRecordCount = inti;
+				return objReturn;
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
-				return mReturn;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
+				return objReturn;
 			}
 		}
 
 		public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
 		{
 
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = 0;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = 0;
 			try	
 			{
 				//Connect DB.
 				using(IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
-					mReturn = SaveDataTable(CnObject, dtSave,TxObject);
-					DBHelper.CloseTransaction(TxObject, mReturn.RtnExecuteSuccess);
+					objReturn = SaveDataTable(CnObject, dtSave,TxObject);
+					DBHelper.CloseTransaction(TxObject, objReturn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
-					return mReturn;
+					return objReturn;
 				}
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
-				return mReturn;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
+				return objReturn;
 			}
 		}
 		#endregion
@@ -999,10 +999,10 @@ namespace DORLAVEX.DAL
 		public DORLAVEX.Model.ReturnInfo SaveList(IDbConnection CnObject, IList<DORLAVEX.Model.ItemColumnLeasedTypeMaster> lstData, IDbTransaction TxObject)
 		{
 
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = 0;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = 0;
 			int inti = 0;
 			try	
 			{
@@ -1011,10 +1011,10 @@ namespace DORLAVEX.DAL
 				{
 					if (lstData[intRow].RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Deleted)
 					{
-						mReturn = Delete(CnObject, lstData[intRow],TxObject);
-						if (!mReturn.RtnExecuteSuccess)
+						objReturn = Delete(CnObject, lstData[intRow],TxObject);
+						if (!objReturn.RtnExecuteSuccess)
 						{
-							return mReturn;
+							return objReturn;
 						}
 						inti = inti + 1;
 					}
@@ -1023,10 +1023,10 @@ namespace DORLAVEX.DAL
 				{
 					if (lstData[intRow].RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.Modified)
 					{
-						mReturn = Update(CnObject, lstData[intRow],TxObject);
-						if (!mReturn.RtnExecuteSuccess)
+						objReturn = Update(CnObject, lstData[intRow],TxObject);
+						if (!objReturn.RtnExecuteSuccess)
 						{
-							return mReturn;
+							return objReturn;
 						}
 						inti = inti + 1;
 					}
@@ -1035,22 +1035,22 @@ namespace DORLAVEX.DAL
 				{
 					if (lstData[intRow].RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.New)
 					{
-						mReturn = Insert(CnObject, lstData[intRow],TxObject);
-						if (!mReturn.RtnExecuteSuccess)
+						objReturn = Insert(CnObject, lstData[intRow],TxObject);
+						if (!objReturn.RtnExecuteSuccess)
 						{
-							return mReturn;
+							return objReturn;
 						}
 						inti = inti + 1;
 					}
 				}
-				mReturn.RtnRecordCount = inti;
-				return mReturn;
+				objReturn.RtnRecordCount = inti;
+				return objReturn;
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
-				return mReturn;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
+				return objReturn;
 			}
 		}
 
@@ -1058,10 +1058,10 @@ namespace DORLAVEX.DAL
 		{
 
 			//Prepare Return Info.---------------------------------
-			DORLAVEX.Model.ReturnInfo mReturn = new DORLAVEX.Model.ReturnInfo();
-			mReturn.RtnExecuteSuccess = true;
-			mReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
-			mReturn.RtnRecordCount = 0;
+			DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
+			objReturn.RtnExecuteSuccess = true;
+			objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
+			objReturn.RtnRecordCount = 0;
 			//-------------------------------------------------------------
 			try	
 			{
@@ -1069,17 +1069,17 @@ namespace DORLAVEX.DAL
 				using(IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
 				{
 					IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
-					mReturn = SaveList(CnObject, lstData,TxObject);
-					DBHelper.CloseTransaction(TxObject, mReturn.RtnExecuteSuccess);
+					objReturn = SaveList(CnObject, lstData,TxObject);
+					DBHelper.CloseTransaction(TxObject, objReturn.RtnExecuteSuccess);
 					DBHelper.CloseConnection(CnObject);
 				}
-				return mReturn;
+				return objReturn;
 			}
 			catch(Exception ex)
 			{
-				mReturn.RtnExecuteSuccess = false;
-				mReturn.RtnLastOperateInfo = ex.Message;
-				return mReturn;
+				objReturn.RtnExecuteSuccess = false;
+				objReturn.RtnLastOperateInfo = ex.Message;
+				return objReturn;
 			}
 		}
 		#endregion
@@ -1311,9 +1311,9 @@ namespace DORLAVEX.DAL
 				dtTmp = DBHelper.GetTableByIDBConnection(CnObject,strSql.ToString(), TxObject);
 				for (int intRow = 0; intRow < dtTmp.Rows.Count; intRow++)
 				{
-					DORLAVEX.Model.ItemColumnLeasedTypeMaster mObj = new DORLAVEX.Model.ItemColumnLeasedTypeMaster();
-					DataTableToProperty(dtTmp, intRow, mObj, true);
-					lstReturn.Add(mObj);
+					DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster = new DORLAVEX.Model.ItemColumnLeasedTypeMaster();
+					DataTableToProperty(dtTmp, intRow, objItemColumnLeasedTypeMaster, true);
+					lstReturn.Add(objItemColumnLeasedTypeMaster);
 				}
 				cllReturnInfo.RtnExecuteSuccess = true;
 				cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty; 
