@@ -10,7 +10,7 @@ namespace DORLAVEX.DAL
     {
         public DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
 
-        #region - Interface Zon -
+        #region - Insert, Delete, Update and Save -
 
         public DORLAVEX.Model.ReturnInfo Insert(System.Data.IDbConnection CnObject, DORLAVEX.Model.OrderDetailRouterS objOrderDetailRouterS, System.Data.IDbTransaction TxObject)
         {
@@ -1724,7 +1724,7 @@ namespace DORLAVEX.DAL
 
         #endregion
 
-        #region - Class Interface Zon -
+        #region - View and Queries -
 
         public DORLAVEX.Model.OrderDetailRouterS View(System.Data.IDbConnection CnObject, string strOrderID, string strItemRouterID, System.Data.IDbTransaction TxObject)
         {
