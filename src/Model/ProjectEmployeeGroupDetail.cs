@@ -387,7 +387,7 @@ namespace DORLAVEX.Model
 		#endregion
 
 		#region memOther
-		private string mblnRtnLastOperateInfo;
+		private string mstrRtnLastOperateInfo;
 		private bool mblnRtnExecuteSuccess;
 		/// <summary>
 		/// Defaults to 0 rather than the 1 given in DefaultValue. The row status has to be set
@@ -398,8 +398,8 @@ namespace DORLAVEX.Model
 		[DefaultValue("")]
 		public string RtnLastOperateInfo
 		{
-			get {return this.mblnRtnLastOperateInfo;}
-			set {this.mblnRtnLastOperateInfo = value;}
+			get {return this.mstrRtnLastOperateInfo;}
+			set {this.mstrRtnLastOperateInfo = value;}
 		}
 
 		[DefaultValue(true)]

@@ -650,10 +650,7 @@ namespace DORLAVEX.Model
 		#endregion
 
 		#region memOther
-		/// <summary>
-		/// The field name carries a bool prefix, but it holds a string message.
-		/// </summary>
-		private string mblnRtnLastOperateInfo;
+		private string mstrRtnLastOperateInfo;
 		private bool mblnRtnExecuteSuccess;
 		/// <summary>
 		/// Starts at 0, not the 1 named in DefaultValue. The setters compare against
@@ -665,8 +662,8 @@ namespace DORLAVEX.Model
 		[DefaultValue("")]
 		public string RtnLastOperateInfo
 		{
-			get {return this.mblnRtnLastOperateInfo;}
-			set {this.mblnRtnLastOperateInfo = value;}
+			get {return this.mstrRtnLastOperateInfo;}
+			set {this.mstrRtnLastOperateInfo = value;}
 		}
 
 		[DefaultValue(true)]
