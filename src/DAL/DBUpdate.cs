@@ -37,7 +37,7 @@ namespace DORLAVEX.DAL
 
             int intI;
             int intJ;
-            int intI1;
+            int intField;
 
             SQL = " Select " + DBHelper.SQLTop("10") + "* From " + strTableName + DBHelper.SQLLimit("10");
 
@@ -92,11 +92,11 @@ namespace DORLAVEX.DAL
                 dt = DBHelper.GetTableByIDBConnection(objServer, SQL, objTx);
                 for (intI = 0; intI < dt.Rows.Count; intI++)
                 {
-                    for (intI1 = 0; intI1 < objFieldList.Count; intI1++)
+                    for (intField = 0; intField < objFieldList.Count; intField++)
                     {
-                        if (objFieldList[intI1].ColumnName.ToUpper() == dt.Rows[intI]["COLUMN_NAME"].ToString().ToUpper())
+                        if (objFieldList[intField].ColumnName.ToUpper() == dt.Rows[intI]["COLUMN_NAME"].ToString().ToUpper())
                         {
-                            objFieldList[intI1].isAutoInt = true;
+                            objFieldList[intField].isAutoInt = true;
                             break;
                         }
                     }
@@ -110,11 +110,11 @@ namespace DORLAVEX.DAL
                 dt = DBHelper.GetTableByIDBConnection(objServer, SQL, objTx);
                 for (intI = 0; intI < dt.Rows.Count; intI++)
                 {
-                    for (intI1 = 0; intI1 < objFieldList.Count; intI1++)
+                    for (intField = 0; intField < objFieldList.Count; intField++)
                     {
-                        if (objFieldList[intI1].ColumnName.ToUpper() == dt.Rows[intI]["COLUMN_NAME"].ToString().ToUpper())
+                        if (objFieldList[intField].ColumnName.ToUpper() == dt.Rows[intI]["COLUMN_NAME"].ToString().ToUpper())
                         {
-                            objFieldList[intI1].isTimestamp = true;
+                            objFieldList[intField].isTimestamp = true;
                             break;
                         }
                     }
@@ -552,8 +552,8 @@ namespace DORLAVEX.DAL
 
             string strSQL = "";
             string strItem = "";
-            string strSQLItem1 = "";
-            string strSQLItem2 = "";
+            string strWherePK = "";
+            string strKeyColumns = "";
 
             try
             {
@@ -575,8 +575,8 @@ namespace DORLAVEX.DAL
                 for (intI = 0; intI < dtData.DefaultView.Count; intI++)
                 {
                     //设置主键
-                    strSQLItem1 = " Where ";
-                    strSQLItem2 = "";
+                    strWherePK = " Where ";
+                    strKeyColumns = "";
                     int intJ;
                     for (intJ = 0; intJ < objPrimaryKeyList.Count; intJ++)
                     {
@@ -588,30 +588,30 @@ namespace DORLAVEX.DAL
                         {
                             strItem = " And ";
                         }
-                        strSQLItem1 = strSQLItem1 + " [" + objPrimaryKeyList[intJ].ColumnName + "] ";
-                        strSQLItem2 = strSQLItem2 + " [" + objPrimaryKeyList[intJ].ColumnName + "] ";
+                        strWherePK = strWherePK + " [" + objPrimaryKeyList[intJ].ColumnName + "] ";
+                        strKeyColumns = strKeyColumns + " [" + objPrimaryKeyList[intJ].ColumnName + "] ";
                         switch (objPrimaryKeyList[intJ].DataType)
                         {
                             case "SYSTEM.STRING":
 
                                 if (dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName] == System.DBNull.Value)
                                 {
-                                    strSQLItem1 = strSQLItem1 + " is null ";
+                                    strWherePK = strWherePK + " is null ";
                                 }
                                 else
                                 {
-                                    strSQLItem1 = strSQLItem1 + " = " + DBHelper.FormatString(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName].ToString());
+                                    strWherePK = strWherePK + " = " + DBHelper.FormatString(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName].ToString());
                                 }
                                 break;
                             case "SYSTEM.DATETIME":
 
                                 if (dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName] == System.DBNull.Value)
                                 {
-                                    strSQLItem1 = strSQLItem1 + " is null ";
+                                    strWherePK = strWherePK + " is null ";
                                 }
                                 else
                                 {
-                                    strSQLItem1 = strSQLItem1 + " = " + DBHelper.FormatDate((DateTime)(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName]));
+                                    strWherePK = strWherePK + " = " + DBHelper.FormatDate((DateTime)(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName]));
                                 }
                                 break;
                             case "SYSTEM.DECIMAL":
@@ -622,11 +622,11 @@ namespace DORLAVEX.DAL
                             case "SYSTEM.INT16":
                                 if (dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName] == System.DBNull.Value)
                                 {
-                                    strSQLItem1 = strSQLItem1 + " is null ";
+                                    strWherePK = strWherePK + " is null ";
                                 }
                                 else
                                 {
-                                    strSQLItem1 = strSQLItem1 + " = " + FormatNumber(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName]);
+                                    strWherePK = strWherePK + " = " + FormatNumber(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName]);
                                 }
                                 break;
 
@@ -634,17 +634,17 @@ namespace DORLAVEX.DAL
 
                                 if (dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName] == System.DBNull.Value)
                                 {
-                                    strSQLItem1 = strSQLItem1 + " is null ";
+                                    strWherePK = strWherePK + " is null ";
                                 }
                                 else
                                 {
                                     if (Convert.ToBoolean(dtData.DefaultView[intI][objPrimaryKeyList[intJ].ColumnName]) == true)
                                     {
-                                        strSQLItem1 = strSQLItem1 + " =  1  ";
+                                        strWherePK = strWherePK + " =  1  ";
                                     }
                                     else
                                     {
-                                        strSQLItem1 = strSQLItem1 + " =  0  ";
+                                        strWherePK = strWherePK + " =  0  ";
                                     }
                                 }
                                 break;
@@ -652,14 +652,14 @@ namespace DORLAVEX.DAL
 
                         }
 
-                        strSQLItem1 = strSQLItem1 + strItem;
+                        strWherePK = strWherePK + strItem;
                         if (strItem.Length > 0)
                         {
-                            strSQLItem2 = strSQLItem2 + ",";
+                            strKeyColumns = strKeyColumns + ",";
                         }
                         else
                         {
-                            strSQLItem2 = strSQLItem2 + " ";
+                            strKeyColumns = strKeyColumns + " ";
                         }
 
                     }
@@ -671,7 +671,7 @@ namespace DORLAVEX.DAL
                     if (blnOnlyInsert == false)
                     {
 
-                        strSQL = strSQL + " if exists( Select " + strSQLItem2 + " From [" + strTableName + "] " + strSQLItem1 + "   )";
+                        strSQL = strSQL + " if exists( Select " + strKeyColumns + " From [" + strTableName + "] " + strWherePK + "   )";
                         strSQL = strSQL + "     Begin ";
 
 
@@ -795,7 +795,7 @@ namespace DORLAVEX.DAL
                                 strSQL = strSQL + strItem;
 
                             }
-                            strSQL = strSQL + " " + strSQLItem1;
+                            strSQL = strSQL + " " + strWherePK;
                         }
                         strSQL = strSQL + "     End ";
                         strSQL = strSQL + " Else ";
