@@ -49,8 +49,8 @@ namespace DORLAVEX.DAL
                     {
                         strSheet = strSheet + "$";
                     }
-                    OleDbDataAdapter odd = new OleDbDataAdapter(string.Format("select * from [{0}]", strSheet), oleConn);                
-                    odd.Fill(ds);
+                    OleDbDataAdapter oleAdapter = new OleDbDataAdapter(string.Format("select * from [{0}]", strSheet), oleConn);                
+                    oleAdapter.Fill(ds);
                 }
                 // The adapter fills a single table into the fresh DataSet, so Tables[0] is the
                 // sheet just read.
