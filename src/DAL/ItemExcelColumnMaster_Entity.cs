@@ -699,7 +699,7 @@ namespace DORLAVEX.DAL
 			cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
 			cllReturnInfo.RtnRecordCount = 0;
 
-			int intCountFlag = 0;
+			int intSaveCount = 0;
 			try
 			{
 				for(int i = 0; i < dtSave.Rows.Count; i++)
@@ -716,7 +716,7 @@ namespace DORLAVEX.DAL
 						{
 							return cllReturnInfo;
 						}
-						intCountFlag ++;
+						intSaveCount ++;
 					}
 				}				
 
@@ -733,7 +733,7 @@ namespace DORLAVEX.DAL
 						{
 							return cllReturnInfo;
 						}
-						intCountFlag ++;
+						intSaveCount ++;
 					}
 				}				
 
@@ -750,11 +750,11 @@ namespace DORLAVEX.DAL
 						{
 							return cllReturnInfo;
 						}
-						intCountFlag ++;
+						intSaveCount ++;
 					}
 				}
 
-				cllReturnInfo.RtnRecordCount = intCountFlag;
+				cllReturnInfo.RtnRecordCount = intSaveCount;
 				return cllReturnInfo;
 			}
 			catch (Exception ex)
@@ -814,7 +814,7 @@ namespace DORLAVEX.DAL
 			cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
 			cllReturnInfo.RtnRecordCount = 0;
 
-			int intCountFlag = 0;
+			int intSaveCount = 0;
 			try
 			{
 				for(int i = 0; i < lstData.Count; i++)
@@ -826,7 +826,7 @@ namespace DORLAVEX.DAL
 						{
 							return cllReturnInfo;
 						}
-						intCountFlag ++;
+						intSaveCount ++;
 					}
 				}				
 
@@ -839,7 +839,7 @@ namespace DORLAVEX.DAL
 						{
 							return cllReturnInfo;
 						}
-						intCountFlag ++;			
+						intSaveCount ++;			
 					}
 				}				
 
@@ -852,11 +852,11 @@ namespace DORLAVEX.DAL
 						{
 							return cllReturnInfo;
 						}
-						intCountFlag ++;
+						intSaveCount ++;
 					}
 				}
 
-				cllReturnInfo.RtnRecordCount = intCountFlag;
+				cllReturnInfo.RtnRecordCount = intSaveCount;
 				return cllReturnInfo;
 			}
 			catch (Exception ex)

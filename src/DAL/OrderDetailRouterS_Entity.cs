@@ -1536,7 +1536,7 @@ namespace DORLAVEX.DAL
             returnInfo.RtnExecuteSuccess = true;
             returnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             returnInfo.RtnRecordCount = 0;
-            int intCountFlag = 0;
+            int intSaveCount = 0;
 
             try
             {
@@ -1553,7 +1553,7 @@ namespace DORLAVEX.DAL
                             {
                                 return returnInfo; 
                             }
-                            intCountFlag = intCountFlag + 1;
+                            intSaveCount = intSaveCount + 1;
                             break;
                     }
                 }
@@ -1570,7 +1570,7 @@ namespace DORLAVEX.DAL
                             {
                                 return returnInfo; 
                             }
-                            intCountFlag = intCountFlag + 1;
+                            intSaveCount = intSaveCount + 1;
                             break;
                     }
                 }
@@ -1587,12 +1587,12 @@ namespace DORLAVEX.DAL
                             {
                                 return returnInfo; 
                             }
-                            intCountFlag = intCountFlag + 1;
+                            intSaveCount = intSaveCount + 1;
                             break;
                     }
                 }
 
-                returnInfo.RtnRecordCount = intCountFlag;
+                returnInfo.RtnRecordCount = intSaveCount;
                 return returnInfo;
             }
             catch (System.Exception e)
@@ -1635,7 +1635,7 @@ namespace DORLAVEX.DAL
             returnInfo.RtnExecuteSuccess = true;
             returnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             returnInfo.RtnRecordCount = 0;
-            int intCountFlag = 0;
+            int intSaveCount = 0;
 
             try
             {
@@ -1649,7 +1649,7 @@ namespace DORLAVEX.DAL
                             {
                                 return returnInfo; 
                             }
-                            intCountFlag = intCountFlag + 1;
+                            intSaveCount = intSaveCount + 1;
                             break;
                     }
                 }
@@ -1664,7 +1664,7 @@ namespace DORLAVEX.DAL
                             {
                                 return returnInfo; 
                             }
-                            intCountFlag = intCountFlag + 1;
+                            intSaveCount = intSaveCount + 1;
                             break;
                     }
                 }
@@ -1679,12 +1679,12 @@ namespace DORLAVEX.DAL
                             {
                                 return returnInfo; 
                             }
-                            intCountFlag = intCountFlag + 1;
+                            intSaveCount = intSaveCount + 1;
                             break;
                     }
                 }
 
-                returnInfo.RtnRecordCount = intCountFlag;
+                returnInfo.RtnRecordCount = intSaveCount;
                 return returnInfo;
             }
             catch (System.Exception e)
