@@ -1201,7 +1201,7 @@ namespace DORLAVEX.DAL
         /// </summary>
         public IList<ContinentMaster> GetListByWhere(IDbConnection CnObject, string strSelectField, string strWhere, string strOrderBy, IDbTransaction TxObject)
         {
-            IList<ContinentMaster> lstInfo = new List<ContinentMaster>();
+            IList<ContinentMaster> lstContinentMaster = new List<ContinentMaster>();
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
@@ -1223,9 +1223,9 @@ namespace DORLAVEX.DAL
                 dtTmp = DBHelper.GetTableByIDBConnection(CnObject, strSql.ToString(), TxObject);
                 for (int i = 0; i < dtTmp.Rows.Count; i++)
                 {
-                    ContinentMaster objInfo = new ContinentMaster();
-                    DataTableToProperty(dtTmp, i, objInfo, true);
-                    lstInfo.Add(objInfo);
+                    ContinentMaster objContinentMaster = new ContinentMaster();
+                    DataTableToProperty(dtTmp, i, objContinentMaster, true);
+                    lstContinentMaster.Add(objContinentMaster);
                 }
                 cllReturnInfo.RtnExecuteSuccess = true;
                 cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1238,14 +1238,14 @@ namespace DORLAVEX.DAL
                 cllReturnInfo.RtnLastOperateInfo = objException.Message;
                 throw (new Exception(objException.Message));
             }
-            return lstInfo;
+            return lstContinentMaster;
         }
         /// <summary>
         /// 按条件获取实体列表
         /// </summary>
         public IList<ContinentMaster> GetListByWhere(string strSelectField, string strWhere, string strOrderBy)
         {
-            IList<ContinentMaster> lstInfo = new List<ContinentMaster>();
+            IList<ContinentMaster> lstContinentMaster = new List<ContinentMaster>();
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             cllReturnInfo.RtnRecordCount = -1;
@@ -1254,14 +1254,14 @@ namespace DORLAVEX.DAL
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
-                    lstInfo = GetListByWhere(CnObject, strSelectField, strWhere, strOrderBy, null);
+                    lstContinentMaster = GetListByWhere(CnObject, strSelectField, strWhere, strOrderBy, null);
                     DBHelper.CloseConnection(CnObject);
 
                 }
 
                 cllReturnInfo.RtnExecuteSuccess = true;
                 cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
-                cllReturnInfo.RtnRecordCount = lstInfo.Count;
+                cllReturnInfo.RtnRecordCount = lstContinentMaster.Count;
             }
             catch (Exception objException)
             {
@@ -1269,7 +1269,7 @@ namespace DORLAVEX.DAL
                 cllReturnInfo.RtnLastOperateInfo = objException.Message;
                 throw (new Exception(objException.Message));
             }
-            return lstInfo;
+            return lstContinentMaster;
         }
 
         /// <summary>
