@@ -12,10 +12,10 @@ namespace DORLAVEX.DAL
         public DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
         public DORLAVEX.Model.ReturnInfo Insert(IDbConnection CnObject, DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster, IDbTransaction TxObject)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             List<IDataParameter> lstSqlCommandparameter = new List<IDataParameter>();
 
@@ -59,45 +59,45 @@ namespace DORLAVEX.DAL
                 lstSqlCommandparameter.Add(DBHelper.GetDataParameter(CnObject, "@CREATEDATE", DbType.DateTime, objItemColumnPriceTypeMaster.CreateDate, false));
                 lstSqlCommandparameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objItemColumnPriceTypeMaster.UpdatedBy, false));
                 lstSqlCommandparameter.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objItemColumnPriceTypeMaster.UpdatedDate, false));
-                objNewRow.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), lstSqlCommandparameter, TxObject);
-                objNewRow.RtnExecuteSuccess = true;
+                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), lstSqlCommandparameter, TxObject);
+                objReturnInfo.RtnExecuteSuccess = true;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
 
         public DORLAVEX.Model.ReturnInfo Insert(DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             try
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
-                    objNewRow = Insert(CnObject, objItemColumnPriceTypeMaster, null);
+                    objReturnInfo = Insert(CnObject, objItemColumnPriceTypeMaster, null);
                     DBHelper.CloseConnection(CnObject);
                 }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
         public DORLAVEX.Model.ReturnInfo Delete(IDbConnection CnObject, DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster, IDbTransaction TxObject)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             List<IDataParameter> lstSqlCommandparameter = new List<IDataParameter>();
 
@@ -108,45 +108,45 @@ namespace DORLAVEX.DAL
                 strSQLCommand.Append(" Where ");
                 strSQLCommand.Append("ITEMPRICETYPEID =  @OriginalClassITEMPRICETYPEID");
                 lstSqlCommandparameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassITEMPRICETYPEID", DbType.String, objItemColumnPriceTypeMaster.OriginalClass.ItemPriceTypeID));
-                objNewRow.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), lstSqlCommandparameter, TxObject);
-                objNewRow.RtnExecuteSuccess = true;
+                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), lstSqlCommandparameter, TxObject);
+                objReturnInfo.RtnExecuteSuccess = true;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
 
         public DORLAVEX.Model.ReturnInfo Delete(DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             try
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
-                    objNewRow = Delete(CnObject, objItemColumnPriceTypeMaster, null);
+                    objReturnInfo = Delete(CnObject, objItemColumnPriceTypeMaster, null);
                     DBHelper.CloseConnection(CnObject);
                 }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(IDbConnection CnObject, string strWhere, IDbTransaction TxObject)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             try
             {
@@ -157,45 +157,45 @@ namespace DORLAVEX.DAL
                     strSQLCommand.Append(" Where ");
                     strSQLCommand.Append(strWhere);
                 }
-                objNewRow.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), TxObject);
-                objNewRow.RtnExecuteSuccess = true;
+                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), TxObject);
+                objReturnInfo.RtnExecuteSuccess = true;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
 
         public DORLAVEX.Model.ReturnInfo DeleteByWhere(string strWhere)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             try
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
-                    objNewRow = DeleteByWhere(CnObject, strWhere, null);
+                    objReturnInfo = DeleteByWhere(CnObject, strWhere, null);
                     DBHelper.CloseConnection(CnObject);
                 }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
         public DORLAVEX.Model.ReturnInfo Update(IDbConnection CnObject, DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster, IDbTransaction TxObject)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
             bool blnChanged = false;
             List<IDataParameter> lstSqlCommandparameter = new List<IDataParameter>();
 
@@ -294,42 +294,42 @@ namespace DORLAVEX.DAL
                 lstSqlCommandparameter.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassITEMPRICETYPEID", DbType.String, objItemColumnPriceTypeMaster.OriginalClass.ItemPriceTypeID));
                 if (blnChanged)
                 {
-                    objNewRow.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), lstSqlCommandparameter, TxObject);
+                    objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQLCommand.ToString(), lstSqlCommandparameter, TxObject);
                 }
                 else
                 {
-                    objNewRow.RtnRecordCount = 0;
+                    objReturnInfo.RtnRecordCount = 0;
                 }
-                objNewRow.RtnExecuteSuccess = true;
+                objReturnInfo.RtnExecuteSuccess = true;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
         public DORLAVEX.Model.ReturnInfo Update(DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             try
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
-                    objNewRow = Update(CnObject, objItemColumnPriceTypeMaster, null);
+                    objReturnInfo = Update(CnObject, objItemColumnPriceTypeMaster, null);
                     DBHelper.CloseConnection(CnObject);
                 }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
 
         public void DataTableToProperty(DataTable dtTmp, int intRow, DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster, bool blnView)
@@ -726,41 +726,41 @@ namespace DORLAVEX.DAL
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster, IDbTransaction TxObject)
         {
             StringBuilder sbMessage = new StringBuilder();
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
             try
             {
                 if (objItemColumnPriceTypeMaster.RtnRowStatus == ObjectRowStatus.Deleted)
                 {
-                    objNewRow = Delete(CnObject, objItemColumnPriceTypeMaster, TxObject);
+                    objReturnInfo = Delete(CnObject, objItemColumnPriceTypeMaster, TxObject);
                 }
                 else
                     if (objItemColumnPriceTypeMaster.RtnRowStatus == ObjectRowStatus.Modified)
                     {
-                        objNewRow = Update(CnObject, objItemColumnPriceTypeMaster, TxObject);
+                        objReturnInfo = Update(CnObject, objItemColumnPriceTypeMaster, TxObject);
                     }
                     else
                         if (objItemColumnPriceTypeMaster.RtnRowStatus == ObjectRowStatus.New)
                         {
-                            objNewRow = Insert(CnObject, objItemColumnPriceTypeMaster, TxObject);
+                            objReturnInfo = Insert(CnObject, objItemColumnPriceTypeMaster, TxObject);
                         }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + Exc.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + Exc.Message;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
 
         public DORLAVEX.Model.ReturnInfo Save(DORLAVEX.Model.ItemColumnPriceTypeMaster objItemColumnPriceTypeMaster)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = -1;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = -1;
 
             try
             {
@@ -768,36 +768,36 @@ namespace DORLAVEX.DAL
                 {
                     if (objItemColumnPriceTypeMaster.RtnRowStatus == ObjectRowStatus.Deleted)
                     {
-                        objNewRow = Delete(CnObject, objItemColumnPriceTypeMaster, null);
+                        objReturnInfo = Delete(CnObject, objItemColumnPriceTypeMaster, null);
                     }
                     else
                         if (objItemColumnPriceTypeMaster.RtnRowStatus == ObjectRowStatus.Modified)
                         {
-                            objNewRow = Update(CnObject, objItemColumnPriceTypeMaster, null);
+                            objReturnInfo = Update(CnObject, objItemColumnPriceTypeMaster, null);
                         }
                         else
                             if (objItemColumnPriceTypeMaster.RtnRowStatus == ObjectRowStatus.New)
                             {
-                                objNewRow = Insert(CnObject, objItemColumnPriceTypeMaster, null);
+                                objReturnInfo = Insert(CnObject, objItemColumnPriceTypeMaster, null);
                             }
                     DBHelper.CloseConnection(CnObject);
                 }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
-                return objNewRow;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
+                return objReturnInfo;
             }
-            return objNewRow;
+            return objReturnInfo;
         }
 
         public DORLAVEX.Model.ReturnInfo SaveDataTable(IDbConnection CnObject, DataTable dtSave, IDbTransaction TxObject)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = 0;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = 0;
             int intRecord = 0;
 
             try
@@ -810,11 +810,11 @@ namespace DORLAVEX.DAL
                         case DataRowState.Deleted:
                             objItemColumnPriceTypeMaster = new DORLAVEX.Model.ItemColumnPriceTypeMaster();
                             DataTableToProperty(dtSave, iLoop, objItemColumnPriceTypeMaster, false);
-                            objNewRow = Delete(CnObject, objItemColumnPriceTypeMaster, TxObject);
+                            objReturnInfo = Delete(CnObject, objItemColumnPriceTypeMaster, TxObject);
                             objItemColumnPriceTypeMaster = null;
-                            if (!objNewRow.RtnExecuteSuccess)
+                            if (!objReturnInfo.RtnExecuteSuccess)
                             {
-                                return objNewRow;
+                                return objReturnInfo;
                             }
                             intRecord++;
                             break;
@@ -827,10 +827,10 @@ namespace DORLAVEX.DAL
                         case DataRowState.Modified:
                             objItemColumnPriceTypeMaster = new DORLAVEX.Model.ItemColumnPriceTypeMaster();
                             DataTableToProperty(dtSave, iLoop, objItemColumnPriceTypeMaster, false);
-                            objNewRow = Save(CnObject, objItemColumnPriceTypeMaster, TxObject);
-                            if (!objNewRow.RtnExecuteSuccess)
+                            objReturnInfo = Save(CnObject, objItemColumnPriceTypeMaster, TxObject);
+                            if (!objReturnInfo.RtnExecuteSuccess)
                             {
-                                return objNewRow;
+                                return objReturnInfo;
                             }
                             intRecord++;
                             break;
@@ -843,57 +843,57 @@ namespace DORLAVEX.DAL
                         case DataRowState.Added:
                             objItemColumnPriceTypeMaster = new DORLAVEX.Model.ItemColumnPriceTypeMaster();
                             DataTableToProperty(dtSave, iLoop, objItemColumnPriceTypeMaster, false);
-                            objNewRow = Save(CnObject, objItemColumnPriceTypeMaster, TxObject);
-                            if (!objNewRow.RtnExecuteSuccess)
+                            objReturnInfo = Save(CnObject, objItemColumnPriceTypeMaster, TxObject);
+                            if (!objReturnInfo.RtnExecuteSuccess)
                             {
-                                return objNewRow;
+                                return objReturnInfo;
                             }
                             intRecord++;
                             break;
                     }
                 }
-                objNewRow.RtnRecordCount = intRecord;
-                return objNewRow;
+                objReturnInfo.RtnRecordCount = intRecord;
+                return objReturnInfo;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
-                return objNewRow;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
+                return objReturnInfo;
             }
         }
 
         public DORLAVEX.Model.ReturnInfo SaveDataTable(DataTable dtSave)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = 0;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = 0;
 
             try
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
-                    objNewRow = SaveDataTable(CnObject, dtSave, TxObject);
-                    DBHelper.CloseTransaction(TxObject, objNewRow.RtnExecuteSuccess);
+                    objReturnInfo = SaveDataTable(CnObject, dtSave, TxObject);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
-                    return objNewRow;
+                    return objReturnInfo;
                 }
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
-                return objNewRow;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
+                return objReturnInfo;
             }
         }
         public DORLAVEX.Model.ReturnInfo SaveList(IDbConnection CnObject, System.Collections.Generic.IList<DORLAVEX.Model.ItemColumnPriceTypeMaster> lstData, IDbTransaction TxObject)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = 0;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = 0;
             int intRecord = 0;
 
             try
@@ -902,10 +902,10 @@ namespace DORLAVEX.DAL
                 {
                     if (lstData[iLoop].RtnRowStatus == ObjectRowStatus.Deleted)
                     {
-                        objNewRow = Delete(CnObject, lstData[iLoop], TxObject);
-                        if (!objNewRow.RtnExecuteSuccess)
+                        objReturnInfo = Delete(CnObject, lstData[iLoop], TxObject);
+                        if (!objReturnInfo.RtnExecuteSuccess)
                         {
-                            return objNewRow;
+                            return objReturnInfo;
                         }
                         intRecord++;
                     }
@@ -914,10 +914,10 @@ namespace DORLAVEX.DAL
                 {
                     if (lstData[iLoop].RtnRowStatus == ObjectRowStatus.Modified)
                     {
-                        objNewRow = Update(CnObject, lstData[iLoop], TxObject);
-                        if (!objNewRow.RtnExecuteSuccess)
+                        objReturnInfo = Update(CnObject, lstData[iLoop], TxObject);
+                        if (!objReturnInfo.RtnExecuteSuccess)
                         {
-                            return objNewRow;
+                            return objReturnInfo;
                         }
                         intRecord++;
                     }
@@ -926,47 +926,47 @@ namespace DORLAVEX.DAL
                 {
                     if (lstData[iLoop].RtnRowStatus == ObjectRowStatus.New)
                     {
-                        objNewRow = Insert(CnObject, lstData[iLoop], TxObject);
-                        if (!objNewRow.RtnExecuteSuccess)
+                        objReturnInfo = Insert(CnObject, lstData[iLoop], TxObject);
+                        if (!objReturnInfo.RtnExecuteSuccess)
                         {
-                            return objNewRow;
+                            return objReturnInfo;
                         }
                         intRecord++;
                     }
                 }
-                objNewRow.RtnRecordCount = intRecord;
-                return objNewRow;
+                objReturnInfo.RtnRecordCount = intRecord;
+                return objReturnInfo;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
-                return objNewRow;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
+                return objReturnInfo;
             }
         }
         public DORLAVEX.Model.ReturnInfo SaveList(System.Collections.Generic.IList<DORLAVEX.Model.ItemColumnPriceTypeMaster> lstData)
         {
-            DORLAVEX.Model.ReturnInfo objNewRow = new DORLAVEX.Model.ReturnInfo();
-            objNewRow.RtnExecuteSuccess = true;
-            objNewRow.RtnLastOperateInfo = DBHelper.StringEmpty;
-            objNewRow.RtnRecordCount = 0;
+            DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
+            objReturnInfo.RtnRecordCount = 0;
 
             try
             {
                 using (IDbConnection CnObject = DBHelper.OpenConnection(Common.GetConnectionString()))
                 {
                     IDbTransaction TxObject = DBHelper.OpenTransaction(CnObject);
-                    objNewRow = SaveList(CnObject, lstData, TxObject);
-                    DBHelper.CloseTransaction(TxObject, objNewRow.RtnExecuteSuccess);
+                    objReturnInfo = SaveList(CnObject, lstData, TxObject);
+                    DBHelper.CloseTransaction(TxObject, objReturnInfo.RtnExecuteSuccess);
                     DBHelper.CloseConnection(CnObject);
                 }
-                return objNewRow;
+                return objReturnInfo;
             }
             catch (Exception Exc)
             {
-                objNewRow.RtnExecuteSuccess = false;
-                objNewRow.RtnLastOperateInfo = Exc.Message;
-                return objNewRow;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = Exc.Message;
+                return objReturnInfo;
             }
         }
         public DORLAVEX.Model.ItemColumnPriceTypeMaster View(IDbConnection CnObject, string strItemPriceTypeID, IDbTransaction TxObject)
