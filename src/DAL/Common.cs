@@ -28,23 +28,23 @@ namespace DORLAVEX.DAL
         /// </summary>
         public static ReturnInfo RunCommand(IDbConnection CnObject, string strSQL, IDbTransaction TxObject)
         {
-            ReturnInfo clsR = new ReturnInfo();
-            clsR.RtnExecuteSuccess = true;
-            clsR.RtnLastOperateInfo = DBHelper.StringEmpty;
+            ReturnInfo objReturnInfo = new ReturnInfo();
+            objReturnInfo.RtnExecuteSuccess = true;
+            objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             // Stays -1 whenever the command throws, so callers can tell a failure apart from zero
             // affected rows.
-            clsR.RtnRecordCount = -1;
+            objReturnInfo.RtnRecordCount = -1;
             try
             {
-                clsR.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQL, TxObject);
-                clsR.RtnExecuteSuccess = true;
+                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strSQL, TxObject);
+                objReturnInfo.RtnExecuteSuccess = true;
             }
             catch (Exception eR)
             {
-                clsR.RtnExecuteSuccess = false;
-                clsR.RtnLastOperateInfo = eR.Message;
+                objReturnInfo.RtnExecuteSuccess = false;
+                objReturnInfo.RtnLastOperateInfo = eR.Message;
             }
-            return clsR;
+            return objReturnInfo;
         }
         /// <summary>
         /// The type name is lower-cased before matching. Any type not listed falls back to the
