@@ -1339,7 +1339,7 @@ namespace DORLAVEX.DAL
             RtnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             RtnInfo.RtnRecordCount = 0;
 
-            int lngTmpRecordCount = 0;
+            int intSaveCount = 0;
             try
             {
                 int i = 0;
@@ -1356,7 +1356,7 @@ namespace DORLAVEX.DAL
                         {
                             return RtnInfo;
                         }
-                        lngTmpRecordCount = lngTmpRecordCount + 1;
+                        intSaveCount = intSaveCount + 1;
                     }
                 }
 
@@ -1373,7 +1373,7 @@ namespace DORLAVEX.DAL
                         {
                             return RtnInfo;
                         }
-                        lngTmpRecordCount = lngTmpRecordCount + 1;
+                        intSaveCount = intSaveCount + 1;
                     }
                 }
 
@@ -1390,10 +1390,10 @@ namespace DORLAVEX.DAL
                         {
                             return RtnInfo;
                         }
-                        lngTmpRecordCount = lngTmpRecordCount + 1;
+                        intSaveCount = intSaveCount + 1;
                     }
                 }
-                RtnInfo.RtnRecordCount = lngTmpRecordCount;
+                RtnInfo.RtnRecordCount = intSaveCount;
                 return RtnInfo;
             }
             catch (Exception ex)
@@ -1451,7 +1451,7 @@ namespace DORLAVEX.DAL
             RtnInfo.RtnExecuteSuccess = true;
             RtnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             RtnInfo.RtnRecordCount = 0;
-            int lngTmpRecordCount = 0;
+            int intSaveCount = 0;
             try
             {
                 int i = 0;
@@ -1464,7 +1464,7 @@ namespace DORLAVEX.DAL
                         {
                             return RtnInfo;
                         }
-                        lngTmpRecordCount = lngTmpRecordCount + 1;
+                        intSaveCount = intSaveCount + 1;
                     }
                 }
 
@@ -1478,7 +1478,7 @@ namespace DORLAVEX.DAL
                         {
                             return RtnInfo;
                         }
-                        lngTmpRecordCount = lngTmpRecordCount + 1;
+                        intSaveCount = intSaveCount + 1;
                     }
                 }
 
@@ -1492,10 +1492,10 @@ namespace DORLAVEX.DAL
                         {
                             return RtnInfo;
                         }
-                        lngTmpRecordCount = lngTmpRecordCount + 1;
+                        intSaveCount = intSaveCount + 1;
                     }
                 }
-                RtnInfo.RtnRecordCount = lngTmpRecordCount;
+                RtnInfo.RtnRecordCount = intSaveCount;
                 return RtnInfo;
             }
             catch (Exception ex)
