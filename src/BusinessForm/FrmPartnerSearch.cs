@@ -99,68 +99,68 @@ namespace DORLAVEX.BusinessForm
             try
             {
                 StringBuilder SQLCmd = new StringBuilder();
-                string str2 = Common.FormComboBoxGetValue(this.cmb_Operation);
-                string str = "";
+                string strOperation = Common.FormComboBoxGetValue(this.cmb_Operation);
+                string strWhere = "";
                 // Checking both type boxes requires both flags to be 1, not either. With neither
                 // box checked, partners of any type are returned.
                 if (this.chk_CustomerFlag.Checked)
                 {
-                    str = str + " And CUSTOMERFLAG = 1";
+                    strWhere = strWhere + " And CUSTOMERFLAG = 1";
                 }
                 if (this.chk_RouterFlag.Checked)
                 {
-                    str = str + " And ROUTERFLAG = 1";
+                    strWhere = strWhere + " And ROUTERFLAG = 1";
                 }
                 // An explicit salesperson narrows to that one operator. Otherwise the
                 // employee-relation clause is added, so the result is still limited by operator
                 // even when the box is left empty.
                 if (Common.FormComboBoxGetValue(this.cmb_OperatorBy).Length > 0)
                 {
-                    str = str + " And OPERATORBY = " + DORLAVEX.DAL.DBHelper.FormatString(Common.FormComboBoxGetValue(this.cmb_OperatorBy));
+                    strWhere = strWhere + " And OPERATORBY = " + DORLAVEX.DAL.DBHelper.FormatString(Common.FormComboBoxGetValue(this.cmb_OperatorBy));
                 }
                 else
                 {
-                    str = str + CommonProject.GetEmployeeRelationWhere(" And OPERATORBY");
+                    strWhere = strWhere + CommonProject.GetEmployeeRelationWhere(" And OPERATORBY");
                 }
                 // The fuzzy text is matched against every listed column with OR, and the group is
                 // wrapped in parentheses so it stays one AND term beside the type and operator
                 // filters. Whitespace-only input adds no term.
                 if (this.Txt_FieldLike.Text.Trim().Length > 0)
                 {
-                    str = str + " And  ( ";
-                    str = str + "PARTNERMASTER.PARTNERSHORTNAME Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.PARTNERNAME Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.ROUTERFLAG Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.CUSTOMERFLAG Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.IPADDRESS Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.ADDRESS1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.ADDRESS2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.CONTACT1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.TELEPHONE1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.EMAIL1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.SKYPE1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.QQ1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.CONTACT2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.TELEPHONE2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.EMAIL2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.SKYPE2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.QQ2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                    str = str + "PARTNERMASTER.PARTNERREMARK Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim());
-                    str = str + " ) ";
+                    strWhere = strWhere + " And  ( ";
+                    strWhere = strWhere + "PARTNERMASTER.PARTNERSHORTNAME Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.PARTNERNAME Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.ROUTERFLAG Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.CUSTOMERFLAG Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.IPADDRESS Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.ADDRESS1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.ADDRESS2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.CONTACT1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.TELEPHONE1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.EMAIL1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.SKYPE1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.QQ1 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.CONTACT2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.TELEPHONE2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.EMAIL2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.SKYPE2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.QQ2 Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                    strWhere = strWhere + "PARTNERMASTER.PARTNERREMARK Like " + DORLAVEX.DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim());
+                    strWhere = strWhere + " ) ";
                 }
                 // The field-match filter appends the chosen column name as it stands, then the
                 // operator from cmb_Operation. Only the " Like " operator gets the like-formatted
                 // value, and every other operator gets a plain formatted string.
                 if (this.txt_MatchValue.Text.Trim().Length > 0)
                 {
-                    str = str + " And PARTNERMASTER." + Common.FormComboBoxGetValue(this.cmb_FieldMatch);
-                    if (str2 == " Like ")
+                    strWhere = strWhere + " And PARTNERMASTER." + Common.FormComboBoxGetValue(this.cmb_FieldMatch);
+                    if (strOperation == " Like ")
                     {
-                        str = str + str2 + DORLAVEX.DAL.DBHelper.FormatLikeString(this.txt_MatchValue.Text.Trim());
+                        strWhere = strWhere + strOperation + DORLAVEX.DAL.DBHelper.FormatLikeString(this.txt_MatchValue.Text.Trim());
                     }
                     else
                     {
-                        str = str + str2 + DORLAVEX.DAL.DBHelper.FormatString(this.txt_MatchValue.Text.Trim());
+                        strWhere = strWhere + strOperation + DORLAVEX.DAL.DBHelper.FormatString(this.txt_MatchValue.Text.Trim());
                     }
                 }
 
@@ -195,14 +195,14 @@ namespace DORLAVEX.BusinessForm
                 // is null for them.
                 SQLCmd.Append(" Left Join EMPLOYEEMASTER");
                 SQLCmd.Append(" On PARTNERMASTER.OPERATORBY=EMPLOYEEMASTER.EMPLOYEEID");
-                if (str.Length > 0)
+                if (strWhere.Length > 0)
                 {
                     // Every filter fragment starts with " And ", so trimming and dropping the
                     // first three characters removes the leading "And" and the WHERE clause begins
                     // with the first condition. Any new fragment must keep that prefix or this cut
                     // will eat part of its text.
-                    str = str.Trim().Substring(3);
-                    SQLCmd.Append(" Where " + str);
+                    strWhere = strWhere.Trim().Substring(3);
+                    SQLCmd.Append(" Where " + strWhere);
                 }
                 SQLCmd.Append(" Order By ");
                 SQLCmd.Append("PARTNERMASTER.PARTNERSHORTNAME");

@@ -223,23 +223,23 @@ namespace DORLAVEX.BusinessForm
             if (!blnInit)
             {
                 StringBuilder builder = new StringBuilder();
-                string str = Common.FormComboBoxGetValue(this.cmb_Operation);
-                string str2 = "";
+                string strOperation = Common.FormComboBoxGetValue(this.cmb_Operation);
+                string strFieldCondition = "";
                 // A blank or whitespace-only match value adds no field condition; only
                 // IO_AndWhere, if any, filters.
                 if (this.txt_MatchValue.Text.Trim().Length > 0)
                 {
-                    str2 = this.strTableName + "." + Common.FormComboBoxGetValue(this.cmb_FieldMatch);
+                    strFieldCondition = this.strTableName + "." + Common.FormComboBoxGetValue(this.cmb_FieldMatch);
                     // The operator compare is exact, spaces included, so only the " Like " combo
                     // value gets the like-pattern formatting; every other operator gets the plain
                     // quoted value.
-                    if (str == " Like ")
+                    if (strOperation == " Like ")
                     {
-                        str2 = str2 + str + DBHelper.FormatLikeString(this.txt_MatchValue.Text.Trim());
+                        strFieldCondition = strFieldCondition + strOperation + DBHelper.FormatLikeString(this.txt_MatchValue.Text.Trim());
                     }
                     else
                     {
-                        str2 = str2 + str + DBHelper.FormatString(this.txt_MatchValue.Text.Trim());
+                        strFieldCondition = strFieldCondition + strOperation + DBHelper.FormatString(this.txt_MatchValue.Text.Trim());
                     }
                 }
                 builder.Remove(0, builder.Length);
@@ -250,7 +250,7 @@ namespace DORLAVEX.BusinessForm
                 builder.Append(" From " + this.strTableName);
                 if (this.txt_MatchValue.Text.Trim().Length > 0)
                 {
-                    builder.Append(" Where " + str2);
+                    builder.Append(" Where " + strFieldCondition);
                     if (this.strAndWhere.Length > 0)
                     {
                         builder.Append(" And " + this.strAndWhere);
