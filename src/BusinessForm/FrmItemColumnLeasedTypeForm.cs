@@ -94,26 +94,26 @@ namespace DORLAVEX.BusinessForm
 
 		public override void UserDefine_LoadFilterAllRecords()
 		{
-			string text = "";
-			string text2 = null;
+			string strWhere = "";
+			string strErr = null;
 			// The field's data type decides how the filter value is validated and quoted.
 			string comboBoxDataSourceType = Common.GetComboBoxDataSourceType((DataTable)cmb_FieldID.DataSource, cmb_FieldID.SelectedValue.ToString());
-			text2 = Common.GetInputValue(txt_Value.Text, comboBoxDataSourceType, cmb_Operation.SelectedValue.ToString(), false);
-			if (text2.Length > 0)
+			strErr = Common.GetInputValue(txt_Value.Text, comboBoxDataSourceType, cmb_Operation.SelectedValue.ToString(), false);
+			if (strErr.Length > 0)
 			{
-				base.erp_Form.SetError(txt_Value, text2);
+				base.erp_Form.SetError(txt_Value, strErr);
 			}
 			else
 			{
 				base.erp_Form.SetError(txt_Value, "");
-				text = Common.GetFilterWhere("ITEMCOLUMNLEASEDTYPEMASTER." + cmb_FieldID.SelectedValue.ToString(), comboBoxDataSourceType, cmb_Operation.SelectedValue.ToString(), txt_Value.Text.Trim());
-				if (text.Length > 0)
+				strWhere = Common.GetFilterWhere("ITEMCOLUMNLEASEDTYPEMASTER." + cmb_FieldID.SelectedValue.ToString(), comboBoxDataSourceType, cmb_Operation.SelectedValue.ToString(), txt_Value.Text.Trim());
+				if (strWhere.Length > 0)
 				{
 					// Common.GetFilterWhere's result starts with a connector; trimming and
 					// dropping its first three characters leaves the bare condition, so " Where "
-					// can stand in front of it. When the value fails validation, text stays empty
+					// can stand in front of it. When the value fails validation, strWhere stays empty
 					// and the query lists every row.
-					text = " Where " + text.Trim().Substring(3);
+					strWhere = " Where " + strWhere.Trim().Substring(3);
 				}
 			}
 			System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
@@ -124,18 +124,18 @@ namespace DORLAVEX.BusinessForm
 			stringBuilder.Append("ITEMCOLUMNLEASEDTYPEMASTER.LIKEVALUES,");
 			stringBuilder.Append("ITEMCOLUMNLEASEDTYPEMASTER.ACTIVEFLAG");
 			stringBuilder.Append(" From ITEMCOLUMNLEASEDTYPEMASTER");
-			stringBuilder.Append(text);
+			stringBuilder.Append(strWhere);
 			stringBuilder.Append(" Order By ITEMCOLUMNLEASEDTYPEMASTER.ITEMLEASEDTYPEENNAME");
 			DORLAVEX.IBusiness.ICommon common = DORLAVEX.Business.Factory.DataAccess.CreateCommon();
 			dtFilterAllRecords = common.GetTableByConnectString(stringBuilder.ToString(), blnAddKey: false);
-			int num = 0;
+			int intFocusedItemIndex = 0;
 			// The focused row's index is kept so the reloaded list can refocus the same position;
 			// with an empty list or no focus it falls back to the first row.
 			if (Lvw_AllRecords.Items.Count > 0 && Lvw_AllRecords.FocusedItem != null)
 			{
-				num = Lvw_AllRecords.FocusedItem.Index;
+				intFocusedItemIndex = Lvw_AllRecords.FocusedItem.Index;
 			}
-			Common.LoadListView(Lvw_AllRecords, dtFilterAllRecords.Copy(), num, blnAppendDetail: false, "ITEMLEASEDTYPEID");
+			Common.LoadListView(Lvw_AllRecords, dtFilterAllRecords.Copy(), intFocusedItemIndex, blnAppendDetail: false, "ITEMLEASEDTYPEID");
 			Lvw_AllRecords.Columns[0].Text = "";
 			Lvw_AllRecords.Columns[1].Text = lbl_ItemLeasedTypeEnName.Text;
 			Lvw_AllRecords.Columns[2].Text = lbl_ItemLeasedTypeChName.Text;
@@ -178,14 +178,14 @@ namespace DORLAVEX.BusinessForm
 		public override void UserDefine_SaveData()
 		{
 			DORLAVEX.IBusiness.IItemColumnLeasedTypeMaster itemColumnLeasedTypeMaster = DORLAVEX.Business.Factory.DataAccess.CreateItemColumnLeasedTypeMaster();
-			DORLAVEX.Model.ItemColumnLeasedTypeMaster itemColumnLeasedTypeMaster2 = new DORLAVEX.Model.ItemColumnLeasedTypeMaster();
-			itemColumnLeasedTypeMaster2 = itemColumnLeasedTypeMaster.View(strItemLeasedTypeID);
+			DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMasterTemp = new DORLAVEX.Model.ItemColumnLeasedTypeMaster();
+			objItemColumnLeasedTypeMasterTemp = itemColumnLeasedTypeMaster.View(strItemLeasedTypeID);
 			if (blnExcuteSuccess)
 			{
 				// Optimistic concurrency check: if the stored UpdatedDate differs from the one
 				// loaded, another user changed the row since it was shown, and the save is refused
 				// before anything is written.
-				if (datUpdatedDate != itemColumnLeasedTypeMaster2.UpdatedDate)
+				if (datUpdatedDate != objItemColumnLeasedTypeMasterTemp.UpdatedDate)
 				{
 					blnExcuteSuccess = false;
 					strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -264,13 +264,13 @@ namespace DORLAVEX.BusinessForm
 		public override void UserDefine_DeleteData()
 		{
 			DORLAVEX.IBusiness.IItemColumnLeasedTypeMaster itemColumnLeasedTypeMaster = DORLAVEX.Business.Factory.DataAccess.CreateItemColumnLeasedTypeMaster();
-			DORLAVEX.Model.ItemColumnLeasedTypeMaster itemColumnLeasedTypeMaster2 = new DORLAVEX.Model.ItemColumnLeasedTypeMaster();
-			itemColumnLeasedTypeMaster2 = itemColumnLeasedTypeMaster.View(strItemLeasedTypeID);
+			DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMasterTemp = new DORLAVEX.Model.ItemColumnLeasedTypeMaster();
+			objItemColumnLeasedTypeMasterTemp = itemColumnLeasedTypeMaster.View(strItemLeasedTypeID);
 			if (blnExcuteSuccess)
 			{
 				// Delete uses the same timestamp check as save, so a row changed by someone else
 				// cannot be deleted from a stale view.
-				if (datUpdatedDate != itemColumnLeasedTypeMaster2.UpdatedDate)
+				if (datUpdatedDate != objItemColumnLeasedTypeMasterTemp.UpdatedDate)
 				{
 					blnExcuteSuccess = false;
 					strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
