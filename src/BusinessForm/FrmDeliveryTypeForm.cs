@@ -77,39 +77,39 @@ namespace DORLAVEX.BusinessForm
         public override void UserDefine_LoadFilterAllRecords()
         {
             StringBuilder strSql = new StringBuilder();
-            string str = "";
+            string strWhere = "";
             // The typed text is matched against both ID and name.
             if (this.Txt_FieldLike.Text.Trim().Length > 0)
             {
-                str = str + " And  ( ";
-                str = str + "DELIVERYTYPEMASTER.DELIVERYTYPEID Like " + DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
-                str = str + "DELIVERYTYPEMASTER.DELIVERYTYPENAME Like " + DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim());
-                str = str + " ) ";
+                strWhere = strWhere + " And  ( ";
+                strWhere = strWhere + "DELIVERYTYPEMASTER.DELIVERYTYPEID Like " + DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim()) + " or ";
+                strWhere = strWhere + "DELIVERYTYPEMASTER.DELIVERYTYPENAME Like " + DAL.DBHelper.FormatLikeString(this.Txt_FieldLike.Text.Trim());
+                strWhere = strWhere + " ) ";
             }
-            if (str.Length > 0)
+            if (strWhere.Length > 0)
             {
                 // Trim drops the leading space and Substring(3) removes "And", turning " And  (
                 // ... ) " into " Where ( ... ) ". The trim must happen first or the cut lands in
                 // the wrong place.
-                str = " Where " + str.Trim().Substring(3);
+                strWhere = " Where " + strWhere.Trim().Substring(3);
             }
             strSql.Append(" Select ");
             strSql.Append("DELIVERYTYPEMASTER.DELIVERYTYPEID,");
             strSql.Append("DELIVERYTYPEMASTER.DELIVERYTYPENAME");
             strSql.Append(" From DELIVERYTYPEMASTER");
-            strSql.Append(str);
+            strSql.Append(strWhere);
             strSql.Append(" Order By ");
             strSql.Append("DELIVERYTYPEMASTER.DELIVERYTYPEID");
             ICommon common = Factory.DataAccess.CreateCommon();
             this.dtFilterAllRecords = common.GetTableByConnectString(strSql.ToString(), false);
-            int num = 0;
+            int intFocusedItemIndex = 0;
             // Keeps the focused row across reloads. When no item has focus, the first row is
             // used.
             if ((this.Lvw_AllRecords.Items.Count > 0) && (this.Lvw_AllRecords.FocusedItem != null))
             {
-                num = this.Lvw_AllRecords.FocusedItem.Index;
+                intFocusedItemIndex = this.Lvw_AllRecords.FocusedItem.Index;
             }
-            Common.LoadListView(this.Lvw_AllRecords, this.dtFilterAllRecords.Copy(), num, false, "DELIVERYTYPEID");
+            Common.LoadListView(this.Lvw_AllRecords, this.dtFilterAllRecords.Copy(), intFocusedItemIndex, false, "DELIVERYTYPEID");
             this.Lvw_AllRecords.Columns[1].Text = this.lbl_DeliveryTypeName.Text;
             // Loads the detail pane for the row that is now focused.
             this.Lvw_AllRecords_Click(null, null);
@@ -128,8 +128,8 @@ namespace DORLAVEX.BusinessForm
                 }
             }
             base.blnNewRecordFlag = false;
-            IDeliveryTypeMaster master = Factory.DataAccess.CreateDeliveryTypeMaster();
-            this.objDeliveryTypeMaster = master.View(this.strDeliveryTypeID);
+            IDeliveryTypeMaster iDeliveryTypeMaster = Factory.DataAccess.CreateDeliveryTypeMaster();
+            this.objDeliveryTypeMaster = iDeliveryTypeMaster.View(this.strDeliveryTypeID);
             if (this.objDeliveryTypeMaster.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.New)
             {
                 this.objDeliveryTypeMaster.DeliveryTypeID = this.strDeliveryTypeID;
@@ -143,14 +143,14 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_SaveData()
         {
-            IDeliveryTypeMaster master2 = Factory.DataAccess.CreateDeliveryTypeMaster();
-            DORLAVEX.Model.DeliveryTypeMaster master = new DORLAVEX.Model.DeliveryTypeMaster();
+            IDeliveryTypeMaster iDeliveryTypeMaster = Factory.DataAccess.CreateDeliveryTypeMaster();
+            DORLAVEX.Model.DeliveryTypeMaster objDeliveryTypeMasterTemp = new DORLAVEX.Model.DeliveryTypeMaster();
             // Re-reads the stored row so its UpdatedDate can be compared with the one held since
             // load. If they differ, another user has saved in between, and nothing is written.
-            master = master2.View(this.strDeliveryTypeID);
+            objDeliveryTypeMasterTemp = iDeliveryTypeMaster.View(this.strDeliveryTypeID);
             if (base.blnExcuteSuccess)
             {
-                if (base.datUpdatedDate != master.UpdatedDate)
+                if (base.datUpdatedDate != objDeliveryTypeMasterTemp.UpdatedDate)
                 {
                     base.blnExcuteSuccess = false;
                     base.strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -166,7 +166,7 @@ namespace DORLAVEX.BusinessForm
                         this.objDeliveryTypeMaster.UpdatedBy = Variables.gstrUserID;
                         this.objDeliveryTypeMaster.UpdatedDate = DateTime.Now;
                     }
-                    ReturnInfo info = master2.Save(this.objDeliveryTypeMaster);
+                    ReturnInfo info = iDeliveryTypeMaster.Save(this.objDeliveryTypeMaster);
                     base.blnExcuteSuccess = info.RtnExecuteSuccess;
                     // Appends to any earlier message rather than replacing it.
                     base.strSystemMessage = base.strSystemMessage + info.RtnLastOperateInfo;
@@ -185,11 +185,11 @@ namespace DORLAVEX.BusinessForm
             }
             if (base.blnExcuteSuccess)
             {
-                IDeliveryTypeMaster master = Factory.DataAccess.CreateDeliveryTypeMaster();
+                IDeliveryTypeMaster iDeliveryTypeMaster = Factory.DataAccess.CreateDeliveryTypeMaster();
                 // The name is compared exactly as typed, untrimmed. One match is allowed only if
                 // it is this same record. Two or more matches always fail, even if one is this
                 // record.
-                IList<DORLAVEX.Model.DeliveryTypeMaster> listByWhere = master.GetListByWhere("*", "DELIVERYTYPENAME=" + DAL.DBHelper.FormatString(this.txt_DeliveryTypeName.Text), "");
+                IList<DORLAVEX.Model.DeliveryTypeMaster> listByWhere = iDeliveryTypeMaster.GetListByWhere("*", "DELIVERYTYPENAME=" + DAL.DBHelper.FormatString(this.txt_DeliveryTypeName.Text), "");
                 if (listByWhere.Count >= 1)
                 {
                     if (listByWhere.Count == 1)
@@ -220,14 +220,14 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_DeleteData()
         {
-            IDeliveryTypeMaster master2 = Factory.DataAccess.CreateDeliveryTypeMaster();
-            DORLAVEX.Model.DeliveryTypeMaster master = new DORLAVEX.Model.DeliveryTypeMaster();
-            master = master2.View(this.strDeliveryTypeID);
+            IDeliveryTypeMaster iDeliveryTypeMaster = Factory.DataAccess.CreateDeliveryTypeMaster();
+            DORLAVEX.Model.DeliveryTypeMaster objDeliveryTypeMasterTemp = new DORLAVEX.Model.DeliveryTypeMaster();
+            objDeliveryTypeMasterTemp = iDeliveryTypeMaster.View(this.strDeliveryTypeID);
             // Same stale-version check as save: a delete goes through only if the stored
             // UpdatedDate still equals the loaded one.
             if (base.blnExcuteSuccess)
             {
-                if (base.datUpdatedDate != master.UpdatedDate)
+                if (base.datUpdatedDate != objDeliveryTypeMasterTemp.UpdatedDate)
                 {
                     base.blnExcuteSuccess = false;
                     base.strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -235,7 +235,7 @@ namespace DORLAVEX.BusinessForm
                 else
                 {
                     this.objDeliveryTypeMaster.DeliveryTypeID = this.strDeliveryTypeID;
-                    ReturnInfo info = master2.Delete(this.objDeliveryTypeMaster);
+                    ReturnInfo info = iDeliveryTypeMaster.Delete(this.objDeliveryTypeMaster);
                     base.blnExcuteSuccess = info.RtnExecuteSuccess;
                     base.strSystemMessage = base.strSystemMessage + info.RtnLastOperateInfo;
                 }
