@@ -142,12 +142,12 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_DeleteData()
         {
-            IDepartmentMaster master = Factory.DataAccess.CreateDepartmentMaster();
-            DepartmentMaster master2 = new DepartmentMaster();
-            master2 = master.View(this.strDepartmentID);
+            IDepartmentMaster iDepartmentMaster = Factory.DataAccess.CreateDepartmentMaster();
+            DepartmentMaster objDepartmentMasterTemp = new DepartmentMaster();
+            objDepartmentMasterTemp = iDepartmentMaster.View(this.strDepartmentID);
             if (base.blnExcuteSuccess)
             {
-                if (base.datUpdatedDate != master2.UpdatedDate)
+                if (base.datUpdatedDate != objDepartmentMasterTemp.UpdatedDate)
                 {
                     base.blnExcuteSuccess = false;
                     base.strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -155,7 +155,7 @@ namespace DORLAVEX.BusinessForm
                 else
                 {
                     this.objDepartmentMaster.DepartmentID = this.strDepartmentID;
-                    ReturnInfo info = master.Delete(this.objDepartmentMaster);
+                    ReturnInfo info = iDepartmentMaster.Delete(this.objDepartmentMaster);
                     base.blnExcuteSuccess = info.RtnExecuteSuccess;
                     base.strSystemMessage = base.strSystemMessage + info.RtnLastOperateInfo;
                 }
@@ -184,8 +184,8 @@ namespace DORLAVEX.BusinessForm
                 }
             }
             this.blnNewRecordFlag = false;
-            IDepartmentMaster master = Factory.DataAccess.CreateDepartmentMaster();
-            this.objDepartmentMaster = master.View(this.strDepartmentID);
+            IDepartmentMaster iDepartmentMaster = Factory.DataAccess.CreateDepartmentMaster();
+            this.objDepartmentMaster = iDepartmentMaster.View(this.strDepartmentID);
             if (this.objDepartmentMaster.RtnRowStatus == ObjectRowStatus.New)
             {
                 this.objDepartmentMaster.DepartmentID = this.strDepartmentID;
@@ -202,29 +202,29 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_LoadFilterAllRecords()
         {
-            string str = "";
+            string strWhere = "";
             StringBuilder builder = new StringBuilder();
-            string inputValue = null;
+            string strErr = null;
             string comboBoxDataSourceType = Common.GetComboBoxDataSourceType((DataTable) this.cmb_FieldID.DataSource, this.cmb_FieldID.SelectedValue.ToString());
-            inputValue = Common.GetInputValue(this.txt_Value.Text, comboBoxDataSourceType, this.cmb_Operation.SelectedValue.ToString(), false);
-            if (inputValue.Length > 0)
+            strErr = Common.GetInputValue(this.txt_Value.Text, comboBoxDataSourceType, this.cmb_Operation.SelectedValue.ToString(), false);
+            if (strErr.Length > 0)
             {
-                this.erp_Form.SetError(this.txt_Value, inputValue);
+                this.erp_Form.SetError(this.txt_Value, strErr);
             }
             else
             {
                 this.erp_Form.SetError(this.txt_Value, "");
-                str = Common.GetFilterWhere("DEPARTMENTMASTER." + this.cmb_FieldID.SelectedValue.ToString(), comboBoxDataSourceType, this.cmb_Operation.SelectedValue.ToString(), this.txt_Value.Text.Trim());
-                if (str.Length > 0)
+                strWhere = Common.GetFilterWhere("DEPARTMENTMASTER." + this.cmb_FieldID.SelectedValue.ToString(), comboBoxDataSourceType, this.cmb_Operation.SelectedValue.ToString(), this.txt_Value.Text.Trim());
+                if (strWhere.Length > 0)
                 {
-                    str = " Where " + str.Trim().Substring(3);
+                    strWhere = " Where " + strWhere.Trim().Substring(3);
                 }
             }
             builder.Append(" Select ");
             builder.Append("DEPARTMENTMASTER.DEPARTMENTID,");
             builder.Append("DEPARTMENTMASTER.DEPARTMENTNAME");
             builder.Append(" From DEPARTMENTMASTER");
-            builder.Append(str);
+            builder.Append(strWhere);
             builder.Append(" Order By DEPARTMENTMASTER.DEPARTMENTNAME");
             ICommon common = Factory.DataAccess.CreateCommon();
             this.dtFilterAllRecords = common.GetTableByConnectString(builder.ToString(), false);
@@ -246,12 +246,12 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_SaveData()
         {
-            IDepartmentMaster master = Factory.DataAccess.CreateDepartmentMaster();
-            DepartmentMaster master2 = new DepartmentMaster();
-            master2 = master.View(this.strDepartmentID);
+            IDepartmentMaster iDepartmentMaster = Factory.DataAccess.CreateDepartmentMaster();
+            DepartmentMaster objDepartmentMasterTemp = new DepartmentMaster();
+            objDepartmentMasterTemp = iDepartmentMaster.View(this.strDepartmentID);
             if (base.blnExcuteSuccess)
             {
-                if (base.datUpdatedDate != master2.UpdatedDate)
+                if (base.datUpdatedDate != objDepartmentMasterTemp.UpdatedDate)
                 {
                     base.blnExcuteSuccess = false;
                     base.strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -264,7 +264,7 @@ namespace DORLAVEX.BusinessForm
                         this.objDepartmentMaster.UpdatedBy = Variables.gstrUserID;
                         this.objDepartmentMaster.UpdatedDate = DateTime.Now;
                     }
-                    ReturnInfo info = master.Save(this.objDepartmentMaster);
+                    ReturnInfo info = iDepartmentMaster.Save(this.objDepartmentMaster);
                     base.blnExcuteSuccess = info.RtnExecuteSuccess;
                     base.strSystemMessage = base.strSystemMessage + info.RtnLastOperateInfo;
                 }
