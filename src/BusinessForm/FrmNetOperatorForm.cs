@@ -453,15 +453,15 @@ namespace DORLAVEX.BusinessForm
 
             Common.FormComboBoxOperation(this.cmb_Operation);
 
-            IContinentMaster CRMCode = Factory.DataAccess.CreateContinentMaster();
-            dtbTable = CRMCode.GetDataTableByWhere("CONTINENTID,CONTINENTENNAME+','+CONTINENTCHNAME", "", "CONTINENTENNAME");
+            IContinentMaster busContinentMaster = Factory.DataAccess.CreateContinentMaster();
+            dtbTable = busContinentMaster.GetDataTableByWhere("CONTINENTID,CONTINENTENNAME+','+CONTINENTCHNAME", "", "CONTINENTENNAME");
             // The blank first row lets the user choose "no filter". Each combo gets its own copy
             // so the filling of one does not share a table with another.
             Common.DataTableInsertBlankRow(dtbTable);
             Common.FormComboBoxFill(this.cmb_ContinentIDFilter, dtbTable.Copy());
 
-            ICountryMaster CRMCode12 = Factory.DataAccess.CreateCountryMaster();
-            dtbTable = CRMCode12.GetDataTableByWhere("COUNTRYID,COUNTRYENNAME+','+COUNTRYCHNAME+','+COUNTRYNO", "", "COUNTRYENNAME");
+            ICountryMaster busCountryMaster = Factory.DataAccess.CreateCountryMaster();
+            dtbTable = busCountryMaster.GetDataTableByWhere("COUNTRYID,COUNTRYENNAME+','+COUNTRYCHNAME+','+COUNTRYNO", "", "COUNTRYENNAME");
             Common.DataTableInsertBlankRow(dtbTable);
             Common.FormComboBoxFill(this.cmb_CountryID, dtbTable.Copy());
             // The edit combo and the filter combo are filled from separate copies of the same
@@ -478,17 +478,17 @@ namespace DORLAVEX.BusinessForm
         {
             DataTable dtbTable = new DataTable();
             string strContinentID = Common.FormComboBoxGetValue(this.cmb_ContinentIDFilter);
-            ICountryMaster CRMCode = Factory.DataAccess.CreateCountryMaster();
+            ICountryMaster busCountryMaster = Factory.DataAccess.CreateCountryMaster();
 
             // An empty continent lists every country. Otherwise only that continent's countries
             // are listed.
             if ((strContinentID.Length > 0))
             {
-                dtbTable = CRMCode.GetDataTableByWhere("COUNTRYID,COUNTRYENNAME+','+COUNTRYCHNAME+','+COUNTRYNO", "CONTINENTID=" + DBHelper.FormatString(strContinentID), "COUNTRYENNAME");
+                dtbTable = busCountryMaster.GetDataTableByWhere("COUNTRYID,COUNTRYENNAME+','+COUNTRYCHNAME+','+COUNTRYNO", "CONTINENTID=" + DBHelper.FormatString(strContinentID), "COUNTRYENNAME");
             }
             else
             {
-                dtbTable = CRMCode.GetDataTableByWhere("COUNTRYID,COUNTRYENNAME+','+COUNTRYCHNAME+','+COUNTRYNO", "", "COUNTRYENNAME");
+                dtbTable = busCountryMaster.GetDataTableByWhere("COUNTRYID,COUNTRYENNAME+','+COUNTRYCHNAME+','+COUNTRYNO", "", "COUNTRYENNAME");
             }
 
             // A blank row is added again so the country filter can still be cleared after the
