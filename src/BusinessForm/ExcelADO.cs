@@ -18,20 +18,20 @@ namespace DORLAVEX.BusinessForm
                 {
                     connection.Open();
                     DataTable oleDbSchemaTable = connection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "Table" });
-                    string[] strArray = new string[oleDbSchemaTable.Rows.Count];
-                    int num = 0;
+                    string[] strSheetNames = new string[oleDbSchemaTable.Rows.Count];
+                    int intIndex = 0;
                     int count = oleDbSchemaTable.Rows.Count;
-                    while (num < count)
+                    while (intIndex < count)
                     {
-                        strArray[num] = oleDbSchemaTable.Rows[num]["TABLE_NAME"].ToString();
-                        num++;
+                        strSheetNames[intIndex] = oleDbSchemaTable.Rows[intIndex]["TABLE_NAME"].ToString();
+                        intIndex++;
                     }
-                    string str3 = strArray[intSheet];
-                    if (str3.IndexOf("$") < 0)
+                    string strSheetName = strSheetNames[intSheet];
+                    if (strSheetName.IndexOf("$") < 0)
                     {
-                        str3 = str3 + "$";
+                        strSheetName = strSheetName + "$";
                     }
-                    OleDbDataAdapter adapter = new OleDbDataAdapter(string.Format("select * from [{0}]", str3), connection);
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(string.Format("select * from [{0}]", strSheetName), connection);
                     adapter.Fill(dataSet);
                 }
                 return dataSet.Tables[0];
@@ -58,8 +58,8 @@ namespace DORLAVEX.BusinessForm
                 strCommand = strCommand + " ( ";
                 for (int i = 0; i < dtExcel.Columns.Count; i++)
                 {
-                    string key = dtExcel.Columns[i].DataType.Name.ToLower();
-                    switch (key)
+                    string strDataType = dtExcel.Columns[i].DataType.Name.ToLower();
+                    switch (strDataType)
                     {
                         case "system.string":
                         case "string":
@@ -120,8 +120,8 @@ namespace DORLAVEX.BusinessForm
                     strCommand = strCommand + " ( ";
                     for (index = 0; index < dtExcel.Columns.Count; index++)
                     {
-                        string str2 = dtExcel.Columns[index].DataType.Name.ToLower();
-                        switch (str2)
+                        string strDataType = dtExcel.Columns[index].DataType.Name.ToLower();
+                        switch (strDataType)
                         {
                             case "system.string":
                             case "string":
