@@ -26,16 +26,16 @@ namespace DORLAVEX.BusinessForm
                 string strMoveFileName = "";
                 for (int i = 0; i < FileArray.Length; i++)
                 {
-                    DataSet podsFile = Common.XMLReadFileToDataSet(FileArray[i]);
+                    DataSet dsFile = Common.XMLReadFileToDataSet(FileArray[i]);
                     strMoveFileName = Common.GetFileName(FileArray[i]);
                     strMoveFileName = Variables.gstrImportPath + "Error_" + DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + strMoveFileName;
-                    for (int j = 0; j < podsFile.Tables.Count; j++)
+                    for (int j = 0; j < dsFile.Tables.Count; j++)
                     {
                         Application.DoEvents();
-                        objReturnInfo = objCommon.DBUpdate(podsFile.Tables[j].TableName, podsFile.Tables[j], false, false, false);
+                        objReturnInfo = objCommon.DBUpdate(dsFile.Tables[j].TableName, dsFile.Tables[j], false, false, false);
                         if (objReturnInfo.RtnExecuteSuccess)
                         {
-                            if (j == podsFile.Tables.Count - 1 && File.Exists(FileArray[i]))
+                            if (j == dsFile.Tables.Count - 1 && File.Exists(FileArray[i]))
                             {
                                 File.Delete(FileArray[i]);
                             }
@@ -836,9 +836,9 @@ namespace DORLAVEX.BusinessForm
                 strValue = strValue.Replace("$", "");
                 if (strValue.IndexOf("-") > 0)
                 {
-                    decimal tmpfst = Math.Round(Convert.ToDecimal(strValue.Substring(0, strValue.IndexOf("-"))), 4);
-                    decimal tmptol = Math.Round(Convert.ToDecimal(strValue.Substring(strValue.IndexOf("-") + 1)), 4);
-                    return tmpfst.ToString("###0.0000") + "-" + tmptol.ToString("###0.0000");
+                    decimal decPriceFm = Math.Round(Convert.ToDecimal(strValue.Substring(0, strValue.IndexOf("-"))), 4);
+                    decimal decPriceTo = Math.Round(Convert.ToDecimal(strValue.Substring(strValue.IndexOf("-") + 1)), 4);
+                    return decPriceFm.ToString("###0.0000") + "-" + decPriceTo.ToString("###0.0000");
                 }
                 else if (strValue.Length > 0)
                 {
@@ -858,8 +858,8 @@ namespace DORLAVEX.BusinessForm
                 strValue = strValue.Replace("$", "");
                 if (strValue.IndexOf("-") > 0)
                 {
-                    decimal tmpfst = Math.Round(Convert.ToDecimal(strValue.Substring(0, strValue.IndexOf("-"))), 4);
-                    return tmpfst;
+                    decimal decPriceFm = Math.Round(Convert.ToDecimal(strValue.Substring(0, strValue.IndexOf("-"))), 4);
+                    return decPriceFm;
                 }
                 else if (strValue.Length > 0)
                 {
