@@ -406,8 +406,8 @@ namespace DORLAVEX.BusinessForm
             {
                 // Row numbers start at 1 and are drawn in the row header. They follow the display
                 // order, not the data order.
-                string strRowNumber2 = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRowNumber2, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                string strRowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 

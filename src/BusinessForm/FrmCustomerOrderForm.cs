@@ -1641,8 +1641,8 @@ namespace DORLAVEX.BusinessForm
             using (SolidBrush b = new SolidBrush(grd_Request.RowHeadersDefaultCellStyle.ForeColor))
             {
                 //行表头显示行号
-                string str = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(str, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                string strRowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 
@@ -1783,8 +1783,8 @@ namespace DORLAVEX.BusinessForm
             using (SolidBrush b = new SolidBrush(grd_RouterS.RowHeadersDefaultCellStyle.ForeColor))
             {
                 //行表头显示行号
-                string str = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(str, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                string strRowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 

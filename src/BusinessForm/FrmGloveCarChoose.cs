@@ -137,9 +137,9 @@ namespace DORLAVEX.BusinessForm
             using (SolidBrush b = new SolidBrush(grd_Detail.RowHeadersDefaultCellStyle.ForeColor))
             {
                 // Row numbers start at 1 and are drawn in the row header.
-                string iString = (e.RowIndex + 1).ToString();
+                string strRowNumber = (e.RowIndex + 1).ToString();
 
-                e.Graphics.DrawString(iString, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
 

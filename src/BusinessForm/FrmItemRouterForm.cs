@@ -1278,9 +1278,9 @@ namespace DORLAVEX.BusinessForm
             {
                 // Draw a 1-based row number in the row header on each paint. It always follows
                 // display order, not data order.
-                string Level = (e.RowIndex + 1).ToString();
+                string strRowNumber = (e.RowIndex + 1).ToString();
 
-                e.Graphics.DrawString(Level, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, (e.RowBounds.Location.X + 10), (e.RowBounds.Location.Y + 5));
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, (e.RowBounds.Location.X + 10), (e.RowBounds.Location.Y + 5));
             }
 
         }

@@ -614,8 +614,8 @@ namespace DORLAVEX.BusinessForm
                 int i16Number = 0;
                 i16Number = Convert.ToInt32(strRowNumber) + 1;
 
-                string thenumbershow = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(thenumbershow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b,
+                string strRowNumberShow = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumberShow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b,
                     e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
 
                 SolidBrush b1 = new SolidBrush(Color.Red);
