@@ -191,7 +191,7 @@ namespace DORLAVEX.BusinessForm
         /// <returns>布尔变量</returns>
         public bool SaveDataTableToExcel(DataTable excelTable, string filePath)
         {
-        string xx="";
+        string strCurrentCell="";
             //声明Excel对象
             Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
             try
@@ -219,7 +219,7 @@ namespace DORLAVEX.BusinessForm
                         for (int j = 0; j < nowColumns; j++)
                         {
                             string strValue = excelTable.Rows[i][j].ToString();
-                            xx = i.ToString() + "," + j.ToString() + " : " + strValue;
+                            strCurrentCell = i.ToString() + "," + j.ToString() + " : " + strValue;
                              
                             // Excel cells are 1-based and row 1 holds the headers, so table cell
                             // (0,0) goes to A2. The leading apostrophe makes Excel keep the value
@@ -402,16 +402,16 @@ namespace DORLAVEX.BusinessForm
         {
             int intResult = 0,len=0;
             string strTemp = strExcelCol.ToString().ToUpper();
-            string aa = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+            string strLetters = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
             if (strTemp.Length == 1)
             {
-                intResult = aa.IndexOf(strTemp)+1;                
+                intResult = strLetters.IndexOf(strTemp)+1;                
                 return intResult;
             }
             else 
             {
                 len = strTemp.Length;
-                intResult =  (aa.IndexOf(strTemp.Substring(len - 2, 1)) + 1) * 26 + ( aa.IndexOf(strTemp.Substring(len - 1, 1)) + 1);
+                intResult =  (strLetters.IndexOf(strTemp.Substring(len - 2, 1)) + 1) * 26 + ( strLetters.IndexOf(strTemp.Substring(len - 1, 1)) + 1);
                 return intResult;                
             }
            
@@ -433,23 +433,23 @@ namespace DORLAVEX.BusinessForm
         {
             string strResult = "";
             
-            string aa = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+            string strLetters = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
 
-            if (intCol <= aa.Length)
+            if (intCol <= strLetters.Length)
             {
-                strResult = aa.Substring(intCol - 1, 1);
+                strResult = strLetters.Substring(intCol - 1, 1);
                 return strResult;
             }
             // Multiples of 26 end in Z, so the first letter is one lower: 52 gives "AZ" (52/26-2 =
             // 0 for A, 51%26 = 25 for Z).
-            if (intCol % aa.Length == 0)
+            if (intCol % strLetters.Length == 0)
             {
-                strResult = aa.Substring(Convert.ToInt16(intCol / aa.Length) - 2, 1) + aa.Substring((intCol - 1) % aa.Length, 1);
+                strResult = strLetters.Substring(Convert.ToInt16(intCol / strLetters.Length) - 2, 1) + strLetters.Substring((intCol - 1) % strLetters.Length, 1);
                 return strResult;
             }
             
             // Other values: 27 gives "AA" (27/26-1 = 0, 27%26-1 = 0), and 28 gives "AB".
-            strResult = aa.Substring(Convert.ToInt16(intCol / aa.Length) - 1, 1) + aa.Substring(intCol % aa.Length - 1, 1);
+            strResult = strLetters.Substring(Convert.ToInt16(intCol / strLetters.Length) - 1, 1) + strLetters.Substring(intCol % strLetters.Length - 1, 1);
             return strResult;
 
         }
