@@ -1140,16 +1140,16 @@ namespace DORLAVEX.BusinessForm
                         int intRowCount = 0;
                         // Seed the group key from the first row so that it counts as the first
                         // member of its country.
-                        string pttx = dtDetail.Rows[0]["COUNTRYID"].ToString();
+                        string strCountryID = dtDetail.Rows[0]["COUNTRYID"].ToString();
                         do
                         {
-                            if (pttx== dtDetail.Rows[intj]["COUNTRYID"].ToString())
+                            if (strCountryID== dtDetail.Rows[intj]["COUNTRYID"].ToString())
                             {
                                     intRowCount++;
                             }
                             else
                             {
-                                pttx = dtDetail.Rows[intj]["COUNTRYID"].ToString();
+                                strCountryID = dtDetail.Rows[intj]["COUNTRYID"].ToString();
                                 intRowCount = 1;
                             }
 
@@ -1473,18 +1473,18 @@ namespace DORLAVEX.BusinessForm
         private IList<string> GetChooseItem()
         {
             IList<string> GridList = new List<string>();
-            string strcheck;
-            string strid="";
+            string strChecked;
+            string strItemRouterID="";
             for (int intRow = 0; intRow < grd_Detail.RowCount; intRow++)
             {
                 // This uses the same edited-value check as the count label, so the action matches
                 // what the label shows. The grid row index maps to DefaultView, which is the bound
                 // order.
-                strcheck = grd_Detail.Rows[intRow].Cells[cnsColumnCheck].EditedFormattedValue.ToString();
-                if (strcheck == "True")
+                strChecked = grd_Detail.Rows[intRow].Cells[cnsColumnCheck].EditedFormattedValue.ToString();
+                if (strChecked == "True")
                 {
-                    strid = dtDetail.DefaultView[intRow]["ITEMROUTERID"].ToString();
-                    GridList.Add(strid);
+                    strItemRouterID = dtDetail.DefaultView[intRow]["ITEMROUTERID"].ToString();
+                    GridList.Add(strItemRouterID);
                 }
             }
             return GridList;
