@@ -453,7 +453,7 @@ namespace DORLAVEX.BusinessForm
 		{
 			bool blnModify= Common.GetPermission("FrmWorkProcessForm","Right301Modify");  //权限
 			//工单被锁定时无权限修改
-			Boolean strdoboolean = false;
+			Boolean blnLocked = false;
 			int intStep=-1 ;
 			bool blnFinish=true ; //是否完成了工作单
 			ReturnInfo objReturn = new ReturnInfo();
@@ -479,10 +479,10 @@ namespace DORLAVEX.BusinessForm
 					Variables.gstrAdmin);
 			}
 
-			strdoboolean=objReturn.RtnExecuteSuccess;
+			blnLocked=objReturn.RtnExecuteSuccess;
 			// A failed lock makes the whole order read-only for this session. Every exit path
 			// below still calls unlock, whether or not the lock was taken.
-			if (!strdoboolean)     //如果无法锁定当前工单，说明此工单某些环节已被其他部门处理，则此工单不允许修改
+			if (!blnLocked)     //如果无法锁定当前工单，说明此工单某些环节已被其他部门处理，则此工单不允许修改
 			{
 				blnModify=false ;
 			}  
