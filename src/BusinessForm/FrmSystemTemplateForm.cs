@@ -574,9 +574,9 @@ namespace DORLAVEX.BusinessForm
             dtbTemplateDetail.DefaultView.Sort = "KeyID";
 
             //取出模板记录
-            ISysTemplateMaster IOBJ = Business.Factory.DataAccess.CreateSysTemplateMaster();
+            ISysTemplateMaster iSysTemplateMaster = Business.Factory.DataAccess.CreateSysTemplateMaster();
             blnNewRecordFlag = false;
-            objSysTemplateMaster = IOBJ.View( strTemplateID );
+            objSysTemplateMaster = iSysTemplateMaster.View( strTemplateID );
             // A template that is not found comes back as New; it then gets level 1 by default, and
             // blnNewRecordFlag marks it as a create for the permission checks.
             if ( objSysTemplateMaster.RtnRowStatus == ObjectRowStatus.New )
@@ -724,14 +724,14 @@ namespace DORLAVEX.BusinessForm
                     {
                         //查找是否已经存在
                         iKindDetail = -1;
-                        foreach ( TreeNode tn in tvw_Detail.Nodes[iKindIndex].Nodes )
+                        foreach ( TreeNode oNodeFormName in tvw_Detail.Nodes[iKindIndex].Nodes )
                         {
                             // A form node's tag is "MenuID,SystemID". Finding an existing node
                             // means its functions were already added, which avoids duplicate
                             // children when a form has several rows.
-                            if ( tn.Tag.ToString() == dtbFormFunction.Rows[iFormIndex][0] + "," + dtbFormFunction.Rows[iFormIndex][1] )
+                            if ( oNodeFormName.Tag.ToString() == dtbFormFunction.Rows[iFormIndex][0] + "," + dtbFormFunction.Rows[iFormIndex][1] )
                             {
-                                iKindDetail = tn.Index;
+                                iKindDetail = oNodeFormName.Index;
                                 break;
                             }
                         }
@@ -782,7 +782,7 @@ namespace DORLAVEX.BusinessForm
         {
             //初始化一个空的类
             DORLAVEX.Model.SysTemplateMaster objSysTemplateMasterOld = new DORLAVEX.Model.SysTemplateMaster();
-            ReturnInfo objItem;
+            ReturnInfo objReturnInfo;
             string SystemID = "";
             string FunctionID = "";
 
@@ -790,8 +790,8 @@ namespace DORLAVEX.BusinessForm
             if ( blnExcuteSuccess )
             {
                 //防止错误初始化
-                ISysTemplateMaster IOBJ = Business.Factory.DataAccess.CreateSysTemplateMaster();
-                objSysTemplateMasterOld = IOBJ.View( strTemplateID );
+                ISysTemplateMaster iSysTemplateMaster = Business.Factory.DataAccess.CreateSysTemplateMaster();
+                objSysTemplateMasterOld = iSysTemplateMaster.View( strTemplateID );
                 // Optimistic concurrency: if the stored UpdatedDate differs from the one read at
                 // load time, the save is refused.
                 if ( datUpdatedDate != objSysTemplateMasterOld.UpdatedDate )
@@ -813,11 +813,11 @@ namespace DORLAVEX.BusinessForm
                     }
 
 
-                    objItem = IOBJ.Save( objSysTemplateMaster );
-                    blnExcuteSuccess = objItem.RtnExecuteSuccess;
-                    strSystemMessage += objItem.RtnLastOperateInfo;
+                    objReturnInfo = iSysTemplateMaster.Save( objSysTemplateMaster );
+                    blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
+                    strSystemMessage += objReturnInfo.RtnLastOperateInfo;
                 }
-                objItem = null;
+                objReturnInfo = null;
             }
             if ( blnExcuteSuccess )
             {
@@ -829,11 +829,11 @@ namespace DORLAVEX.BusinessForm
                         {
                             // Each function node does its own View followed by Save or Delete, so
                             // the number of database calls grows with the size of the tree.
-                            ISysTemplateDetail IOBJ2 = Business.Factory.DataAccess.CreateSysTemplateDetail();
+                            ISysTemplateDetail iSysTemplateDetail = Business.Factory.DataAccess.CreateSysTemplateDetail();
                             DORLAVEX.Model.SysTemplateDetail objSysTemplateDetail = new DORLAVEX.Model.SysTemplateDetail();
                             SystemID = oNodeFunctionID.Tag.ToString().Split( ',' )[1];
                             FunctionID = oNodeFunctionID.Tag.ToString().Split( ',' )[2];
-                            objSysTemplateDetail = IOBJ2.View( strTemplateID, SystemID, FunctionID );
+                            objSysTemplateDetail = iSysTemplateDetail.View( strTemplateID, SystemID, FunctionID );
 
                             if ( oNodeFunctionID.Checked == true )
                             {
@@ -851,10 +851,10 @@ namespace DORLAVEX.BusinessForm
                                         objSysTemplateDetail.UpdatedBy = Variables.gstrUserID;
                                         objSysTemplateDetail.UpdatedDate = DateTime.Now;
                                     }
-                                    objItem = IOBJ2.Save( objSysTemplateDetail );
-                                    blnExcuteSuccess = objItem.RtnExecuteSuccess;
-                                    strSystemMessage += objItem.RtnLastOperateInfo;
-                                    IOBJ2 = null;
+                                    objReturnInfo = iSysTemplateDetail.Save( objSysTemplateDetail );
+                                    blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
+                                    strSystemMessage += objReturnInfo.RtnLastOperateInfo;
+                                    iSysTemplateDetail = null;
                                 }
                             }
                             else
@@ -863,10 +863,10 @@ namespace DORLAVEX.BusinessForm
                                 // nothing to delete.
                                 if ( objSysTemplateDetail.TemplateID.Length > 0 )
                                 {
-                                    objItem = IOBJ2.Delete( objSysTemplateDetail );
-                                    blnExcuteSuccess = objItem.RtnExecuteSuccess;
-                                    strSystemMessage += objItem.RtnLastOperateInfo;
-                                    IOBJ2 = null;
+                                    objReturnInfo = iSysTemplateDetail.Delete( objSysTemplateDetail );
+                                    blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
+                                    strSystemMessage += objReturnInfo.RtnLastOperateInfo;
+                                    iSysTemplateDetail = null;
                                 }
                             }
 
@@ -951,15 +951,15 @@ namespace DORLAVEX.BusinessForm
         /// </summary>
         public override void UserDefine_DeleteData()
         {
-            ReturnInfo objItem;
+            ReturnInfo objReturnInfo;
             //防止错误初始化
             DORLAVEX.Model.SysTemplateMaster objSysTemplateMasterOld = new DORLAVEX.Model.SysTemplateMaster();
             //保存数据
             if ( blnExcuteSuccess )
             {
 
-                ISysTemplateMaster IOBJ = Business.Factory.DataAccess.CreateSysTemplateMaster();
-                objSysTemplateMasterOld = IOBJ.View( strTemplateID );
+                ISysTemplateMaster iSysTemplateMaster = Business.Factory.DataAccess.CreateSysTemplateMaster();
+                objSysTemplateMasterOld = iSysTemplateMaster.View( strTemplateID );
                 if ( datUpdatedDate != objSysTemplateMasterOld.UpdatedDate )
                 {
                     blnExcuteSuccess = false;
@@ -971,20 +971,20 @@ namespace DORLAVEX.BusinessForm
                     // the master delete is skipped.
                     if ( objSysTemplateMasterOld.TemplateID.Length > 0 )
                     {
-                        objItem = IOBJ.Delete( objSysTemplateMaster );
-                        blnExcuteSuccess = objItem.RtnExecuteSuccess;
-                        strSystemMessage += objItem.RtnLastOperateInfo;
+                        objReturnInfo = iSysTemplateMaster.Delete( objSysTemplateMaster );
+                        blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
+                        strSystemMessage += objReturnInfo.RtnLastOperateInfo;
                     }
                 }
                 objSysTemplateMasterOld = null;
             }
             if ( blnExcuteSuccess )
             {
-                ISysTemplateDetail IOBJ1 = Business.Factory.DataAccess.CreateSysTemplateDetail();
-                objItem=IOBJ1.DeleteByWhere( "TEMPLATEID=" + DAL.DBHelper.FormatString( strTemplateID ) );
-                blnExcuteSuccess = objItem.RtnExecuteSuccess;
-                strSystemMessage += objItem.RtnLastOperateInfo;
-                IOBJ1 = null;
+                ISysTemplateDetail iSysTemplateDetail = Business.Factory.DataAccess.CreateSysTemplateDetail();
+                objReturnInfo=iSysTemplateDetail.DeleteByWhere( "TEMPLATEID=" + DAL.DBHelper.FormatString( strTemplateID ) );
+                blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
+                strSystemMessage += objReturnInfo.RtnLastOperateInfo;
+                iSysTemplateDetail = null;
             }
 
 
@@ -1029,9 +1029,9 @@ namespace DORLAVEX.BusinessForm
         /// </summary>
         private void tvw_Detail_AfterCheck( System.Object sender, System.Windows.Forms.TreeViewEventArgs e )
         {
-            foreach ( TreeNode nod in e.Node.Nodes )
+            foreach ( TreeNode oNodeChild in e.Node.Nodes )
             {
-                nod.Checked = e.Node.Checked;
+                oNodeChild.Checked = e.Node.Checked;
             }
         }
 
