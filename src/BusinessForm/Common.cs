@@ -2070,11 +2070,11 @@ namespace DORLAVEX.BusinessForm
             DataRow dr = dtData.NewRow();
             for (int i = 0; i < lstColumns.Count; i++)
             {
-                decimal decvale = 0;
+                decimal decSum = 0;
                 if (dtData.Compute("sum(" + lstColumns[i] + ")", "1>0") != DBNull.Value)
-                    decvale = Convert.ToDecimal(dtData.Compute("sum(" + lstColumns[i] + ")", "1>0"));
+                    decSum = Convert.ToDecimal(dtData.Compute("sum(" + lstColumns[i] + ")", "1>0"));
 
-                dr[lstColumns[i]] = decvale;
+                dr[lstColumns[i]] = decSum;
             }
             if (dtData.Columns[0].DataType.Name.ToUpper() == "String".ToUpper())
             {
@@ -3138,12 +3138,12 @@ namespace DORLAVEX.BusinessForm
         {
             BindingFlags strFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             FieldInfo[] objMemberInfo = formInstance.GetType().GetFields(strFlags);
-            foreach (FieldInfo mi in objMemberInfo)
+            foreach (FieldInfo objFieldInfo in objMemberInfo)
             {
 
-                if (mi.GetValue(formInstance) == mnuItem)
+                if (objFieldInfo.GetValue(formInstance) == mnuItem)
                 {
-                    return mi.Name.Substring(0);
+                    return objFieldInfo.Name.Substring(0);
                 }
             }
             return "";
@@ -4512,7 +4512,7 @@ namespace DORLAVEX.BusinessForm
             List<string> macs = new List<string>();
             System.Net.NetworkInformation.NetworkInterface[] interfaces = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
             string macAddress = "";
-            string macAddress1 = "";
+            string macAddressWithColons = "";
             foreach (System.Net.NetworkInformation.NetworkInterface theInterface in interfaces)
             {
                 macAddress = theInterface.GetPhysicalAddress().ToString();
@@ -4520,12 +4520,12 @@ namespace DORLAVEX.BusinessForm
                 {
                     if (!macs.Contains(macAddress))
                     {
-                        macAddress1 = "";
+                        macAddressWithColons = "";
                         for (int i = 0; i < macAddress.Length; i = i + 2)
                         {
-                            macAddress1 = macAddress1 + macAddress.Substring(i, 2) + ":";
+                            macAddressWithColons = macAddressWithColons + macAddress.Substring(i, 2) + ":";
                         }
-                        macAddress = macAddress1.Substring(0, macAddress1.Length - 1);
+                        macAddress = macAddressWithColons.Substring(0, macAddressWithColons.Length - 1);
 
                         macs.Add(macAddress);
                     }
@@ -4723,10 +4723,10 @@ namespace DORLAVEX.BusinessForm
         /// 根据反射计算运行指定窗体
         /// </summary>
         /// <param name="strFormName"></param>
-        /// <param name="ass"></param>
-        public static void RunForm(string strFormName, Assembly ass)
+        /// <param name="objAssembly"></param>
+        public static void RunForm(string strFormName, Assembly objAssembly)
         {
-            Type[] types = ass.GetTypes();
+            Type[] types = objAssembly.GetTypes();
             try
             {
                 foreach (Type t in types)
