@@ -61,9 +61,9 @@ namespace DORLAVEX.BusinessForm
                 objRService = null;
                 return dts;
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
-                Common.WriteTextLog("ReadStoreProcedureDataSet:" + exx.Message);
+                Common.WriteTextLog("ReadStoreProcedureDataSet:" + ex.Message);
                 dts = new DataSet();
                 return dts;
             }

@@ -20,7 +20,7 @@ namespace DORLAVEX.BusinessForm
             if (e.Handled || e.ColumnIndex < 0 || !MergeColumnNames.Contains(Columns[e.ColumnIndex].Name)) return;
             if (e.RowIndex < 0)
             {
-                using (Brush brh = new SolidBrush(MergeColumnHeaderBackColor)) e.Graphics.FillRectangle(brh, e.CellBounds);
+                using (Brush backBrush = new SolidBrush(MergeColumnHeaderBackColor)) e.Graphics.FillRectangle(backBrush, e.CellBounds);
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background);
                 e.Handled = true;
                 return;

@@ -1479,8 +1479,8 @@ namespace DORLAVEX.BusinessForm
                 List<string> title = new List<string>();
                 title.Add("销售订单");
                 title.Add("打印时间：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                PrintDoc cp = new PrintDoc();
-                cp.PrintPriview(dt, title);
+                PrintDoc objPrintDoc = new PrintDoc();
+                objPrintDoc.PrintPriview(dt, title);
             }
             catch (Exception ex)
             {
