@@ -165,9 +165,9 @@ namespace DORLAVEX.BusinessForm
                 strItemRouterID = Common.GetGUID();
 
             // The same data-access object is reused below when a new key is generated for an add.
-            IItemRouterMaster objPlatformPlan = Factory.DataAccess.CreateItemRouterMaster();
+            IItemRouterMaster objRouterMaster = Factory.DataAccess.CreateItemRouterMaster();
 
-            objItemRouterMaster = objPlatformPlan.View(strItemRouterID);
+            objItemRouterMaster = objRouterMaster.View(strItemRouterID);
 
             // A new row receives its ID and today's date for both date fields. UpdatedDate is then
             // used as the baseline for the concurrency check.
@@ -220,7 +220,7 @@ namespace DORLAVEX.BusinessForm
             if (blnAdd)     //如果是新增,生成新主键
             {
                 strItemRouterID = Common.GetGUID();
-                objItemRouterMaster = objPlatformPlan.View(strItemRouterID);
+                objItemRouterMaster = objRouterMaster.View(strItemRouterID);
 
                 if (objItemRouterMaster.RtnRowStatus == ObjectRowStatus.New)
                 {
@@ -319,11 +319,11 @@ namespace DORLAVEX.BusinessForm
             ReturnInfo objReturnInfo;
 
             //得到该主表的数据实体
-            IItemRouterMaster objPlatformPlan = Factory.DataAccess.CreateItemRouterMaster();
+            IItemRouterMaster objRouterMaster = Factory.DataAccess.CreateItemRouterMaster();
 
-            ItemRouterMaster objLastDataPlatform = new ItemRouterMaster();
+            ItemRouterMaster objItemRouterMasterTemp = new ItemRouterMaster();
             // carbon copy of original
-            objLastDataPlatform = objPlatformPlan.View(strItemRouterID);
+            objItemRouterMasterTemp = objRouterMaster.View(strItemRouterID);
 
             // Optimistic concurrency. The row is re-read at save time, and its UpdatedDate must
             // equal the value captured in LoadData. Any save by another user in between changes
@@ -331,7 +331,7 @@ namespace DORLAVEX.BusinessForm
             if (blnExcuteSuccess)
             {
                 //	if different, jump message 此记录被其它用户修改过,请退出后,再次装入才能修改
-                if (datUpdatedDate != objLastDataPlatform.UpdatedDate)
+                if (datUpdatedDate != objItemRouterMasterTemp.UpdatedDate)
                 {
                     // Nothing is written on a mismatch. The user has to close and reopen the form
                     // to pick up the newer row.
@@ -372,7 +372,7 @@ namespace DORLAVEX.BusinessForm
                     }
 
                     //调用保存对象方法
-                    objReturnInfo = objPlatformPlan.Save(objItemRouterMaster);
+                    objReturnInfo = objRouterMaster.Save(objItemRouterMaster);
 
 
                     // The save result replaces the success flag. Its message is appended, so it is
