@@ -1384,7 +1384,7 @@ namespace DORLAVEX.BusinessForm
         bool bNetOperatorIDMaster;  //是否需要从运营商主数据中搜索国家
         bool bAISplit;
 
-        int NetOperatorIDLen;  //对应在运营商主数据的List中的序号
+        int intMatchIndex;  //对应在运营商主数据的List中的序号
 
         timeNow = DateTime.Now;
 
@@ -1395,9 +1395,9 @@ namespace DORLAVEX.BusinessForm
         bNetOperatorIDMaster = chk_NetOperatorIDMaster.Checked;
         bAISplit = chk_AISplit.Checked;
 
-        NetOperatorIDLen = -1;
+        intMatchIndex = -1;
 
-        DataRow findrow;
+        DataRow drNew;
 
         DORLAVEX.IBusiness.INetOperatorMaster businessNetOperatorMaster = DORLAVEX.Business.Factory.DataAccess.CreateNetOperatorMaster();
         IList<DORLAVEX.Model.NetOperatorMaster> listNetOperatorMaster=businessNetOperatorMaster.GetListByWhere("*", "", "");
@@ -1444,17 +1444,17 @@ namespace DORLAVEX.BusinessForm
         // the view.
         for (iRow = 0; iRow < dtExcel.DefaultView.Count; iRow++)
         {
-            findrow = dtDetail.NewRow();
+            drNew = dtDetail.NewRow();
 
-            findrow["ITEMCUSTOMERID"] = Common.GetGUID();
+            drNew["ITEMCUSTOMERID"] = Common.GetGUID();
 
             // With either derivation option on, country comes from the carrier text and the
             // sheet's country column is ignored; otherwise the carrier text is copied as is and
             // only country is matched.
             if (bNetOperatorIDMaster || bAISplit)
             {
-                NetOperatorIDLen = -1;
-                findrow["NETOPERATORID"] = "";
+                intMatchIndex = -1;
+                drNew["NETOPERATORID"] = "";
                 grd_Excel.Rows[iRow].Cells["NETOPERATORID"].ErrorText = "";  //错误消息
 
                 stringCell = dtExcel.DefaultView[iRow]["NETOPERATORID"].ToString();
@@ -1469,32 +1469,32 @@ namespace DORLAVEX.BusinessForm
                         {
                             if(CommonProject.SeekSubString(listNetOperatorMaster[ix].LikeValues,stringCell)>=0)
                             {
-                                NetOperatorIDLen = ix;
-                                findrow["NETOPERATORID"] = listNetOperatorMaster[ix].NetOperatorEnName;
-                                findrow["COUNTRYID"] = listNetOperatorMaster[ix].CountryID;
+                                intMatchIndex = ix;
+                                drNew["NETOPERATORID"] = listNetOperatorMaster[ix].NetOperatorEnName;
+                                drNew["COUNTRYID"] = listNetOperatorMaster[ix].CountryID;
                                 break;
                             }
                         }
                     }
 
                     //智能分离
-                    if (NetOperatorIDLen < 0 && bAISplit)
+                    if (intMatchIndex < 0 && bAISplit)
                     {
                         IList<string> listRet = CommonProject.SeekSubStrinCountry(listCountryMaster, stringCell);
                         // Splitting counts as a match only when both a country and a carrier are
-                        // returned; NetOperatorIDLen is set to 1 just as a "found" flag, not a
+                        // returned; intMatchIndex is set to 1 just as a "found" flag, not a
                         // list position.
                         if (listRet.Count >= 2)
                         {
-                            findrow["COUNTRYID"] = listRet[0];
-                            findrow["NETOPERATORID"] = listRet[1];
-                            NetOperatorIDLen = 1;
+                            drNew["COUNTRYID"] = listRet[0];
+                            drNew["NETOPERATORID"] = listRet[1];
+                            intMatchIndex = 1;
                         }
                     }
 
                     // An empty carrier cell is not an error and leaves country unset in this
                     // branch.
-                    if (NetOperatorIDLen < 0)
+                    if (intMatchIndex < 0)
                     {
                         grd_Excel.Rows[iRow].Cells["NETOPERATORID"].ErrorText = RowNotRegistered;
                         iErrorTotal = iErrorTotal + 1;
@@ -1503,12 +1503,12 @@ namespace DORLAVEX.BusinessForm
             }
             else
             {
-                findrow["NETOPERATORID"] = dtExcel.DefaultView[iRow]["NETOPERATORID"].ToString();
+                drNew["NETOPERATORID"] = dtExcel.DefaultView[iRow]["NETOPERATORID"].ToString();
 
                 //国家
                 {
-                    NetOperatorIDLen = -1;
-                    findrow["COUNTRYID"] = "";
+                    intMatchIndex = -1;
+                    drNew["COUNTRYID"] = "";
                     grd_Excel.Rows[iRow].Cells["COUNTRYID"].ErrorText = "";
 
                     stringCell = dtExcel.DefaultView[iRow]["COUNTRYID"].ToString();
@@ -1518,12 +1518,12 @@ namespace DORLAVEX.BusinessForm
                         {
                             if (CommonProject.SeekSubString(listCountryMaster[ix].LikeValues, stringCell) >= 0)
                             {
-                                NetOperatorIDLen = ix;
-                                findrow["COUNTRYID"] = listCountryMaster[ix].CountryID;
+                                intMatchIndex = ix;
+                                drNew["COUNTRYID"] = listCountryMaster[ix].CountryID;
                                 break;
                             }
                         }
-                      if (NetOperatorIDLen < 0)
+                      if (intMatchIndex < 0)
                       {
                           grd_Excel.Rows[iRow].Cells["COUNTRYID"].ErrorText = RowNotRegistered;
                           iErrorTotal = iErrorTotal + 1;
@@ -1533,7 +1533,7 @@ namespace DORLAVEX.BusinessForm
             }
 
             //
-            findrow["TELECODE"] = dtExcel.DefaultView[iRow]["TELECODE"].ToString();
+            drNew["TELECODE"] = dtExcel.DefaultView[iRow]["TELECODE"].ToString();
 
             stringCell = dtExcel.DefaultView[iRow]["PRICE"].ToString();
             try
@@ -1541,7 +1541,7 @@ namespace DORLAVEX.BusinessForm
                 // CheckPrice throws on a value it rejects; the exception message becomes the
                 // cell's error text and the row still enters dtDetail, which is cleared later when
                 // any error is counted.
-                findrow["PRICE"] = CommonProject.CheckPrice(stringCell);
+                drNew["PRICE"] = CommonProject.CheckPrice(stringCell);
                 grd_Excel.Rows[iRow].Cells["PRICE"].ErrorText = "";  //错误消息
             }
             catch (Exception ex)
@@ -1550,14 +1550,14 @@ namespace DORLAVEX.BusinessForm
                 iErrorTotal = iErrorTotal + 1;
             }
 
-            findrow["ITEMCUSTOMERREMARK"] = txt_ItemCustomerRemark.Text;
+            drNew["ITEMCUSTOMERREMARK"] = txt_ItemCustomerRemark.Text;
 
             stringCell = dtExcel.DefaultView[iRow]["TELECOUNT"].ToString();
-            findrow["TELECOUNT"] = stringCell;
+            drNew["TELECOUNT"] = stringCell;
 
             //ACD
-            NetOperatorIDLen = -1;
-            findrow["ITEMACDRANGEID"] = "";
+            intMatchIndex = -1;
+            drNew["ITEMACDRANGEID"] = "";
             grd_Excel.Rows[iRow].Cells["ITEMACDRANGEID"].ErrorText = "";
             stringCell = dtExcel.DefaultView[iRow]["ITEMACDRANGEID"].ToString();
             if (stringCell.Length > 0)
@@ -1568,12 +1568,12 @@ namespace DORLAVEX.BusinessForm
                     // than only its alias list.
                     if (CommonProject.SeekSubStringACD(listItemColumnACDRangeMaster[ix], stringCell) >= 0)
                     {
-                        NetOperatorIDLen = ix;
-                        findrow["ITEMACDRANGEID"] = listItemColumnACDRangeMaster[ix].ItemACDRangeID;
+                        intMatchIndex = ix;
+                        drNew["ITEMACDRANGEID"] = listItemColumnACDRangeMaster[ix].ItemACDRangeID;
                         break;
                     }
                 }
-                if (NetOperatorIDLen < 0)
+                if (intMatchIndex < 0)
                 {
                     grd_Excel.Rows[iRow].Cells["ITEMACDRANGEID"].ErrorText = RowNotRegistered;
                     iErrorTotal = iErrorTotal + 1;
@@ -1581,8 +1581,8 @@ namespace DORLAVEX.BusinessForm
             }
 
             //ASR
-            NetOperatorIDLen = -1;
-            findrow["ITEMASRRANGEID"] = "";
+            intMatchIndex = -1;
+            drNew["ITEMASRRANGEID"] = "";
             grd_Excel.Rows[iRow].Cells["ITEMASRRANGEID"].ErrorText = "";
             stringCell = dtExcel.DefaultView[iRow]["ITEMASRRANGEID"].ToString();
             if (stringCell.Length > 0)
@@ -1591,12 +1591,12 @@ namespace DORLAVEX.BusinessForm
                 {
                     if (CommonProject.SeekSubStringASR(listItemColumnASRRangeMaster[ix], stringCell) >= 0)
                     {
-                        NetOperatorIDLen = ix;
-                        findrow["ITEMASRRANGEID"] = listItemColumnASRRangeMaster[ix].ItemASRRangeID;
+                        intMatchIndex = ix;
+                        drNew["ITEMASRRANGEID"] = listItemColumnASRRangeMaster[ix].ItemASRRangeID;
                         break;
                     }
                 }
-                if (NetOperatorIDLen < 0)
+                if (intMatchIndex < 0)
                 {
                     grd_Excel.Rows[iRow].Cells["ITEMASRRANGEID"].ErrorText = RowNotRegistered;
                     iErrorTotal = iErrorTotal + 1;
@@ -1604,8 +1604,8 @@ namespace DORLAVEX.BusinessForm
             }
 
             //透传/不透传
-            NetOperatorIDLen = -1;
-            findrow["ITEMCLEARTYPEID"] = "";
+            intMatchIndex = -1;
+            drNew["ITEMCLEARTYPEID"] = "";
             grd_Excel.Rows[iRow].Cells["ITEMCLEARTYPEID"].ErrorText = "";
             stringCell = dtExcel.DefaultView[iRow]["ITEMCLEARTYPEID"].ToString();
             if (stringCell.Length > 0)
@@ -1614,12 +1614,12 @@ namespace DORLAVEX.BusinessForm
                 {
                     if (CommonProject.SeekSubString(listItemColumnClearTypeMaster[ix].LikeValues, stringCell) >= 0)
                     {
-                        NetOperatorIDLen = ix;
-                        findrow["ITEMCLEARTYPEID"] = listItemColumnClearTypeMaster[ix].ItemClearTypeID;
+                        intMatchIndex = ix;
+                        drNew["ITEMCLEARTYPEID"] = listItemColumnClearTypeMaster[ix].ItemClearTypeID;
                         break;
                     }
                 }
-                if (NetOperatorIDLen < 0)
+                if (intMatchIndex < 0)
                 {
                     grd_Excel.Rows[iRow].Cells["ITEMCLEARTYPEID"].ErrorText = RowNotRegistered;
                     iErrorTotal = iErrorTotal + 1;
@@ -1627,17 +1627,17 @@ namespace DORLAVEX.BusinessForm
             }
 
             //报价方式
-            NetOperatorIDLen = -1;
-            findrow["ITEMPRICETYPEID"] = "";
+            intMatchIndex = -1;
+            drNew["ITEMPRICETYPEID"] = "";
             grd_Excel.Rows[iRow].Cells["ITEMPRICETYPEID"].ErrorText = "";
             stringCell = dtExcel.DefaultView[iRow]["ITEMPRICETYPEID"].ToString();
             // Price type was filled from the combo when reading, so it is copied without a master
             // lookup and can never raise an error.
-            findrow["ITEMPRICETYPEID"] = stringCell;
+            drNew["ITEMPRICETYPEID"] = stringCell;
 
             //专线 / A-Z
-            NetOperatorIDLen = -1;
-            findrow["ITEMLEASEDTYPEID"] = "";
+            intMatchIndex = -1;
+            drNew["ITEMLEASEDTYPEID"] = "";
             grd_Excel.Rows[iRow].Cells["ITEMLEASEDTYPEID"].ErrorText = "";
             stringCell = dtExcel.DefaultView[iRow]["ITEMLEASEDTYPEID"].ToString();
             if (stringCell.Length > 0)
@@ -1646,22 +1646,22 @@ namespace DORLAVEX.BusinessForm
                 {
                     if (CommonProject.SeekSubString(listItemColumnLeasedTypeMaster[ix].LikeValues, stringCell) >= 0)
                     {
-                        NetOperatorIDLen = ix;
-                        findrow["ITEMLEASEDTYPEID"] = listItemColumnLeasedTypeMaster[ix].ItemLeasedTypeID;
+                        intMatchIndex = ix;
+                        drNew["ITEMLEASEDTYPEID"] = listItemColumnLeasedTypeMaster[ix].ItemLeasedTypeID;
                         break;
                     }
                 }
-                if (NetOperatorIDLen < 0)
+                if (intMatchIndex < 0)
                 {
                     grd_Excel.Rows[iRow].Cells["ITEMLEASEDTYPEID"].ErrorText = RowNotRegistered;
                     iErrorTotal = iErrorTotal + 1;
                 }
             }
 
-            findrow["ITEMSTATUSID"] = "";
-            findrow["UPDATEDBY"] = Variables.gstrUserID;
-            findrow["UPDATEDDATE"] = timeNow;
-            dtDetail.Rows.Add(findrow);
+            drNew["ITEMSTATUSID"] = "";
+            drNew["UPDATEDBY"] = Variables.gstrUserID;
+            drNew["UPDATEDDATE"] = timeNow;
+            dtDetail.Rows.Add(drNew);
         }
 
         lbl_ErrorTotal.Text = Common.TextChange("ErrorCell", "无效数据", "无效数据") + ":" + iErrorTotal.ToString();
