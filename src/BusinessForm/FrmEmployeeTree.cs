@@ -85,9 +85,9 @@ namespace DORLAVEX.BusinessForm
         /// </summary>
         public void LoadEmployee(TreeNode objTreeNode)
         {
-            IEmployeeRelation fobj = Factory.DataAccess.CreateEmployeeRelation();
+            IEmployeeRelation fobjIEmployeeRelation = Factory.DataAccess.CreateEmployeeRelation();
             IList<EmployeeRelation> objList
-                = fobj.GetListByWhere("*", "EMPLOYEEID=" + DBHelper.FormatString(objTreeNode.Tag.ToString()), "");
+                = fobjIEmployeeRelation.GetListByWhere("*", "EMPLOYEEID=" + DBHelper.FormatString(objTreeNode.Tag.ToString()), "");
             if (objList.Count == 0)
             {
                 return;
@@ -95,7 +95,7 @@ namespace DORLAVEX.BusinessForm
             // The root's own relation code is the prefix shared by everyone below it; if the user
             // has no relation row the tree stays at the root alone.
             string strFixNo = objList[0].RelationEmployeeID;
-            objList = fobj.GetListByWhere("*", "Left(RELATIONEMPLOYEEID," + strFixNo.Length + ")="
+            objList = fobjIEmployeeRelation.GetListByWhere("*", "Left(RELATIONEMPLOYEEID," + strFixNo.Length + ")="
                     + DBHelper.FormatString(strFixNo), "");
 
             for (int i = 0; i < objList.Count; i++)
@@ -271,10 +271,10 @@ namespace DORLAVEX.BusinessForm
         /// <param name="e"></param>
         private void btn_Save_Click(object sender, EventArgs e)
         {
-            IEmployeeRelation fobj = Factory.DataAccess.CreateEmployeeRelation();
+            IEmployeeRelation fobjIEmployeeRelation = Factory.DataAccess.CreateEmployeeRelation();
 
             //データの削除
-            ReturnInfo objReturnInfo = fobj.DeleteByWhere("");
+            ReturnInfo objReturnInfo = fobjIEmployeeRelation.DeleteByWhere("");
 
             //データの追加
             if (objReturnInfo.RtnExecuteSuccess)
@@ -299,27 +299,27 @@ namespace DORLAVEX.BusinessForm
         /// <returns></returns>
         public ReturnInfo SaveEmployee(TreeNode objTreeNode, string strFixNo, int intIndex)
         {
-            IEmployeeRelation fobj = Factory.DataAccess.CreateEmployeeRelation();
-            EmployeeRelation obj;
+            IEmployeeRelation fobjIEmployeeRelation = Factory.DataAccess.CreateEmployeeRelation();
+            EmployeeRelation objEmployeeRelation;
             ReturnInfo objReturnInfo=new ReturnInfo();
 
             //データの取得
-            obj = fobj.View(objTreeNode.Tag.ToString(), strFixNo + intIndex.ToString("000"));
-            obj.EmployeeID = objTreeNode.Tag.ToString();
-            obj.RelationEmployeeID = strFixNo + intIndex.ToString("000");
+            objEmployeeRelation = fobjIEmployeeRelation.View(objTreeNode.Tag.ToString(), strFixNo + intIndex.ToString("000"));
+            objEmployeeRelation.EmployeeID = objTreeNode.Tag.ToString();
+            objEmployeeRelation.RelationEmployeeID = strFixNo + intIndex.ToString("000");
             //部下hasFlag
             if (objTreeNode.Nodes.Count > 0)
             {
-                obj.ManagerFlag = true;
+                objEmployeeRelation.ManagerFlag = true;
             }
             else
             {
-                obj.ManagerFlag = false;
+                objEmployeeRelation.ManagerFlag = false;
             }
-            obj.UpdatedBy = Variables.gstrUserID;
-            obj.UpdatedDate = DateTime.Now;
+            objEmployeeRelation.UpdatedBy = Variables.gstrUserID;
+            objEmployeeRelation.UpdatedDate = DateTime.Now;
 
-            objReturnInfo = fobj.Save(obj);
+            objReturnInfo = fobjIEmployeeRelation.Save(objEmployeeRelation);
             //次の部下
             if (objReturnInfo.RtnExecuteSuccess)
             {
