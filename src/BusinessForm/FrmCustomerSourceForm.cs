@@ -248,7 +248,7 @@ namespace DORLAVEX.BusinessForm
 
         public override void UserDefine_LoadComboBox()
         {
-            DataTable dt_ManufacturingArea = new DataTable();
+            DataTable dtComboBox = new DataTable();
         }
 
         public override void UserDefine_LoadFilterAllRecords()
