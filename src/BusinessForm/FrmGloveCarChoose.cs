@@ -169,15 +169,15 @@ namespace DORLAVEX.BusinessForm
                 strSystemMessage = "";
                 blnExcuteSuccess = true;
 
-                DORLAVEX.IBusiness.IGloveCarOrder Tool = DORLAVEX.Business.Factory.DataAccess.CreateGloveCarOrder();
+                DORLAVEX.IBusiness.IGloveCarOrder iGloveCarOrder = DORLAVEX.Business.Factory.DataAccess.CreateGloveCarOrder();
 
                 // The delete filters by GLOVECARNAME and operator, so it removes only this operator's
                 // GLOVECARORDER rows with that name.
-                DORLAVEX.Model.ReturnInfo retModel = Tool.DeleteByWhere("GLOVECARNAME=" + DORLAVEX.DAL.DBHelper.FormatString(strGloveCarName) + " And OPERATORBY=" + DORLAVEX.DAL.DBHelper.FormatString(Variables.gstrUserID));
-                strSystemMessage = retModel.RtnLastOperateInfo;
-                blnExcuteSuccess &= retModel.RtnExecuteSuccess;
+                DORLAVEX.Model.ReturnInfo retInfo = iGloveCarOrder.DeleteByWhere("GLOVECARNAME=" + DORLAVEX.DAL.DBHelper.FormatString(strGloveCarName) + " And OPERATORBY=" + DORLAVEX.DAL.DBHelper.FormatString(Variables.gstrUserID));
+                strSystemMessage = retInfo.RtnLastOperateInfo;
+                blnExcuteSuccess &= retInfo.RtnExecuteSuccess;
 
-                Tool = null;
+                iGloveCarOrder = null;
 
 
                 #endregion
