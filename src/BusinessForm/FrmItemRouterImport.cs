@@ -51,8 +51,8 @@ namespace DORLAVEX.BusinessForm
 
             CommonProject.ComboBoxEmployeeMaster(cmb_OperatorBy, false, false);
 
-            IItemColumnPriceTypeMaster obj = Factory.DataAccess.CreateItemColumnPriceTypeMaster();
-            System.Data.DataTable dt = obj.GetDataTableByWhere("ITEMPRICETYPEID,ITEMPRICETYPEENNAME+','+ITEMPRICETYPECHNAME", "", "ITEMPRICETYPEENNAME");
+            IItemColumnPriceTypeMaster objItemPriceTypeMaster = Factory.DataAccess.CreateItemColumnPriceTypeMaster();
+            System.Data.DataTable dt = objItemPriceTypeMaster.GetDataTableByWhere("ITEMPRICETYPEID,ITEMPRICETYPEENNAME+','+ITEMPRICETYPECHNAME", "", "ITEMPRICETYPEENNAME");
             Common.FormComboBoxFill(cmb_ItemPriceTypeID, dt.Copy());
             // The first price type; a new database has none yet.
             if (cmb_ItemPriceTypeID.Items.Count > 0) cmb_ItemPriceTypeID.SelectedIndex = 0;
@@ -96,10 +96,10 @@ namespace DORLAVEX.BusinessForm
         {
             try
             {
-                Excel2003 xt = new Excel2003();
+                Excel2003 oExcel = new Excel2003();
                 string strValue = "";
 
-                xt.OpenExcel(strExcelFile, this.Text, 1, false);
+                oExcel.OpenExcel(strExcelFile, this.Text, 1, false);
 
                 lstColumns = new List<string>();
                 lstColumnsIndex = new List<string>();
@@ -110,7 +110,7 @@ namespace DORLAVEX.BusinessForm
                 // the sheet column positions.
                 for (int i = 0; i < 26; i++)
                 {
-                    strValue = xt.RangeValue(Common.Chr(Common.Asc("A") + i) + "1");
+                    strValue = oExcel.RangeValue(Common.Chr(Common.Asc("A") + i) + "1");
                     if (strValue.Length > 0)
                     {
                         lstColumnsName.Add(strValue);
@@ -118,8 +118,8 @@ namespace DORLAVEX.BusinessForm
                         lstColumnsIndex.Add(Common.Chr(Common.Asc("A") + i));
                     }
                 }
-                xt.CloseExcel();
-                xt = null;
+                oExcel.CloseExcel();
+                oExcel = null;
 
                 ComboxFill(cmb_ItemACDRangeID);
                 ComboxFill(cmb_ItemASRRangeID);
@@ -137,9 +137,9 @@ namespace DORLAVEX.BusinessForm
                 dtExcel.Clear();
                 dtDetail.Clear();
             }
-            catch (Exception el)
+            catch (Exception ex)
             {
-                MessageBox.Show(el.Message, btn_FileExcel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, btn_FileExcel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
@@ -162,13 +162,13 @@ namespace DORLAVEX.BusinessForm
             objFields.DropDownStyle = ComboBoxStyle.DropDownList;
 
 
-            IItemExcelColumnMaster obj = Factory.DataAccess.CreateItemExcelColumnMaster();
-            ItemExcelColumnMaster oSubmit = obj.View(objFields.Name.Substring(4));
+            IItemExcelColumnMaster objItemExcelColumnMaster = Factory.DataAccess.CreateItemExcelColumnMaster();
+            ItemExcelColumnMaster oItemExcelColumnMaster = objItemExcelColumnMaster.View(objFields.Name.Substring(4));
             for (int i = 0; i < lstColumns.Count; i++)
             {
                 // Substring(3) removes the "X->" prefix added in ReadExcelHeader. This works only
                 // for single-letter columns, which always holds here because the scan stops at Z.
-                if (CommonProject.SeekSubString(oSubmit.ExcelColumnName, lstColumns[i].Substring(3)) >= 0)
+                if (CommonProject.SeekSubString(oItemExcelColumnMaster.ExcelColumnName, lstColumns[i].Substring(3)) >= 0)
                 {
                     objFields.SelectedIndex = i + 1;
                     break;
@@ -274,9 +274,9 @@ namespace DORLAVEX.BusinessForm
                 dtExcel.TableName = "ITEMROUTERMASTER";
 
                 rw = 1;
-                Excel2003 xt = new Excel2003();
+                Excel2003 oExcel = new Excel2003();
 
-                xt.OpenExcel(strExcelFile, this.Text, 1, false);
+                oExcel.OpenExcel(strExcelFile, this.Text, 1, false);
 
 
                 dtExcel.Columns.Add(new DataColumn("COUNTRYID", typeof(string)));
@@ -303,7 +303,7 @@ namespace DORLAVEX.BusinessForm
                     strValue = "";
                     if (iItemCountryID >= 0)
                     {
-                        strValue = xt.RangeValue(lstColumnsIndex[iItemCountryID] + rw.ToString());
+                        strValue = oExcel.RangeValue(lstColumnsIndex[iItemCountryID] + rw.ToString());
                     }
 
                     // A blank country cell takes the country of the row just before it, so a sheet
@@ -319,46 +319,46 @@ namespace DORLAVEX.BusinessForm
                     dw["COUNTRYID"] = strValue.Trim();
 
                     strValue = "";
-                    if (iItemNetOperatorID >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemNetOperatorID] + rw.ToString());
+                    if (iItemNetOperatorID >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemNetOperatorID] + rw.ToString());
                     dw["NETOPERATORID"] = strValue.Trim();
 
                     strValue = "";
-                    if (iItemTeleCode >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemTeleCode] + rw.ToString());
+                    if (iItemTeleCode >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemTeleCode] + rw.ToString());
                     dw["TELECODE"] = strValue.Trim();
 
                     strValue = "";
-                    if (iPrice >= 0) strValue = xt.RangeValue(lstColumnsIndex[iPrice] + rw.ToString());
+                    if (iPrice >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iPrice] + rw.ToString());
                     dw["PRICE"] = strValue.Trim();
 
 
                     strValue = "";
-                    if (iItemASRRangeID >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemASRRangeID] + rw.ToString());
+                    if (iItemASRRangeID >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemASRRangeID] + rw.ToString());
                     dw["ITEMASRRANGEID"] = strValue.Trim();
 
                     strValue = "";
-                    if (iItemACDRangeID >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemACDRangeID] + rw.ToString());
+                    if (iItemACDRangeID >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemACDRangeID] + rw.ToString());
                     dw["ITEMACDRANGEID"] = strValue.Trim();
 
                     strValue = "";
-                    if (iLineCount >= 0) strValue = xt.RangeValue(lstColumnsIndex[iLineCount] + rw.ToString());
+                    if (iLineCount >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iLineCount] + rw.ToString());
                     dw["LINECOUNT"] = strValue.Trim();
 
                     strValue = "";
-                    if (iItemClearTypeID >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemClearTypeID] + rw.ToString());
+                    if (iItemClearTypeID >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemClearTypeID] + rw.ToString());
                     dw["ITEMCLEARTYPEID"] = strValue.Trim();
 
                     dw["ITEMPRICETYPEID"] = cmb_ItemPriceTypeID.SelectedValue;
 
                     strValue = "";
-                    if (iItemLeasedTypeID >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemLeasedTypeID] + rw.ToString());
+                    if (iItemLeasedTypeID >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemLeasedTypeID] + rw.ToString());
                     dw["ITEMLEASEDTYPEID"] = strValue.Trim();
 
                     strValue = "";
-                    if (iLastUpdatedDate >= 0) strValue = xt.RangeValue(lstColumnsIndex[iLastUpdatedDate] + rw.ToString());
+                    if (iLastUpdatedDate >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iLastUpdatedDate] + rw.ToString());
                     dw["LASTUPDATEDDATE"] = strValue.Trim();
 
                     strValue = "";
-                    if (iItemRouterRemark >= 0) strValue = xt.RangeValue(lstColumnsIndex[iItemRouterRemark] + rw.ToString());
+                    if (iItemRouterRemark >= 0) strValue = oExcel.RangeValue(lstColumnsIndex[iItemRouterRemark] + rw.ToString());
                     dw["ITEMROUTERREMARK"] = strValue.Trim();
                     // The fixed remark from the text box goes in front of the sheet's remark text,
                     // and this replaces the trimmed value set on the line above.
@@ -375,15 +375,15 @@ namespace DORLAVEX.BusinessForm
                     System.Windows.Forms.Application.DoEvents();
                 }
 
-                xt.CloseExcel();
-                xt = null;
+                oExcel.CloseExcel();
+                oExcel = null;
 
 
                 blnSumbit = true;
             }
-            catch (Exception el)
+            catch (Exception ex)
             {
-                MessageBox.Show(Common.TextChange("CheckExcelRow", "请查Excel数据行", "Check Excel Row") + ":" + rw.ToString() + "\n\r" + el.Message, "ReadExcelDetail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Common.TextChange("CheckExcelRow", "请查Excel数据行", "Check Excel Row") + ":" + rw.ToString() + "\n\r" + ex.Message, "ReadExcelDetail", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 blnSumbit = false;
             }
 
@@ -556,9 +556,9 @@ namespace DORLAVEX.BusinessForm
 
                 blnSumbit = true;
             }
-            catch (Exception el)
+            catch (Exception ex)
             {
-                MessageBox.Show(Common.TextChange("CheckExcelRow", "请查Excel数据行", "Check Excel Row") + ":" + rw.ToString() + "\n\r" + el.Message, "ReadExcelDetail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Common.TextChange("CheckExcelRow", "请查Excel数据行", "Check Excel Row") + ":" + rw.ToString() + "\n\r" + ex.Message, "ReadExcelDetail", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 blnSumbit = false;
             }
 
@@ -597,10 +597,10 @@ namespace DORLAVEX.BusinessForm
 
         private void btn_ReadExcelCheckToDB_Click(object sender, System.EventArgs e)
         {
-            IStock obj = Factory.DataAccess.CreateStock();
+            IStock objStock = Factory.DataAccess.CreateStock();
             // The save uses dtDetail as it stands. If the last check found errors, that table was
             // cleared, so nothing is written.
-            DORLAVEX.Model.ReturnInfo oReturnInfo = obj.SaveItemRouterImport(dtDetail, chk_DeleteOldItemRouter.Checked, txt_PartnerShortName.Tag.ToString(),dat_BeforeDate.Value.Date);
+            DORLAVEX.Model.ReturnInfo oReturnInfo = objStock.SaveItemRouterImport(dtDetail, chk_DeleteOldItemRouter.Checked, txt_PartnerShortName.Tag.ToString(),dat_BeforeDate.Value.Date);
             if (oReturnInfo.RtnExecuteSuccess)
             {
                 MessageBox.Show("OK", this.btn_ReadExcelCheckToDB.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -644,7 +644,7 @@ namespace DORLAVEX.BusinessForm
         {
             int rw = 0;
             string strNow = "";
-            int iiRtn = 0;
+            int iErrorTotal = 0;
 
             try
             {
@@ -653,7 +653,7 @@ namespace DORLAVEX.BusinessForm
                 string strNotRegistered = Common.TextChange("NotRegistered", "没有登记", "Not Registered");
                 bool blnNetOperatorMaster = chk_NetOperatorIDMaster.Checked;
                 bool blnAISplit = chk_AISplit.Checked;
-                int ii = -1;
+                int intMatchIndex = -1;
 
                 INetOperatorMaster objNetOperatorMaster = Factory.DataAccess.CreateNetOperatorMaster();
                 IList<DORLAVEX.Model.NetOperatorMaster> oNetOperatorMasterList = objNetOperatorMaster.GetListByWhere("*", "", "");
@@ -727,7 +727,7 @@ namespace DORLAVEX.BusinessForm
                     // against the country master.
                     if (blnNetOperatorMaster || blnAISplit)
                     {
-                        ii = -1;
+                        intMatchIndex = -1;
                         dw["NETOPERATORID"] = "";
                         grd_Excel.Rows[rw].Cells["NETOPERATORID"].ErrorText = "";
 
@@ -735,7 +735,7 @@ namespace DORLAVEX.BusinessForm
                         if (strNow.Length > 0)
                         {
                             // The operator master is searched first. Smart split runs only when
-                            // the operator master gives no match (ii < 0). It needs at least a
+                            // the operator master gives no match (intMatchIndex < 0). It needs at least a
                             // country and an operator piece back before it counts as found.
                             if (blnNetOperatorMaster)
                             {
@@ -743,29 +743,29 @@ namespace DORLAVEX.BusinessForm
                                 {
                                     if (CommonProject.SeekSubString(oNetOperatorMasterList[j].LikeValues, strNow) >= 0)
                                     {
-                                        ii = j;
+                                        intMatchIndex = j;
                                         dw["NETOPERATORID"] = oNetOperatorMasterList[j].NetOperatorEnName;
                                         dw["COUNTRYID"] = oNetOperatorMasterList[j].CountryID;
                                         break;
                                     }
                                 }
                             }
-                            if (ii < 0 && blnAISplit)
+                            if (intMatchIndex < 0 && blnAISplit)
                             {
                                 IList<string> oCountryNetOperator = CommonProject.SeekSubStrinCountry(oCountryMasterList, strNow);
                                 if (oCountryNetOperator.Count >= 2)
                                 {
                                     dw["COUNTRYID"] = oCountryNetOperator[0];
                                     dw["NETOPERATORID"] = oCountryNetOperator[1];
-                                    // Here ii is set to 1 only as a "found" flag. It is not an
+                                    // Here intMatchIndex is set to 1 only as a "found" flag. It is not an
                                     // index into any list.
-                                    ii = 1;
+                                    intMatchIndex = 1;
                                 }
                             }
-                            if (ii < 0)
+                            if (intMatchIndex < 0)
                             {
                                 grd_Excel.Rows[rw].Cells["NETOPERATORID"].ErrorText = strNotRegistered;
-                                iiRtn = iiRtn + 1;
+                                iErrorTotal = iErrorTotal + 1;
                             }
                         }
                     }
@@ -773,7 +773,7 @@ namespace DORLAVEX.BusinessForm
                     {
                         dw["NETOPERATORID"] = dtExcel.DefaultView[rw]["NETOPERATORID"].ToString();
                         //检查国家
-                        ii = -1;
+                        intMatchIndex = -1;
                         dw["COUNTRYID"] = "";
                         grd_Excel.Rows[rw].Cells["COUNTRYID"].ErrorText = "";
                         strNow = dtExcel.DefaultView[rw]["COUNTRYID"].ToString();
@@ -783,15 +783,15 @@ namespace DORLAVEX.BusinessForm
                             {
                                 if (CommonProject.SeekSubString(oCountryMasterList[j].LikeValues, strNow) >= 0)
                                 {
-                                    ii = j;
+                                    intMatchIndex = j;
                                     dw["COUNTRYID"] = oCountryMasterList[j].CountryID;
                                     break;
                                 }
                             }
-                            if (ii < 0)
+                            if (intMatchIndex < 0)
                             {
                                 grd_Excel.Rows[rw].Cells["COUNTRYID"].ErrorText = strNotRegistered;
-                                iiRtn = iiRtn + 1;
+                                iErrorTotal = iErrorTotal + 1;
                             }
                         }
                     }
@@ -814,7 +814,7 @@ namespace DORLAVEX.BusinessForm
                     catch (System.Exception el)
                     {
                         grd_Excel.Rows[rw].Cells["PRICE"].ErrorText = el.Message;
-                        iiRtn = iiRtn + 1;
+                        iErrorTotal = iErrorTotal + 1;
                     }
 
 
@@ -826,7 +826,7 @@ namespace DORLAVEX.BusinessForm
 
 
                     //检查ACD
-                    ii = -1;
+                    intMatchIndex = -1;
                     dw["ITEMACDRANGEID"] = "";
                     grd_Excel.Rows[rw].Cells["ITEMACDRANGEID"].ErrorText = "";
                     strNow = dtExcel.DefaultView[rw]["ITEMACDRANGEID"].ToString();
@@ -836,20 +836,20 @@ namespace DORLAVEX.BusinessForm
                         {
                             if (CommonProject.SeekSubStringACD(oItemACDRangeMaster[j], strNow) >= 0)
                             {
-                                ii = j;
+                                intMatchIndex = j;
                                 dw["ITEMACDRANGEID"] = oItemACDRangeMaster[j].ItemACDRangeID;
                                 break;
                             }
                         }
-                        if (ii < 0)
+                        if (intMatchIndex < 0)
                         {
                             grd_Excel.Rows[rw].Cells["ITEMACDRANGEID"].ErrorText = strNotRegistered;
-                            iiRtn = iiRtn + 1;
+                            iErrorTotal = iErrorTotal + 1;
                         }
                     }
 
                     //检查ASR
-                    ii = -1;
+                    intMatchIndex = -1;
                     dw["ITEMASRRANGEID"] = "";
                     grd_Excel.Rows[rw].Cells["ITEMASRRANGEID"].ErrorText = "";
                     strNow = dtExcel.DefaultView[rw]["ITEMASRRANGEID"].ToString();
@@ -859,20 +859,20 @@ namespace DORLAVEX.BusinessForm
                         {
                             if (CommonProject.SeekSubStringASR(oItemASRRangeMaster[j], strNow) >= 0)
                             {
-                                ii = j;
+                                intMatchIndex = j;
                                 dw["ITEMASRRANGEID"] = oItemASRRangeMaster[j].ItemASRRangeID;
                                 break;
                             }
                         }
-                        if (ii < 0)
+                        if (intMatchIndex < 0)
                         {
                             grd_Excel.Rows[rw].Cells["ITEMASRRANGEID"].ErrorText = strNotRegistered;
-                            iiRtn = iiRtn + 1;
+                            iErrorTotal = iErrorTotal + 1;
                         }
                     }
 
                     //检查透转不透转
-                    ii = -1;
+                    intMatchIndex = -1;
                     dw["ITEMCLEARTYPEID"] = "";
                     grd_Excel.Rows[rw].Cells["ITEMCLEARTYPEID"].ErrorText = "";
                     strNow = dtExcel.DefaultView[rw]["ITEMCLEARTYPEID"].ToString();
@@ -882,20 +882,20 @@ namespace DORLAVEX.BusinessForm
                         {
                             if (CommonProject.SeekSubString(oItemClearTypeMaster[j].LikeValues, strNow) >= 0)
                             {
-                                ii = j;
+                                intMatchIndex = j;
                                 dw["ITEMCLEARTYPEID"] = oItemClearTypeMaster[j].ItemClearTypeID;
                                 break;
                             }
                         }
-                        if (ii < 0)
+                        if (intMatchIndex < 0)
                         {
                             grd_Excel.Rows[rw].Cells["ITEMCLEARTYPEID"].ErrorText = strNotRegistered;
-                            iiRtn = iiRtn + 1;
+                            iErrorTotal = iErrorTotal + 1;
                         }
                     }
 
                     //检查报价方式
-                    ii = -1;
+                    intMatchIndex = -1;
                     dw["ITEMPRICETYPEID"] = "";
                     grd_Excel.Rows[rw].Cells["ITEMPRICETYPEID"].ErrorText = "";
                     // The price type is not checked against the master. It is the value picked on
@@ -904,7 +904,7 @@ namespace DORLAVEX.BusinessForm
                     dw["ITEMPRICETYPEID"] = strNow;
 
                     //检查专线 和 A-Z
-                    ii = -1;
+                    intMatchIndex = -1;
                     dw["ITEMLEASEDTYPEID"] = "";
                     grd_Excel.Rows[rw].Cells["ITEMLEASEDTYPEID"].ErrorText = "";
                     strNow = dtExcel.DefaultView[rw]["ITEMLEASEDTYPEID"].ToString();
@@ -914,15 +914,15 @@ namespace DORLAVEX.BusinessForm
                         {
                             if (CommonProject.SeekSubString(oItemLeasedTypeMaster[j].LikeValues, strNow) >= 0)
                             {
-                                ii = j;
+                                intMatchIndex = j;
                                 dw["ITEMLEASEDTYPEID"] = oItemLeasedTypeMaster[j].ItemLeasedTypeID;
                                 break;
                             }
                         }
-                        if (ii < 0)
+                        if (intMatchIndex < 0)
                         {
                             grd_Excel.Rows[rw].Cells["ITEMLEASEDTYPEID"].ErrorText = strNotRegistered;
-                            iiRtn = iiRtn + 1;
+                            iErrorTotal = iErrorTotal + 1;
                         }
                     }
 
@@ -954,10 +954,10 @@ namespace DORLAVEX.BusinessForm
                     dw["UPDATEDBY"] = Variables.gstrUserID;
                     dw["UPDATEDDATE"] = dtNow;
 
-                    // iiRtn adds up across all rows. After the first invalid cell, every later row
+                    // iErrorTotal adds up across all rows. After the first invalid cell, every later row
                     // skips the existing-route lookup and is marked as new, even when it would
                     // replace a route.
-                    if (iiRtn == 0)
+                    if (iErrorTotal == 0)
                     {
                         IList<DORLAVEX.Model.ItemRouterMaster> oExistList = LoadDataRelationItemRouter(dw);
                         if (oExistList.Count > 0)
@@ -988,13 +988,13 @@ namespace DORLAVEX.BusinessForm
                     dtDetail.Rows.Add(dw);
                 }
 
-                lbl_ErrorTotal.Text = Common.TextChange("ErrorCell", "无效数据", "无效数据") + ":" + iiRtn.ToString();
+                lbl_ErrorTotal.Text = Common.TextChange("ErrorCell", "无效数据", "无效数据") + ":" + iErrorTotal.ToString();
 
 
                 grd_Excel.Refresh();
                 // Any invalid cell drops the whole result and keeps the user on page 2. Only a
                 // fully clean sheet moves on to the submit page.
-                if (iiRtn == 0)
+                if (iErrorTotal == 0)
                 {
                     LoadData();
                     tabs_HD.SelectedIndex = 2;
@@ -1004,12 +1004,12 @@ namespace DORLAVEX.BusinessForm
                     dtDetail.Rows.Clear();
                 }
 
-                return iiRtn;
+                return iErrorTotal;
             }
             catch (System.Exception el)
             {
                 MessageBox.Show(Common.TextChange("CheckGridRow", "表格数据格式错误,行", "Check Grid Row") + ":" + (rw + 1).ToString() + "\n\r\n\r" + strNow + "\n\r\n\r" + el.Message, this.btn_ReadExcelCheck.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return iiRtn;
+                return iErrorTotal;
             }
         }
 
@@ -1120,8 +1120,8 @@ namespace DORLAVEX.BusinessForm
             using (SolidBrush b = new SolidBrush(grd_Detail.RowHeadersDefaultCellStyle.ForeColor))
             {
                 string strIndex = e.RowIndex.ToString();
-                Int32 liTilt = 0;
-                liTilt = Convert.ToInt32(strIndex) + 1;
+                Int32 intRowNumber = 0;
+                intRowNumber = Convert.ToInt32(strIndex) + 1;
 
                 string strRecordIndex = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
@@ -1211,8 +1211,8 @@ namespace DORLAVEX.BusinessForm
             using (SolidBrush b = new SolidBrush(grd_Excel.RowHeadersDefaultCellStyle.ForeColor))
             {
                 string strIndex = e.RowIndex.ToString();
-                Int32 liTilt = 0;
-                liTilt = Convert.ToInt32(strIndex) + 1;
+                Int32 intRowNumber = 0;
+                intRowNumber = Convert.ToInt32(strIndex) + 1;
 
                 string strRecordIndex = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
