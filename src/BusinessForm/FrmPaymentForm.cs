@@ -170,13 +170,13 @@ namespace DORLAVEX.BusinessForm
         {
             ReturnInfo objReturnInfo;
             IPaymentMaster newPaymentMaster = Factory.DataAccess.CreatePaymentMaster();
-            PaymentMaster objPaymentMaster1 = new PaymentMaster();
-            objPaymentMaster1 = newPaymentMaster.View(strPaymentID);
+            PaymentMaster objPaymentMasterTemp = new PaymentMaster();
+            objPaymentMasterTemp = newPaymentMaster.View(strPaymentID);
             if (blnExcuteSuccess == true)
             {
                 // The row is read again just before writing; if its UpdatedDate differs from the
                 // one loaded, the save is refused and the user must reload.
-                if (datUpdatedDate != objPaymentMaster1.UpdatedDate)
+                if (datUpdatedDate != objPaymentMasterTemp.UpdatedDate)
                 {
                     blnExcuteSuccess = false;
                     strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -265,13 +265,13 @@ namespace DORLAVEX.BusinessForm
         {
             ReturnInfo objReturnInfo;
             IPaymentMaster newPaymentMaster = Factory.DataAccess.CreatePaymentMaster();
-            PaymentMaster objPaymentMaster1 = new PaymentMaster();
-            objPaymentMaster1 = newPaymentMaster.View(strPaymentID);
+            PaymentMaster objPaymentMasterTemp = new PaymentMaster();
+            objPaymentMasterTemp = newPaymentMaster.View(strPaymentID);
             if (blnExcuteSuccess == true)
             {
                 // Delete uses the same concurrency check as save, so a record changed since it was
                 // loaded cannot be removed.
-                if (datUpdatedDate != objPaymentMaster1.UpdatedDate)
+                if (datUpdatedDate != objPaymentMasterTemp.UpdatedDate)
                 {
                     blnExcuteSuccess = false;
                     strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
