@@ -91,11 +91,11 @@ namespace DORLAVEX.BusinessForm
             System.Data.DataTable dt = new System.Data.DataTable();
             dt = Common.GetTableFieldList("PROJECTMASTER", "PROJECTNO,STARTDATE");
             Common.FormComboBoxFill(cmb_FieldID, dt);
-            IProjectEmployeeGroupMaster b = DORLAVEX.Business.Factory.DataAccess.CreateProjectEmployeeGroupMaster();
+            IProjectEmployeeGroupMaster objProjectEmployeeGroupMasterBus = DORLAVEX.Business.Factory.DataAccess.CreateProjectEmployeeGroupMaster();
 
             // Candidate and voter groups come from the same table, so each combo box gets its own
             // copy of the rows.
-            dt = b.GetDataTableByWhere("PROJECTEMPLOYEEGROUPID,PROJECTEMPLOYEEGROUPNAME", "", "PROJECTEMPLOYEEGROUPID");
+            dt = objProjectEmployeeGroupMasterBus.GetDataTableByWhere("PROJECTEMPLOYEEGROUPID,PROJECTEMPLOYEEGROUPNAME", "", "PROJECTEMPLOYEEGROUPID");
             Common.FormComboBoxFill(cmb_CandidateID, dt.Copy());
             Common.FormComboBoxFill(cmb_VoteID, dt.Copy());
         }
@@ -140,8 +140,8 @@ namespace DORLAVEX.BusinessForm
             strSQL.Append(strWhere);
             strSQL.Append(" Order By PROJECTMASTER.STARTDATE Desc ");
 
-            DORLAVEX.IBusiness.ICommon b = DORLAVEX.Business.Factory.DataAccess.CreateCommon();
-            dtFilterAllRecords = b.GetTableByConnectString(strSQL.ToString(), false);
+            DORLAVEX.IBusiness.ICommon objCommon = DORLAVEX.Business.Factory.DataAccess.CreateCommon();
+            dtFilterAllRecords = objCommon.GetTableByConnectString(strSQL.ToString(), false);
             int intCurrentPosition = 0;
             // FocusedItem is read only when the list already has rows, so the previous focus
             // position is kept across a reload.
@@ -183,8 +183,8 @@ namespace DORLAVEX.BusinessForm
             }
             blnNewRecordFlag = false;
 
-            IProjectMaster b = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
-            objProjectMaster = b.View(strProjectID);
+            IProjectMaster objProjectMasterBus = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
+            objProjectMaster = objProjectMasterBus.View(strProjectID);
             // View returns an object with status New when no row has the ID; the defaults below
             // fill that blank record.
             if (objProjectMaster.RtnRowStatus == DORLAVEX.Model.ObjectRowStatus.New)
@@ -223,12 +223,12 @@ namespace DORLAVEX.BusinessForm
         public override void UserDefine_SaveData()
         {
             DORLAVEX.Model.ReturnInfo objReturnInfo;
-            DORLAVEX.IBusiness.IProjectMaster b = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
+            DORLAVEX.IBusiness.IProjectMaster objProjectMasterBus = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
             DORLAVEX.Model.ProjectMaster objTmpObject = new DORLAVEX.Model.ProjectMaster();
 
             // Re-reads the row to compare its current UpdatedDate with the value captured at load
             // time.
-            objTmpObject = b.View(strProjectID);
+            objTmpObject = objProjectMasterBus.View(strProjectID);
             if (blnExcuteSuccess==true)
             {
                 // Optimistic concurrency: any change of UpdatedDate since loading stops the save.
@@ -257,7 +257,7 @@ namespace DORLAVEX.BusinessForm
                     objProjectMaster.UpdatedBy = Variables.gstrUserID;
                     objProjectMaster.UpdatedDate = DateTime.Now;
 
-                    objReturnInfo = b.Save(objProjectMaster);
+                    objReturnInfo = objProjectMasterBus.Save(objProjectMaster);
 
                     blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
                     // Appends rather than replaces, so earlier messages in strSystemMessage stay
@@ -291,10 +291,10 @@ namespace DORLAVEX.BusinessForm
             }
             if (blnExcuteSuccess == true)
             {
-                DORLAVEX.IBusiness.IProjectMaster b = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
+                DORLAVEX.IBusiness.IProjectMaster objProjectMasterBus = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
                 // Name uniqueness is checked against the whole table; the text goes through
                 // DBHelper.FormatString before being placed in the condition.
-                IList<DORLAVEX.Model.ProjectMaster> ObjectList = b.GetListByWhere("*", "PROJECTNO=" + DORLAVEX.DAL.DBHelper.FormatString(txt_ProjectNo.Text), "");
+                IList<DORLAVEX.Model.ProjectMaster> ObjectList = objProjectMasterBus.GetListByWhere("*", "PROJECTNO=" + DORLAVEX.DAL.DBHelper.FormatString(txt_ProjectNo.Text), "");
                 if (ObjectList.Count < 1)
                 {
                 }
@@ -346,10 +346,10 @@ namespace DORLAVEX.BusinessForm
         public override void UserDefine_DeleteData()
         {
             DORLAVEX.Model.ReturnInfo objReturnInfo;
-            DORLAVEX.IBusiness.IProjectMaster b = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
+            DORLAVEX.IBusiness.IProjectMaster objProjectMasterBus = DORLAVEX.Business.Factory.DataAccess.CreateProjectMaster();
             DORLAVEX.Model.ProjectMaster objTmpObject = new DORLAVEX.Model.ProjectMaster();
 
-            objTmpObject = b.View(strProjectID);
+            objTmpObject = objProjectMasterBus.View(strProjectID);
             if (blnExcuteSuccess == true)
             {
                 // Same concurrency rule as SaveData: a record changed elsewhere since loading is
@@ -365,7 +365,7 @@ namespace DORLAVEX.BusinessForm
                     // freshly read objTmpObject.
                     objProjectMaster.ProjectID = strProjectID;
 
-                    objReturnInfo = b.Delete(objProjectMaster);
+                    objReturnInfo = objProjectMasterBus.Delete(objProjectMaster);
 
                     blnExcuteSuccess = objReturnInfo.RtnExecuteSuccess;
                     strSystemMessage += objReturnInfo.RtnLastOperateInfo;
