@@ -106,11 +106,11 @@ namespace DORLAVEX.BusinessForm
             // Only group members with a nonzero CHOOSEFLAG count as chosen members.
             sb.Append(" And PROJECTEMPLOYEEGROUPDETAIL.CHOOSEFLAG<> 0 ");
             sb.Append(" Order By EMPLOYEEMASTER.EMPLOYEENAME");
-            DataTable pDataTable = CommonNet.GetTableByConnectRemote(sb.ToString());
+            DataTable pCandidateTable = CommonNet.GetTableByConnectRemote(sb.ToString());
             // The blank first row lets the user pick "no candidate", which the queries treat as no
             // filter.
-            Common.DataTableInsertBlankRow(pDataTable);
-            Common.FormComboBoxFill(cmb_CandidateID, pDataTable);
+            Common.DataTableInsertBlankRow(pCandidateTable);
+            Common.FormComboBoxFill(cmb_CandidateID, pCandidateTable);
 
             // The builder is emptied so it can be reused for the voter-group query.
             sb.Remove(0, sb.Length);
@@ -124,10 +124,10 @@ namespace DORLAVEX.BusinessForm
             sb.Append(" Where PROJECTEMPLOYEEGROUPDETAIL.PROJECTEMPLOYEEGROUPID=" + DBHelper.FormatString(pModel.VoteID));
             sb.Append(" And PROJECTEMPLOYEEGROUPDETAIL.CHOOSEFLAG<> 0 ");
             sb.Append(" Order By EMPLOYEEMASTER.EMPLOYEENAME");
-            DataTable pDataTable2 = CommonNet.GetTableByConnectRemote(sb.ToString());
+            DataTable pVoterTable = CommonNet.GetTableByConnectRemote(sb.ToString());
             // A blank row here works the same way and means "any voter".
-            Common.DataTableInsertBlankRow(pDataTable2);
-            Common.FormComboBoxFill(cmb_VoteID, pDataTable2);
+            Common.DataTableInsertBlankRow(pVoterTable);
+            Common.FormComboBoxFill(cmb_VoteID, pVoterTable);
         }
 
         private void btn_ClearCondition_Click(object sender, EventArgs e)
