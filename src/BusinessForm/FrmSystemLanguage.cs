@@ -110,8 +110,8 @@ namespace DORLAVEX.BusinessForm
 		private void btn_Save_Click(object sender, System.EventArgs e)
 		{
 			DORLAVEX.Model.SysLanguageMaster objSysLanguageMaster=new DORLAVEX.Model.SysLanguageMaster();
-			DORLAVEX.IBusiness.ISysLanguageMaster objWorkType=DORLAVEX.Business.Factory.DataAccess.CreateSysLanguageMaster();
-			objSysLanguageMaster = objWorkType.View(mStrLanguageID);
+			DORLAVEX.IBusiness.ISysLanguageMaster objISysLanguageMaster=DORLAVEX.Business.Factory.DataAccess.CreateSysLanguageMaster();
+			objSysLanguageMaster = objISysLanguageMaster.View(mStrLanguageID);
             objSysLanguageMaster.EngID = mStrLanguageID;
             objSysLanguageMaster.ObjectIndex = 99;
             objSysLanguageMaster.Language01Name = txt_EnName.Text;
@@ -127,10 +127,10 @@ namespace DORLAVEX.BusinessForm
 
 			objSysLanguageMaster.UpdatedBy = Variables.gstrUserID;
 			objSysLanguageMaster.UpdatedDate = DateTime.Now;
-			DORLAVEX.Model.ReturnInfo objReturnInfo= objWorkType.Save(objSysLanguageMaster);
+			DORLAVEX.Model.ReturnInfo objReturnInfo= objISysLanguageMaster.Save(objSysLanguageMaster);
 			string strLastOperateInfo = objSysLanguageMaster.RtnLastOperateInfo;
 			objSysLanguageMaster = null;
-			objWorkType = null;
+			objISysLanguageMaster = null;
 			if (objReturnInfo.RtnExecuteSuccess == true)
 			{
 				mblnSaveOk = true;
@@ -145,13 +145,13 @@ namespace DORLAVEX.BusinessForm
 
 		private void FrmSystemLanguage_Shown(object sender, System.EventArgs e)
 		{
-			DORLAVEX.IBusiness.ISysLanguageMaster objWorkType=DORLAVEX.Business.Factory.DataAccess.CreateSysLanguageMaster();
+			DORLAVEX.IBusiness.ISysLanguageMaster objISysLanguageMaster=DORLAVEX.Business.Factory.DataAccess.CreateSysLanguageMaster();
 			DORLAVEX.Model.SysLanguageMaster objSysLanguageMaster=new DORLAVEX.Model.SysLanguageMaster();
-			objSysLanguageMaster = objWorkType.View(mStrLanguageID);
+			objSysLanguageMaster = objISysLanguageMaster.View(mStrLanguageID);
             txt_EnName.Text = objSysLanguageMaster.Language01Name;
             txt_ChName.Text = objSysLanguageMaster.Language02Name;
 
-			objWorkType = null;
+			objISysLanguageMaster = null;
 
             if (objSysLanguageMaster.EngID.Length == 0) btn_Cancel_Click(null, null);
 		}
