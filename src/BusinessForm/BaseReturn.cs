@@ -228,7 +228,7 @@ namespace DORLAVEX.BusinessForm
                 e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), 
                     b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
 
-                SolidBrush Flag1 = new SolidBrush(Color.Red);
+                SolidBrush redBrush = new SolidBrush(Color.Red);
                 
             }
         }
