@@ -502,15 +502,15 @@ namespace DORLAVEX.BusinessForm
             //===============
 
             //选择拍挡
-            FrmPartnerSearch Form1 = new FrmPartnerSearch();
+            FrmPartnerSearch frmPartnerSearch = new FrmPartnerSearch();
             //传查找窗体所需的参数
-            Form1.SearchButtonInit = true;
+            frmPartnerSearch.SearchButtonInit = true;
 
             //modal
-            Form1.ShowDialog();
+            frmPartnerSearch.ShowDialog();
             // An empty PartnerID means the search dialog closed without a pick, and the current
             // partner is then kept.
-            string strID = Form1.PartnerID;
+            string strID = frmPartnerSearch.PartnerID;
 
             //回传数据
             if (strID.Length > 0)
