@@ -1537,24 +1537,24 @@ namespace DORLAVEX.BusinessForm
 
         private void GetTtl()
         {
-            decimal decTtl = 0;
-            decimal decTtl1 = 0;
+            decimal decPaymentTtl = 0;
+            decimal decProductTtl = 0;
             // Totals are read through DefaultView, so rows deleted from the grid are left out of
             // the sum while they stay in the table for the save.
             for (int i = 0; i < dtPayment.DefaultView.Count; i++)
             {
-                decTtl = decTtl + Convert.ToDecimal(dtPayment.DefaultView[i]["LOCALAMT"]);
+                decPaymentTtl = decPaymentTtl + Convert.ToDecimal(dtPayment.DefaultView[i]["LOCALAMT"]);
             }
             for (int i = 0; i < dtDetail.DefaultView.Count; i++)
             {
-                decTtl1 = decTtl1 + Convert.ToDecimal(dtDetail.DefaultView[i]["AMOUNT"]);
+                decProductTtl = decProductTtl + Convert.ToDecimal(dtDetail.DefaultView[i]["AMOUNT"]);
             }
             // Profit is payments received in RMB minus product amounts minus the clearance fee and
             // the freight. For example, payments of 10,000.00, products of 7,500.00, a clearance
             // fee of 300.00 and freight of 200.00 give 2,000.00. The result can be negative, and
             // the designer range of num_Getmoney runs from minus to plus the same bound, so a loss
             // is shown rather than refused.
-            num_Getmoney.Value = decTtl - decTtl1 - num_DoorAmt.Value - num_DeliveryAmt.Value;
+            num_Getmoney.Value = decPaymentTtl - decProductTtl - num_DoorAmt.Value - num_DeliveryAmt.Value;
         }
 
         private void num_DoorAmt_ValueChanged(object sender, EventArgs e)
