@@ -758,8 +758,8 @@ namespace DORLAVEX.BusinessForm
             strSbSql.Append(" Order By ");
             strSbSql.Append("DELIVERYTYPEMASTER" + "." + "DELIVERYTYPENAME");
 
-            DataTable dtTmp1 = CommonNet.GetTableByConnectRemote(strSbSql.ToString());
-            Common.FormComboBoxFill(cmb_DeliveryType, dtTmp1.Copy());
+            DataTable dtComboBox = CommonNet.GetTableByConnectRemote(strSbSql.ToString());
+            Common.FormComboBoxFill(cmb_DeliveryType, dtComboBox.Copy());
 
             strSbSql.Remove(0, strSbSql.Length);
             strSbSql.Append(" Select ");
@@ -769,8 +769,8 @@ namespace DORLAVEX.BusinessForm
             strSbSql.Append(" Order By ");
             strSbSql.Append("TRANSPORTCOMPANYMASTER" + "." + "TRANSPORTCOMPANYNAME");
 
-            dtTmp1 = CommonNet.GetTableByConnectRemote(strSbSql.ToString());
-            Common.FormComboBoxFill(cmb_TransportCompany, dtTmp1.Copy());
+            dtComboBox = CommonNet.GetTableByConnectRemote(strSbSql.ToString());
+            Common.FormComboBoxFill(cmb_TransportCompany, dtComboBox.Copy());
 
             //客户来源
             strSbSql.Remove(0, strSbSql.Length);
@@ -781,8 +781,8 @@ namespace DORLAVEX.BusinessForm
             strSbSql.Append(" Order By ");
             strSbSql.Append("CUSTOMERSOURCEMASTER" + "." + "CUSTOMERSOURCENAME");
 
-            dtTmp1 = CommonNet.GetTableByConnectRemote(strSbSql.ToString());
-            Common.FormComboBoxFill(cmb_CustomerSource, dtTmp1.Copy());
+            dtComboBox = CommonNet.GetTableByConnectRemote(strSbSql.ToString());
+            Common.FormComboBoxFill(cmb_CustomerSource, dtComboBox.Copy());
         }
 
         private void FrmSaleOrderEdit_Load(System.Object sender, System.EventArgs e)
