@@ -752,13 +752,13 @@ namespace DORLAVEX.BusinessForm
                                 if ( dtbFormFunction.Rows[iFormIndex][0].ToString() == dtbFormFunction.Rows[iFormDetailIndex][0].ToString() & dtbFormFunction.Rows[iFormIndex][1].ToString() == dtbFormFunction.Rows[iFormDetailIndex][1].ToString() )
                                 {
                                     //插入FunctionID节点
-                                    TreeNode treeNode1 = new TreeNode();
-                                    treeNode1.Text = dtbFormFunction.Rows[iFormDetailIndex][3].ToString();
+                                    TreeNode oNodeFunctionID = new TreeNode();
+                                    oNodeFunctionID.Text = dtbFormFunction.Rows[iFormDetailIndex][3].ToString();
                                     // The function tag "MenuID,SystemID,FunctionID" is split by
                                     // position in UserDefine_SaveData, so none of the parts may
                                     // hold a comma.
-                                    treeNode1.Tag = dtbFormFunction.Rows[iFormDetailIndex][0] + "," + dtbFormFunction.Rows[iFormDetailIndex][1] + "," + dtbFormFunction.Rows[iFormDetailIndex][2];
-                                    tvw_Detail.Nodes[iKindIndex].Nodes[iKindDetail].Nodes.Add( treeNode1 );
+                                    oNodeFunctionID.Tag = dtbFormFunction.Rows[iFormDetailIndex][0] + "," + dtbFormFunction.Rows[iFormDetailIndex][1] + "," + dtbFormFunction.Rows[iFormDetailIndex][2];
+                                    tvw_Detail.Nodes[iKindIndex].Nodes[iKindDetail].Nodes.Add( oNodeFunctionID );
                                 }
                             }
 
