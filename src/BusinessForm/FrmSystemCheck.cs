@@ -66,10 +66,10 @@ namespace DORLAVEX.BusinessForm
                 dt.TableName = "TableNameTMP";
                 //设置返回值
                 ICommon da = Business.Factory.DataAccess.CreateCommon();
-                ReturnInfo pv_SR = da.ExcelCreate(strPathAndFileName, dt);
-                if (pv_SR.RtnExecuteSuccess == false)
+                ReturnInfo objReturnInfo = da.ExcelCreate(strPathAndFileName, dt);
+                if (objReturnInfo.RtnExecuteSuccess == false)
                 {
-                    MessageBox.Show(pv_SR.RtnLastOperateInfo, btn_Create.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(objReturnInfo.RtnLastOperateInfo, btn_Create.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
