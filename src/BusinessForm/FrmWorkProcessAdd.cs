@@ -168,15 +168,15 @@ namespace DORLAVEX.BusinessForm
         {
             DORLAVEX.Model.ReturnInfo Result;
 
-            DORLAVEX.IBusiness.IStock InstanceNet = DORLAVEX.Business.Factory.DataAccess.CreateStock();
+            DORLAVEX.IBusiness.IStock objStock = DORLAVEX.Business.Factory.DataAccess.CreateStock();
             if (blnExcuteSuccess)
             {
 
                 String strFileName = "";
                 String strFileNameList = "";
-                for (int s = 0; s < dtDetail.DefaultView.Count; s++)
+                for (int i = 0; i < dtDetail.DefaultView.Count; i++)
                 {
-                    strFileName = dtDetail.DefaultView[s]["FILENAME"].ToString();
+                    strFileName = dtDetail.DefaultView[i]["FILENAME"].ToString();
                     // The ";" on both sides of the search stops a name from matching a longer name
                     // that merely contains it; comparison ignores case, so "a.txt" and "A.TXT" are
                     // listed once, e.g. "a.txt;b.doc;".
@@ -206,7 +206,7 @@ namespace DORLAVEX.BusinessForm
                 }
                 else
                 {
-                    Result = InstanceNet.CreateWorkProcess(strWorkProcessID, Common.FormComboBoxGetValue(cmb_WorkflowID), txt_PartnerShortName.Tag.ToString(), Variables.gstrUserID, Common.FormComboBoxGetValue(cmb_OperatorBy), txt_WorkProcessContent.RichTextBox.Text, WorkContent, strFileNameList, dtDetail, Convert.ToInt32(num_UrgentFlag.Value), dat_EffectiveDate.Value.Date);
+                    Result = objStock.CreateWorkProcess(strWorkProcessID, Common.FormComboBoxGetValue(cmb_WorkflowID), txt_PartnerShortName.Tag.ToString(), Variables.gstrUserID, Common.FormComboBoxGetValue(cmb_OperatorBy), txt_WorkProcessContent.RichTextBox.Text, WorkContent, strFileNameList, dtDetail, Convert.ToInt32(num_UrgentFlag.Value), dat_EffectiveDate.Value.Date);
                 }
 
                 // Messages are appended, so a save that fails after the checks adds its text to
