@@ -1580,13 +1580,13 @@ namespace DORLAVEX.BusinessForm
             dtData.Columns.Add(new DataColumn("ID", typeof(string)));
             dtData.Columns.Add(new DataColumn("Name", typeof(string)));
 
-            System.Drawing.Printing.PrinterSettings.StringCollection dtPrint = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
+            System.Drawing.Printing.PrinterSettings.StringCollection lstPrinterNames = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
 
-            for (int i = 0; i < dtPrint.Count; i++)
+            for (int i = 0; i < lstPrinterNames.Count; i++)
             {
                 drNew = dtData.NewRow();
-                drNew[0] = dtPrint[i].ToString();
-                drNew[1] = dtPrint[i].ToString();
+                drNew[0] = lstPrinterNames[i].ToString();
+                drNew[1] = lstPrinterNames[i].ToString();
                 dtData.Rows.Add(drNew);
             }
             DataTableInsertBlankRow(dtData, true, true);
@@ -1610,13 +1610,13 @@ namespace DORLAVEX.BusinessForm
             dtData.Columns.Add(new DataColumn("ID", typeof(string)));
             dtData.Columns.Add(new DataColumn("Name", typeof(string)));
 
-            System.Drawing.Printing.PrinterSettings.StringCollection dtPrint = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
+            System.Drawing.Printing.PrinterSettings.StringCollection lstPrinterNames = System.Drawing.Printing.PrinterSettings.InstalledPrinters;
 
-            for (int i = 0; i < dtPrint.Count; i++)
+            for (int i = 0; i < lstPrinterNames.Count; i++)
             {
                 drNew = dtData.NewRow();
-                drNew[0] = dtPrint[i].ToString();
-                drNew[1] = dtPrint[i].ToString();
+                drNew[0] = lstPrinterNames[i].ToString();
+                drNew[1] = lstPrinterNames[i].ToString();
                 dtData.Rows.Add(drNew);
             }
             DataTableInsertBlankRow(dtData);
@@ -3136,8 +3136,8 @@ namespace DORLAVEX.BusinessForm
         /// <returns></returns>
         public static string FormGetMenuItemName(Form formInstance, MenuItem mnuItem)
         {
-            BindingFlags strFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            FieldInfo[] objMemberInfo = formInstance.GetType().GetFields(strFlags);
+            BindingFlags enuFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            FieldInfo[] objMemberInfo = formInstance.GetType().GetFields(enuFlags);
             foreach (FieldInfo objFieldInfo in objMemberInfo)
             {
 
@@ -5268,7 +5268,7 @@ namespace DORLAVEX.BusinessForm
             try
             {
                 string strLineValue;
-                IList<string> strLinesValue = new List<string>();
+                IList<string> lstLinesValue = new List<string>();
                 bool blnFound = false;
                 if (System.IO.File.Exists(strFile))
                 {
@@ -5280,17 +5280,17 @@ namespace DORLAVEX.BusinessForm
                         {
                             if (strLineValue.Trim().ToUpper().Substring(0, strLineValue.IndexOf("=")).Trim() == strParameter.Trim().ToUpper())
                             {
-                                strLinesValue.Add(strParameter + "=" + strValue);
+                                lstLinesValue.Add(strParameter + "=" + strValue);
                                 blnFound = true;
                             }
                             else
                             {
-                                strLinesValue.Add(strLineValue);
+                                lstLinesValue.Add(strLineValue);
                             }
                         }
                         else
                         {
-                            strLinesValue.Add(strLineValue);
+                            lstLinesValue.Add(strLineValue);
                         }
                     }
                     while (f.Peek() != -1);
@@ -5298,16 +5298,16 @@ namespace DORLAVEX.BusinessForm
                 }
                 if (!blnFound)
                 {
-                    strLinesValue.Add(strParameter + "=" + strValue);
+                    lstLinesValue.Add(strParameter + "=" + strValue);
                 }
                 if (System.IO.File.Exists(strFile))
                 {
                     System.IO.File.Delete(strFile);
                 }
                 System.IO.StreamWriter stream = new System.IO.StreamWriter(strFile, true, System.Text.Encoding.Unicode);
-                for (int i = 0; i < strLinesValue.Count; i++)
+                for (int i = 0; i < lstLinesValue.Count; i++)
                 {
-                    stream.WriteLine(strLinesValue[i]);
+                    stream.WriteLine(lstLinesValue[i]);
                 }
                 stream.Close();
 
