@@ -20,7 +20,7 @@ namespace DORLAVEX.DAL
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             objReturnInfo.RtnRecordCount = -1;
-            System.Collections.Generic.List< IDataParameter> mldrSPPas = new List<IDataParameter>();
+            System.Collections.Generic.List< IDataParameter> lstParameters = new List<IDataParameter>();
             try
             {
                 StringBuilder strCmd = new StringBuilder();
@@ -50,13 +50,13 @@ namespace DORLAVEX.DAL
 
                 strCmd.Append(" ) ");
 
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID, false));
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID, false));
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag, false));
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy, false));
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate, false));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID, false));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID, false));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag, false));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy, false));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate, false));
                 
-                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), mldrSPPas, TxObject);
+                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), lstParameters, TxObject);
                 objReturnInfo.RtnExecuteSuccess = true;
             }
             catch (Exception objErr)
@@ -107,7 +107,7 @@ namespace DORLAVEX.DAL
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             objReturnInfo.RtnRecordCount = -1;
-            System.Collections.Generic.List<IDataParameter> mldrSPPas = new List<IDataParameter>();
+            System.Collections.Generic.List<IDataParameter> lstParameters = new List<IDataParameter>();
             try
             {
             StringBuilder strCmd = new StringBuilder();
@@ -119,9 +119,9 @@ namespace DORLAVEX.DAL
                 strCmd.Append(" And ");
                 strCmd.Append("RELATIONEMPLOYEEID =  @OriginalClassRELATIONEMPLOYEEID");
                 
-                 mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
-                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), mldrSPPas, TxObject);
+                 lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
+                objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), lstParameters, TxObject);
                 objReturnInfo.RtnExecuteSuccess = true;
 
             }
@@ -232,7 +232,7 @@ namespace DORLAVEX.DAL
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
             objReturnInfo.RtnRecordCount = -1;
             bool blnFlag=false;
-            System.Collections.Generic.List<IDataParameter> mldrSPPas = new List<IDataParameter>();
+            System.Collections.Generic.List<IDataParameter> lstParameters = new List<IDataParameter>();
             try
             {
                 StringBuilder strCmd = new StringBuilder();
@@ -278,30 +278,30 @@ namespace DORLAVEX.DAL
                 
                 if(objEmployeeRelation.mblnEmployeeID_Changed)
                 {
-                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID));
+                    lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@EMPLOYEEID", DbType.String, objEmployeeRelation.EmployeeID));
                 }
                 if(objEmployeeRelation.mblnRelationEmployeeID_Changed)
                 {
-                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID));
+                    lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@RELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.RelationEmployeeID));
                 }
                 if(objEmployeeRelation.mblnManagerFlag_Changed)
                 {
-                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag));
+                    lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@MANAGERFLAG", DbType.Boolean, objEmployeeRelation.ManagerFlag));
                 }
                 if(objEmployeeRelation.mblnUpdatedBy_Changed)
                 {
-                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy));
+                    lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDBY", DbType.String, objEmployeeRelation.UpdatedBy));
                 }
                 if(objEmployeeRelation.mblnUpdatedDate_Changed)
                 {
-                    mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate));
+                    lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@UPDATEDDATE", DbType.DateTime, objEmployeeRelation.UpdatedDate));
                 }
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
-                mldrSPPas.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.EmployeeID));
+                lstParameters.Add(DBHelper.GetDataParameter(CnObject, "@OriginalClassRELATIONEMPLOYEEID", DbType.String, objEmployeeRelation.OriginalClass.RelationEmployeeID));
 
                 if (blnFlag)
                 {
-                    objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), mldrSPPas, TxObject);
+                    objReturnInfo.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject, strCmd.ToString(), lstParameters, TxObject);
                 }
                 else
                 {

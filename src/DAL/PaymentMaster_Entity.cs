@@ -14,7 +14,7 @@ namespace DORLAVEX.DAL
 			rtn.RtnExecuteSuccess = true;
 			rtn.RtnLastOperateInfo = DBHelper.StringEmpty;
 			rtn.RtnRecordCount = -1;
-			List<IDataParameter> mCmdParameters = new List<IDataParameter>(); 
+			List<IDataParameter> lstParameters = new List<IDataParameter>(); 
 			try
 			{
 				System.Text.StringBuilder strbySQL = new System.Text.StringBuilder();
@@ -45,17 +45,17 @@ namespace DORLAVEX.DAL
 				}  
 				strbySQL.Append(" ) ");
 				
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate,false));
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate,false));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID,false));
 				
 
-				rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),mCmdParameters,TxObject);
+				rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),lstParameters,TxObject);
 				rtn.RtnExecuteSuccess = true;
 			}
 			catch (Exception ex)
@@ -95,7 +95,7 @@ namespace DORLAVEX.DAL
 			rtn.RtnExecuteSuccess = true;
 			rtn.RtnLastOperateInfo = DBHelper.StringEmpty;
 			rtn.RtnRecordCount = -1;
-			List<IDataParameter> mCmdParameters = new List<IDataParameter>(); 
+			List<IDataParameter> lstParameters = new List<IDataParameter>(); 
 			try
 			{
 				System.Text.StringBuilder strbySQL = new System.Text.StringBuilder();
@@ -103,11 +103,11 @@ namespace DORLAVEX.DAL
 				strbySQL.Append(" Where ");  
 				strbySQL.Append("PAYMENTID = " + " @OriginalClassPAYMENTID" + "");  
 				
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
 				
 
 
-				rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),mCmdParameters,TxObject);
+				rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),lstParameters,TxObject);
 				rtn.RtnExecuteSuccess = true;
 			}
 			catch (Exception ex)
@@ -197,7 +197,7 @@ namespace DORLAVEX.DAL
 			rtn.RtnLastOperateInfo = DBHelper.StringEmpty;
 			rtn.RtnRecordCount = -1;
 			bool blnExecuted=false;
-			List<IDataParameter> mCmdParameters = new List<IDataParameter>(); 
+			List<IDataParameter> lstParameters = new List<IDataParameter>(); 
 			try
 			{
  				System.Text.StringBuilder strbySQL = new System.Text.StringBuilder();
@@ -258,19 +258,19 @@ namespace DORLAVEX.DAL
 				strbySQL.Append(" Where ");  
 				strbySQL.Append("PAYMENTID = " + " @OriginalClassPAYMENTID" + "");  
 				
-				if (objPaymentMaster.mblnPaymentID_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID));}
-				if (objPaymentMaster.mblnPaymentNo_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo));}
-				if (objPaymentMaster.mblnPaymentName_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName));}
-				if (objPaymentMaster.mblnCreateBy_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy));}
-				if (objPaymentMaster.mblnCreateDate_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate));}
-				if (objPaymentMaster.mblnUpdatedBy_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy));}
-				if (objPaymentMaster.mblnUpdatedDate_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate));}
-				if (objPaymentMaster.mblnCurrencyID_Changed){mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID));}
-				mCmdParameters.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
+				if (objPaymentMaster.mblnPaymentID_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTID",DbType.String,objPaymentMaster.PaymentID));}
+				if (objPaymentMaster.mblnPaymentNo_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNO",DbType.String,objPaymentMaster.PaymentNo));}
+				if (objPaymentMaster.mblnPaymentName_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@PAYMENTNAME",DbType.String,objPaymentMaster.PaymentName));}
+				if (objPaymentMaster.mblnCreateBy_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEBY",DbType.String,objPaymentMaster.CreateBy));}
+				if (objPaymentMaster.mblnCreateDate_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@CREATEDATE",DbType.DateTime,objPaymentMaster.CreateDate));}
+				if (objPaymentMaster.mblnUpdatedBy_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDBY",DbType.String,objPaymentMaster.UpdatedBy));}
+				if (objPaymentMaster.mblnUpdatedDate_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@UPDATEDDATE",DbType.DateTime,objPaymentMaster.UpdatedDate));}
+				if (objPaymentMaster.mblnCurrencyID_Changed){lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@CURRENCYID",DbType.String,objPaymentMaster.CurrencyID));}
+				lstParameters.Add(DBHelper.GetDataParameter(CnObject,"@OriginalClassPAYMENTID",DbType.String,objPaymentMaster.OriginalClass.PaymentID));
 
 				if (blnExecuted)
 				{
-					rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),mCmdParameters,TxObject);  
+					rtn.RtnRecordCount = DBHelper.RunCommandByIDBConnection(CnObject,strbySQL.ToString(),lstParameters,TxObject);  
 				}
 				else
 				{
