@@ -139,7 +139,7 @@ namespace DORLAVEX.BusinessForm
                             case "datetime":
                                 if (dtExcel.Rows[j][index] == DBNull.Value)
                                 {
-                                    strCommand = strCommand + DBHelper.FormatOLEDate(new DateTime(1900, 1, 1)) + " ,";
+                                    strCommand = strCommand + DBHelper.FormatOLEDate(DBHelper.DateEmpty) + " ,";
                                 }
                                 else
                                 {

@@ -194,7 +194,7 @@ namespace DORLAVEX.BusinessForm
                                     }
                                     else
                                     {
-                                        strSqlWhere = strSqlWhere + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSqlWhere = strSqlWhere + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     break;
                                 case "system.decimal":
@@ -294,7 +294,7 @@ namespace DORLAVEX.BusinessForm
                                     }
                                     else
                                     {
-                                        strSql = strSql + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSql = strSql + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     break;
                                 case "system.decimal":
@@ -407,7 +407,7 @@ namespace DORLAVEX.BusinessForm
                                         }
                                         else
                                         {
-                                            strSql = strSql + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                            strSql = strSql + DBHelper.FormatDate(DBHelper.DateEmpty);
                                         }
                                         break;
                                     case "system.decimal":
@@ -590,7 +590,7 @@ namespace DORLAVEX.BusinessForm
                                     }
                                     else
                                     {
-                                        strSqlWhere = strSqlWhere + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSqlWhere = strSqlWhere + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     break;
                                 case "system.decimal":
@@ -695,7 +695,7 @@ namespace DORLAVEX.BusinessForm
                                     }
                                     else
                                     {
-                                        strSql = strSql + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSql = strSql + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     break;
                                 case "system.decimal":
@@ -809,7 +809,7 @@ namespace DORLAVEX.BusinessForm
                                     }
                                     else
                                     {
-                                        strSql = strSql + DBHelper.FormatDate(new DateTime(1900, 1, 1));
+                                        strSql = strSql + DBHelper.FormatDate(DBHelper.DateEmpty);
                                     }
                                     break;
                                 case "system.decimal":
