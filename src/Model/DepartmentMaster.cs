@@ -295,7 +295,7 @@ namespace DORLAVEX.Model
         /// A new instance starts at 0, not 1, until a caller sets it. The setters only react when
         /// it equals ObjectRowStatus.Unchanged.
         /// </summary>
-        [DefaultValue(0)]
+        [DefaultValue(ObjectRowStatus.Unchanged)]
         public int RtnRowStatus { get; set; }
 
 
