@@ -159,8 +159,8 @@ namespace DORLAVEX.BusinessForm
             txt_TxTypeID.Text = objTxAutoNo.TxTypeID;
             txt_YearMonth.Text = objTxAutoNo.YearMonth;
 
-            num_AutoNo.Value = (decimal)objTxAutoNo.AutoNo;
-            num_AutoNoLength.Value = (decimal)objTxAutoNo.AutoNoLength;
+            num_AutoNo.Value = objTxAutoNo.AutoNo;
+            num_AutoNoLength.Value = objTxAutoNo.AutoNoLength;
 
             txt_TxTypeID.Focus();
         }
