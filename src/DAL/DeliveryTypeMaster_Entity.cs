@@ -624,7 +624,7 @@ namespace DORLAVEX.DAL
         // 已經開啟 Connect , Transaction , 就不需另外 CommitTransaction , CloseCommection
         public ReturnInfo Save(IDbConnection CnObject, DeliveryTypeMaster objDeliveryTypeMaster, System.Data.IDbTransaction TxObject)
         {
-            System.Text.StringBuilder objErrInfo = new System.Text.StringBuilder();
+            System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
             DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -652,7 +652,7 @@ namespace DORLAVEX.DAL
 			catch(Exception ex)
 			{
                 cllReturnInfo.RtnExecuteSuccess = false;
-                cllReturnInfo.RtnLastOperateInfo = objErrInfo.ToString() + "\r\n" + ex.Message;
+                cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 			return cllReturnInfo;
         }

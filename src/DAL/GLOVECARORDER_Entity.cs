@@ -550,7 +550,7 @@ namespace DORLAVEX.DAL
 		}
 		public ReturnInfo Save(IDbConnection CnObject,GloveCarOrder objGloveCarOrder,IDbTransaction TxObject)
 		{
-			StringBuilder sbDebugInfor = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			
 			ReturnInfo cllReturnInfo_tmp = new ReturnInfo();
 			cllReturnInfo_tmp.RtnExecuteSuccess = true;
@@ -575,7 +575,7 @@ namespace DORLAVEX.DAL
 			catch(Exception ex)
 			{
 				cllReturnInfo_tmp.RtnExecuteSuccess = false;
-				cllReturnInfo_tmp.RtnLastOperateInfo = sbDebugInfor.ToString() + "\r\n" + ex.Message;
+				cllReturnInfo_tmp.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 			return cllReturnInfo_tmp;
 		}

@@ -833,7 +833,7 @@ namespace DORLAVEX.DAL
 		#region "Method Save"
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemColumnLeasedTypeMaster objItemColumnLeasedTypeMaster, IDbTransaction TxObject)
 		{
-		StringBuilder strExecuteMessage= new StringBuilder();
+		StringBuilder sbMessage= new StringBuilder();
 		DORLAVEX.Model.ReturnInfo objReturn = new DORLAVEX.Model.ReturnInfo();
 		objReturn.RtnExecuteSuccess = true;
 		objReturn.RtnLastOperateInfo = DBHelper.StringEmpty; 
@@ -856,7 +856,7 @@ namespace DORLAVEX.DAL
 			catch(Exception ex)
 			{
 				objReturn.RtnExecuteSuccess = false;
-                objReturn.RtnLastOperateInfo = strExecuteMessage.ToString() + "\r\n" + ex.Message;
+                objReturn.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 
 			return objReturn;

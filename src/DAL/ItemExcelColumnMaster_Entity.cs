@@ -612,7 +612,7 @@ namespace DORLAVEX.DAL
 		///<returns>Execute Result</returns>
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject , DORLAVEX.Model.ItemExcelColumnMaster objItemExcelColumnMaster , IDbTransaction TxObject)
 		{
-			StringBuilder strLogInfo = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			ReturnInfo cllReturnInfo = new ReturnInfo();
 			cllReturnInfo.RtnExecuteSuccess = true;
 			cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -635,7 +635,7 @@ namespace DORLAVEX.DAL
 			catch (Exception ex)
 			{
 				cllReturnInfo.RtnExecuteSuccess = false;
-				cllReturnInfo.RtnLastOperateInfo = strLogInfo.ToString() + "\r\n" + ex.Message;
+				cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 			return cllReturnInfo;
 		}

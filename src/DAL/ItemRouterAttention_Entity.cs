@@ -575,7 +575,7 @@ namespace DORLAVEX.DAL
         /// <param name="TxObject">Transaction Object</param>
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemRouterAttention objItemRouterAttention, IDbTransaction TxObject)
         {
-            StringBuilder strLastOperate = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo objReturnInfo = new DORLAVEX.Model.ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -598,7 +598,7 @@ namespace DORLAVEX.DAL
             catch (Exception e)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = strLastOperate.ToString() + "\r\n" + e.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + e.Message;
             }
             finally
             {

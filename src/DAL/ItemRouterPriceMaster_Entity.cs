@@ -702,7 +702,7 @@ namespace DORLAVEX.DAL
 		#region Save
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ItemRouterPriceMaster objItemRouterPriceMaster, IDbTransaction TxObject)
 		{
-			StringBuilder sbRtnInfo = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			DORLAVEX.Model.ReturnInfo cllReturnInfoTmp = new DORLAVEX.Model.ReturnInfo();
 			cllReturnInfoTmp.RtnExecuteSuccess = true;
 			cllReturnInfoTmp.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -726,7 +726,7 @@ namespace DORLAVEX.DAL
 			catch (System.Exception Ex)
 			{
 				cllReturnInfoTmp.RtnExecuteSuccess = false;
-				cllReturnInfoTmp.RtnLastOperateInfo = sbRtnInfo.ToString() + "\r\n" + Ex.Message;
+				cllReturnInfoTmp.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + Ex.Message;
 			}
 			return cllReturnInfoTmp;
 		}

@@ -670,7 +670,7 @@ namespace DORLAVEX.DAL
 		
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject,DORLAVEX.Model.PaymentMaster objPaymentMaster, IDbTransaction TxObject)
 		{
-			StringBuilder sbLog = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			DORLAVEX.Model.ReturnInfo rtn = new DORLAVEX.Model.ReturnInfo();
 			rtn.RtnExecuteSuccess = true;
 			rtn.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -693,7 +693,7 @@ namespace DORLAVEX.DAL
 			catch (Exception ex)
 			{
 				rtn.RtnExecuteSuccess = false;
-				rtn.RtnLastOperateInfo = sbLog.ToString() + Environment.NewLine + ex.Message;
+				rtn.RtnLastOperateInfo = sbMessage.ToString() + Environment.NewLine + ex.Message;
 			}
 			return rtn;
 		}

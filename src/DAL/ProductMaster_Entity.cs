@@ -871,7 +871,7 @@ namespace DORLAVEX.DAL
         /// <returns>return the object</returns>
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ProductMaster objProductMaster, IDbTransaction TxObject)
         {
-            StringBuilder sbAppMessageLog = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
             cllReturnInfo.RtnExecuteSuccess = true;
             cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -901,7 +901,7 @@ namespace DORLAVEX.DAL
             catch (Exception exErr)
             {
                 cllReturnInfo.RtnExecuteSuccess = false;
-                cllReturnInfo.RtnLastOperateInfo = sbAppMessageLog.ToString() + "\r\n" + exErr.Message;
+                cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + exErr.Message;
                 return cllReturnInfo;
             }
         }

@@ -638,7 +638,7 @@ namespace DORLAVEX.DAL
         #region Save
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.ProjectEmployeeGroupDetail objProjectEmployeeGroupDetail, IDbTransaction TxObject)
         {
-            StringBuilder strbError = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo rtn = new DORLAVEX.Model.ReturnInfo();
             rtn.RtnExecuteSuccess = true;
             rtn.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -663,7 +663,7 @@ namespace DORLAVEX.DAL
             catch (Exception e)
             {
                 rtn.RtnExecuteSuccess = false;
-                rtn.RtnLastOperateInfo = strbError.ToString() + "\r\n" + e.Message;
+                rtn.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + e.Message;
             }
             return rtn;
         }

@@ -599,7 +599,7 @@ namespace DORLAVEX.DAL
 
         public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, /*Input*/ DORLAVEX.Model.ProjectEmployeeGroupMaster objProjectEmployeeGroupMaster, IDbTransaction TxObject)
         {
-            StringBuilder strLog = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             DORLAVEX.Model.ReturnInfo RtnObject = new DORLAVEX.Model.ReturnInfo();
             RtnObject.RtnExecuteSuccess = true;
             RtnObject.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -623,7 +623,7 @@ namespace DORLAVEX.DAL
             catch (Exception ex)
             {
                 RtnObject.RtnExecuteSuccess = false;
-                RtnObject.RtnLastOperateInfo = strLog.ToString() + "\r\n" + ex.Message;
+                RtnObject.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return RtnObject;
         }

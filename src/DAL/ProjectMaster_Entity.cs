@@ -1031,7 +1031,7 @@ namespace DORLAVEX.DAL
 		/// <returns>実行結果を返す</returns>
 		public ReturnInfo Save(IDbConnection CnObject,ProjectMaster objProjectMaster,IDbTransaction TxObject)
 		{
-			StringBuilder errInfo = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			ReturnInfo returnValue = new ReturnInfo();
 			returnValue.RtnExecuteSuccess = true;
 			returnValue.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1059,7 +1059,7 @@ namespace DORLAVEX.DAL
 			catch(Exception e)
 			{
 				returnValue.RtnExecuteSuccess = false;
-				returnValue.RtnLastOperateInfo =errInfo.ToString() + "\r\n" + e.Message;
+				returnValue.RtnLastOperateInfo =sbMessage.ToString() + "\r\n" + e.Message;
 			}
 			return returnValue;
 		}

@@ -782,7 +782,7 @@ namespace DORLAVEX.DAL
 		/// <returns>rtnReturnInfo.RtnExecuteSuccess True:Success;False:Error</returns>
 		public ReturnInfo Save(IDbConnection CnObject, SalesDetail objSalesDetail, IDbTransaction TxObject)
 		{
-			System.Text.StringBuilder ErrorString = new System.Text.StringBuilder();
+			System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
 			ReturnInfo rtnReturnInfo = new ReturnInfo();
 			rtnReturnInfo.RtnExecuteSuccess = true;
 			rtnReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -805,7 +805,7 @@ namespace DORLAVEX.DAL
 			catch(Exception ex)
 			{
 				rtnReturnInfo.RtnExecuteSuccess = false;
-				rtnReturnInfo.RtnLastOperateInfo = ErrorString.ToString() + "\r\n" + ex.Message;
+				rtnReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 			return rtnReturnInfo;
 		}

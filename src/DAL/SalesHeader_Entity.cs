@@ -1518,7 +1518,7 @@ namespace DORLAVEX.DAL
         /// </summary>
         public DORLAVEX.Model.ReturnInfo Save(System.Data.IDbConnection CnObject, DORLAVEX.Model.SalesHeader objSalesHeader, System.Data.IDbTransaction TxObject)
         {
-            System.Text.StringBuilder sbError = new System.Text.StringBuilder();
+            System.Text.StringBuilder sbMessage = new System.Text.StringBuilder();
                         DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
                         cllReturnInfo.RtnExecuteSuccess = true;
                         cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1541,7 +1541,7 @@ namespace DORLAVEX.DAL
             catch (System.Exception ex)
             {
                 cllReturnInfo.RtnExecuteSuccess = false;
-                cllReturnInfo.RtnLastOperateInfo = sbError.ToString() + "\r\n" + ex.Message;
+                cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
             }
             return cllReturnInfo;
         }

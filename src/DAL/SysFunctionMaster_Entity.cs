@@ -653,7 +653,7 @@ namespace DORLAVEX.DAL
             /// <returns>A ReturnInfo object containing saveding result.</returns>
             public ReturnInfo Save(IDbConnection CnObject,SysFunctionMaster objSysFunctionMaster, IDbTransaction TxObject)
             {
-                System.Text.StringBuilder sbdAppendErrMsg = new StringBuilder();
+                System.Text.StringBuilder sbMessage = new StringBuilder();
                 ReturnInfo objReturnInfo = new ReturnInfo();
                 objReturnInfo.RtnExecuteSuccess = true;
                 objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -677,7 +677,7 @@ namespace DORLAVEX.DAL
                 catch (Exception ex)
                 {
                     objReturnInfo.RtnExecuteSuccess = false;
-                    objReturnInfo.RtnLastOperateInfo = sbdAppendErrMsg.ToString() + "\r\n" + ex.Message;
+                    objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
                 }
     
                 return objReturnInfo;

@@ -1269,7 +1269,7 @@ namespace DORLAVEX.DAL
 
         public ReturnInfo Save(IDbConnection CnObject, WorkProcessDetail objWorkProcessDetail, IDbTransaction TxObject)
         {
-            StringBuilder sbErrorInfo = new StringBuilder();
+            StringBuilder sbMessage = new StringBuilder();
             ReturnInfo objReturnInfo = new ReturnInfo();
             objReturnInfo.RtnExecuteSuccess = true;
             objReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1293,7 +1293,7 @@ namespace DORLAVEX.DAL
             catch (Exception objException)
             {
                 objReturnInfo.RtnExecuteSuccess = false;
-                objReturnInfo.RtnLastOperateInfo = sbErrorInfo.ToString() + "\r\n" + objException.Message;
+                objReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + objException.Message;
             }
             return objReturnInfo;
         }

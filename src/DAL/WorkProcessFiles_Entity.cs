@@ -695,7 +695,7 @@ namespace DORLAVEX.DAL
     /// <returns>ReturnInfo Class(RtnRecordCount回傳異動筆數，RtnLastOperateInfo 回傳失敗原因, RtnExecuteSuccess 回傳是否成功)</returns>
     public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject, DORLAVEX.Model.WorkProcessFiles objWorkProcessFiles, IDbTransaction TxObject)
     {
-      System.Text.StringBuilder sbLog=new System.Text.StringBuilder();
+      System.Text.StringBuilder sbMessage=new System.Text.StringBuilder();
       DORLAVEX.Model.ReturnInfo rtnInfo=new DORLAVEX.Model.ReturnInfo();
       rtnInfo.RtnExecuteSuccess=true;
       rtnInfo.RtnLastOperateInfo=DBHelper.StringEmpty;
@@ -714,7 +714,7 @@ namespace DORLAVEX.DAL
       }
       catch (Exception ex) {
         rtnInfo.RtnExecuteSuccess=false;
-        rtnInfo.RtnLastOperateInfo=sbLog.ToString() + "\r\n" + ex.Message;
+        rtnInfo.RtnLastOperateInfo=sbMessage.ToString() + "\r\n" + ex.Message;
       }
       return rtnInfo;
     }

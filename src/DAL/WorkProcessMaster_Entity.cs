@@ -1803,7 +1803,7 @@ namespace DORLAVEX.DAL
 
 		public ReturnInfo Save(IDbConnection CnObject, WorkProcessMaster objWorkProcessMaster, IDbTransaction TxObject)
 		{
-			StringBuilder strErrorLog = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			ReturnInfo vcReturnInfo = new ReturnInfo();
 			vcReturnInfo.RtnExecuteSuccess = true;
 			vcReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1827,7 +1827,7 @@ namespace DORLAVEX.DAL
 			catch (Exception ex)
 			{
 				vcReturnInfo.RtnExecuteSuccess = false;
-				vcReturnInfo.RtnLastOperateInfo = strErrorLog.ToString() + "\r\n" + ex.Message;
+				vcReturnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + ex.Message;
 			}
 			return vcReturnInfo;
 		}

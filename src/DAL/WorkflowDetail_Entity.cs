@@ -1137,7 +1137,7 @@ namespace DORLAVEX.DAL
 		/// <returns>回傳ReturnInfo物件[RtnExecuteSuccess:執行結果成功或失敗;RtnLastOperateInfo:錯誤訊息;RtnRecordCount:影響筆數]</returns>
 		public ReturnInfo Save(IDbConnection CnObject, WorkflowDetail objWorkflowDetail, IDbTransaction TxObject)
 		{
-			StringBuilder sbDoLog = new StringBuilder();
+			StringBuilder sbMessage = new StringBuilder();
 			ReturnInfo RtnInfo = new ReturnInfo();
 				RtnInfo.RtnExecuteSuccess = true;
 				RtnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -1163,7 +1163,7 @@ namespace DORLAVEX.DAL
 			catch(Exception objException)
 			{
 				RtnInfo.RtnExecuteSuccess = false;
-				RtnInfo.RtnLastOperateInfo = sbDoLog.ToString() + "\r\n" + objException.Message;
+				RtnInfo.RtnLastOperateInfo = sbMessage.ToString() + "\r\n" + objException.Message;
 			}
 			return RtnInfo;
 		}

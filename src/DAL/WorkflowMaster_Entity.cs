@@ -778,7 +778,7 @@ namespace DORLAVEX.DAL
 				
 		public DORLAVEX.Model.ReturnInfo Save(IDbConnection CnObject,DORLAVEX.Model.WorkflowMaster objWorkflowMaster,IDbTransaction TxObject)
 		{
-			StringBuilder strTrace = new StringBuilder() ;
+			StringBuilder sbMessage = new StringBuilder() ;
 			DORLAVEX.Model.ReturnInfo cllReturnInfo = new DORLAVEX.Model.ReturnInfo();
 			cllReturnInfo.RtnExecuteSuccess = true;
 			cllReturnInfo.RtnLastOperateInfo = DBHelper.StringEmpty;
@@ -803,7 +803,7 @@ namespace DORLAVEX.DAL
 			catch (Exception exp)
 			{
 				cllReturnInfo.RtnExecuteSuccess = false;
-				cllReturnInfo.RtnLastOperateInfo = strTrace.ToString() +"\r\n" + exp.Message;
+				cllReturnInfo.RtnLastOperateInfo = sbMessage.ToString() +"\r\n" + exp.Message;
 			}
 			return cllReturnInfo ;
 		}
