@@ -811,9 +811,9 @@ namespace DORLAVEX.BusinessForm
                         dw["PRICE"] = CommonProject.CheckPrice(strNow);
                         grd_Excel.Rows[rw].Cells["PRICE"].ErrorText = "";
                     }
-                    catch (System.Exception el)
+                    catch (System.Exception ex)
                     {
-                        grd_Excel.Rows[rw].Cells["PRICE"].ErrorText = el.Message;
+                        grd_Excel.Rows[rw].Cells["PRICE"].ErrorText = ex.Message;
                         iErrorTotal = iErrorTotal + 1;
                     }
 
@@ -1006,9 +1006,9 @@ namespace DORLAVEX.BusinessForm
 
                 return iErrorTotal;
             }
-            catch (System.Exception el)
+            catch (System.Exception ex)
             {
-                MessageBox.Show(Common.TextChange("CheckGridRow", "表格数据格式错误,行", "Check Grid Row") + ":" + (rw + 1).ToString() + "\n\r\n\r" + strNow + "\n\r\n\r" + el.Message, this.btn_ReadExcelCheck.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Common.TextChange("CheckGridRow", "表格数据格式错误,行", "Check Grid Row") + ":" + (rw + 1).ToString() + "\n\r\n\r" + strNow + "\n\r\n\r" + ex.Message, this.btn_ReadExcelCheck.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return iErrorTotal;
             }
         }
