@@ -1821,7 +1821,7 @@ namespace DORLAVEX.BusinessForm
       using (SolidBrush b = new SolidBrush(grd_Detail.RowHeadersDefaultCellStyle.ForeColor))
       {
         string strRowIndex = e.RowIndex.ToString();
-        int iRowIndex = 0; iRowIndex = Convert.ToInt32(strRowIndex) + 1;
+        int intRowNumber = 0; intRowNumber = Convert.ToInt32(strRowIndex) + 1;
         string strdataGridViewShowRow = (e.RowIndex + 1).ToString();
         e.Graphics.DrawString(strdataGridViewShowRow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
         SolidBrush rectbrush;
@@ -1894,7 +1894,7 @@ namespace DORLAVEX.BusinessForm
       using (SolidBrush b = new SolidBrush(grd_Excel.RowHeadersDefaultCellStyle.ForeColor))
       {
         string strRowIndex = e.RowIndex.ToString();
-        int iRowIndex = 0; iRowIndex = Convert.ToInt32(strRowIndex) + 1;
+        int intRowNumber = 0; intRowNumber = Convert.ToInt32(strRowIndex) + 1;
         string strdataGridViewShowRow = (e.RowIndex + 1).ToString();
         e.Graphics.DrawString(strdataGridViewShowRow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
         SolidBrush rectbrush;

@@ -1119,9 +1119,9 @@ namespace DORLAVEX.BusinessForm
         {
             using (SolidBrush b = new SolidBrush(grd_Detail.RowHeadersDefaultCellStyle.ForeColor))
             {
-                string strIndex = e.RowIndex.ToString();
+                string strRowIndex = e.RowIndex.ToString();
                 Int32 intRowNumber = 0;
-                intRowNumber = Convert.ToInt32(strIndex) + 1;
+                intRowNumber = Convert.ToInt32(strRowIndex) + 1;
 
                 string strRecordIndex = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
@@ -1210,9 +1210,9 @@ namespace DORLAVEX.BusinessForm
         {
             using (SolidBrush b = new SolidBrush(grd_Excel.RowHeadersDefaultCellStyle.ForeColor))
             {
-                string strIndex = e.RowIndex.ToString();
+                string strRowIndex = e.RowIndex.ToString();
                 Int32 intRowNumber = 0;
-                intRowNumber = Convert.ToInt32(strIndex) + 1;
+                intRowNumber = Convert.ToInt32(strRowIndex) + 1;
 
                 string strRecordIndex = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);

@@ -609,10 +609,10 @@ namespace DORLAVEX.BusinessForm
         {
             using (SolidBrush b = new SolidBrush(grd_Detail.RowHeadersDefaultCellStyle.ForeColor))
             {
-                String strRowNumber = e.RowIndex.ToString();
+                String strRowIndex = e.RowIndex.ToString();
 
-                int i16Number = 0;
-                i16Number = Convert.ToInt32(strRowNumber) + 1;
+                int intRowNumber = 0;
+                intRowNumber = Convert.ToInt32(strRowIndex) + 1;
 
                 string strRowNumberShow = (e.RowIndex + 1).ToString();
                 e.Graphics.DrawString(strRowNumberShow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b,
