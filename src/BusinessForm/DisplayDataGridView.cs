@@ -97,9 +97,9 @@ namespace DORLAVEX.BusinessForm
             if (this.DesignMode) return;
             using (SolidBrush oSB = new SolidBrush(this.grd_detail.RowHeadersDefaultCellStyle.ForeColor))
             {
-                string strIndex = (e.RowIndex + 1).ToString();
+                string strRowNumber = (e.RowIndex + 1).ToString();
                 // Draws the one-based row number into the row header area.
-                e.Graphics.DrawString(strIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), oSB, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), oSB, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
             }
         }
         private void grd_detail_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)

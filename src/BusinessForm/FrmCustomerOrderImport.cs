@@ -1822,8 +1822,8 @@ namespace DORLAVEX.BusinessForm
       {
         string strRowIndex = e.RowIndex.ToString();
         int intRowNumber = 0; intRowNumber = Convert.ToInt32(strRowIndex) + 1;
-        string strdataGridViewShowRow = (e.RowIndex + 1).ToString();
-        e.Graphics.DrawString(strdataGridViewShowRow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+        string strRowNumber = (e.RowIndex + 1).ToString();
+        e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
         SolidBrush rectbrush;
         rectbrush = new SolidBrush(Color.Red);
       }
@@ -1895,8 +1895,8 @@ namespace DORLAVEX.BusinessForm
       {
         string strRowIndex = e.RowIndex.ToString();
         int intRowNumber = 0; intRowNumber = Convert.ToInt32(strRowIndex) + 1;
-        string strdataGridViewShowRow = (e.RowIndex + 1).ToString();
-        e.Graphics.DrawString(strdataGridViewShowRow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+        string strRowNumber = (e.RowIndex + 1).ToString();
+        e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
         SolidBrush rectbrush;
         rectbrush = new SolidBrush(Color.Red);
       }

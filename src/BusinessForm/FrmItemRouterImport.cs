@@ -1123,8 +1123,8 @@ namespace DORLAVEX.BusinessForm
                 Int32 intRowNumber = 0;
                 intRowNumber = Convert.ToInt32(strRowIndex) + 1;
 
-                string strRecordIndex = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                string strRowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
                 SolidBrush matrixBrush = new SolidBrush(System.Drawing.Color.Red);
             }
         }
@@ -1214,8 +1214,8 @@ namespace DORLAVEX.BusinessForm
                 Int32 intRowNumber = 0;
                 intRowNumber = Convert.ToInt32(strRowIndex) + 1;
 
-                string strRecordIndex = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRecordIndex, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
+                string strRowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
                 SolidBrush matrixBrush = new SolidBrush(System.Drawing.Color.Red);
             }
         }

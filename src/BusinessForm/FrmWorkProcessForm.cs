@@ -614,8 +614,8 @@ namespace DORLAVEX.BusinessForm
                 int intRowNumber = 0;
                 intRowNumber = Convert.ToInt32(strRowIndex) + 1;
 
-                string strRowNumberShow = (e.RowIndex + 1).ToString();
-                e.Graphics.DrawString(strRowNumberShow, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b,
+                string strRowNumber = (e.RowIndex + 1).ToString();
+                e.Graphics.DrawString(strRowNumber, (e.InheritedRowStyle.Font ?? ((Control)sender).Font), b,
                     e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 5);
 
                 SolidBrush b1 = new SolidBrush(Color.Red);
