@@ -362,12 +362,12 @@ namespace DORLAVEX.BusinessForm
         {
             ReturnInfo objRtn;
             IBusiness.IContinentMaster objIContinentMaster = Business.Factory.DataAccess.CreateContinentMaster();
-            ContinentMaster objInitValue = new ContinentMaster();
-            objInitValue = objIContinentMaster.View(strContinentID);
+            ContinentMaster objContinentMasterTemp = new ContinentMaster();
+            objContinentMasterTemp = objIContinentMaster.View(strContinentID);
 
             if (blnExcuteSuccess == true)
             {
-                if (this.datUpdatedDate != objInitValue.UpdatedDate)
+                if (this.datUpdatedDate != objContinentMasterTemp.UpdatedDate)
                 {
                     blnExcuteSuccess = false;
                     strSystemMessage =Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -429,12 +429,12 @@ namespace DORLAVEX.BusinessForm
         {
             ReturnInfo objRtn;
             IBusiness.IContinentMaster objIContinentMaster = Business.Factory.DataAccess.CreateContinentMaster();
-            ContinentMaster objInitValue = new ContinentMaster();
-            objInitValue = objIContinentMaster.View(strContinentID);
+            ContinentMaster objContinentMasterTemp = new ContinentMaster();
+            objContinentMasterTemp = objIContinentMaster.View(strContinentID);
 
             if (blnExcuteSuccess == true)
             {
-                if (this.datUpdatedDate != objInitValue.UpdatedDate)
+                if (this.datUpdatedDate != objContinentMasterTemp.UpdatedDate)
                 {
                     blnExcuteSuccess = false;
                     strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");

@@ -211,13 +211,13 @@ namespace DORLAVEX.BusinessForm
         public override void UserDefine_SaveData()
         {
             DORLAVEX.IBusiness.IItemColumnClearTypeMaster objItemColumnClearTypeMaster_Biz = DORLAVEX.Business.Factory.DataAccess.CreateItemColumnClearTypeMaster();
-            DORLAVEX.Model.ItemColumnClearTypeMaster objItemColumnClearTypeMaster_New = new DORLAVEX.Model.ItemColumnClearTypeMaster();
-            objItemColumnClearTypeMaster_New = objItemColumnClearTypeMaster_Biz.View(strItemClearTypeID);
+            DORLAVEX.Model.ItemColumnClearTypeMaster objItemColumnClearTypeMasterTemp = new DORLAVEX.Model.ItemColumnClearTypeMaster();
+            objItemColumnClearTypeMasterTemp = objItemColumnClearTypeMaster_Biz.View(strItemClearTypeID);
             if (blnExcuteSuccess == true)
             {
                 // A different timestamp means the stored row changed after it was loaded. The save
                 // is refused and no fields are copied.
-                if (datUpdatedDate != objItemColumnClearTypeMaster_New.UpdatedDate)
+                if (datUpdatedDate != objItemColumnClearTypeMasterTemp.UpdatedDate)
                 {
                     blnExcuteSuccess = false;
                     strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -324,13 +324,13 @@ namespace DORLAVEX.BusinessForm
         {
 
             DORLAVEX.IBusiness.IItemColumnClearTypeMaster objItemColumnClearTypeMaster_Biz = DORLAVEX.Business.Factory.DataAccess.CreateItemColumnClearTypeMaster();
-            DORLAVEX.Model.ItemColumnClearTypeMaster objItemColumnClearTypeMaster_New = new DORLAVEX.Model.ItemColumnClearTypeMaster();
-            objItemColumnClearTypeMaster_New = objItemColumnClearTypeMaster_Biz.View(this.strItemClearTypeID);
+            DORLAVEX.Model.ItemColumnClearTypeMaster objItemColumnClearTypeMasterTemp = new DORLAVEX.Model.ItemColumnClearTypeMaster();
+            objItemColumnClearTypeMasterTemp = objItemColumnClearTypeMaster_Biz.View(this.strItemClearTypeID);
             if (blnExcuteSuccess == true)
             {
                 // Same timestamp check as in save. A delete is refused if another user changed the
                 // row since it was loaded.
-                if (datUpdatedDate != objItemColumnClearTypeMaster_New.UpdatedDate)
+                if (datUpdatedDate != objItemColumnClearTypeMasterTemp.UpdatedDate)
                 {
                     blnExcuteSuccess = false;
                     strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");

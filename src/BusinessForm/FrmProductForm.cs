@@ -167,15 +167,15 @@ namespace DORLAVEX.BusinessForm
         {
             ReturnInfo objReturnInfo;
             IProductMaster objProductMaster = Factory.DataAccess.CreateProductMaster();
-            ProductMaster objHaveProductMaster = new ProductMaster();
-            objHaveProductMaster = objProductMaster.View(this.strProductID);
+            ProductMaster objProductMasterTemp = new ProductMaster();
+            objProductMasterTemp = objProductMaster.View(this.strProductID);
             if (base.blnExcuteSuccess)
             {
                 // This is an optimistic concurrency check. datUpdatedDate was taken from the row
                 // when it was loaded. If the stored UpdatedDate has moved since then, someone else
                 // saved the row and this save is refused. For a new record both sides come from
                 // the View result for the same ID.
-                if (base.datUpdatedDate != objHaveProductMaster.UpdatedDate)
+                if (base.datUpdatedDate != objProductMasterTemp.UpdatedDate)
                 {
                     base.blnExcuteSuccess = false;
                     base.strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
@@ -261,13 +261,13 @@ namespace DORLAVEX.BusinessForm
         {
             ReturnInfo objReturnInfo;
             IProductMaster objProductMaster = Factory.DataAccess.CreateProductMaster();
-            ProductMaster objHaveProductMaster = new ProductMaster();
-            objHaveProductMaster = objProductMaster.View(this.strProductID);
+            ProductMaster objProductMasterTemp = new ProductMaster();
+            objProductMasterTemp = objProductMaster.View(this.strProductID);
             if (base.blnExcuteSuccess)
             {
                 // This is the same concurrency check as in save. A row changed by someone else
                 // since it was loaded is not deleted.
-                if (base.datUpdatedDate != objHaveProductMaster.UpdatedDate)
+                if (base.datUpdatedDate != objProductMasterTemp.UpdatedDate)
                 {
                     base.blnExcuteSuccess = false;
                     base.strSystemMessage = Common.TextChange("UpdatedByAnother", "此记录被其它用户修改过,请退出后,再次装入才能修改", "");
