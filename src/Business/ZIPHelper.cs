@@ -53,17 +53,29 @@ namespace DORLAVEX.Business
                 return null;
             }
         }
-        //反序列化对象
+        //反序列化对象(只限DataSet)
         public static object BinaryDeserialize(byte[] data)
         {
             if (data == null || data.Length == 0)
                 return null;
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Binder = new DataSetBinder();
             MemoryStream ms = new MemoryStream();
             ms.Write(data, 0, data.Length);
             ms.Flush();
             ms.Seek(0, SeekOrigin.Begin);
             return formatter.Deserialize(ms);
+        }
+        //The bytes come from the other side (web service or client): only the types a serialized DataSet holds
+        //(DataSet, and the Version it writes) are let through, any other type stops the deserialization.
+        class DataSetBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override System.Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(DataSet).FullName) return typeof(DataSet);
+                if (typeName == typeof(System.Version).FullName) return typeof(System.Version);
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
         }
         //反序列化DataSet 并且解压
         public static DataSet BinaryDeserialize(byte[] data, bool requiredUnCompress)

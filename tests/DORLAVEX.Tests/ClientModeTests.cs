@@ -71,6 +71,14 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void BytesFromTheOtherSideAreReadOnlyAsADataSet()
+        {
+            // Tables go as a DataSet (the tests above); bytes of any other type are refused, not built.
+            byte[] bytList = DORLAVEX.Business.ZIPHelper.BinarySerialize(new System.Collections.ArrayList { "C6" });
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => DORLAVEX.Business.ZIPHelper.BinaryDeserialize(bytList));
+        }
+
+        [Fact]
         public void AWorkOrderIsStartedLockedSentBackAndFinishedThroughTheService()
         {
             // Base data the office enters first: a workflow of two steps, the second in another department.
