@@ -415,7 +415,7 @@ namespace DORLAVEX.BusinessForm
 		public void SetRights(string mUserID,string mFormID,string mFunctionID,string mFunctionName,bool mRightEnable)
 		{
 			DORLAVEX.Model.SysTemplateDetail SLDItem = this.IOBJSysTemplateDetail.View(mUserID,mFormID,mFunctionID);
-			SLDItem.TemplateID = Variables.gstrTemplateID;
+			SLDItem.TemplateID = mUserID;
 			SLDItem.SystemID = mFormID;
 			SLDItem.FunctionID = mFunctionID;
 			SLDItem.RightEnable = mRightEnable;

@@ -475,6 +475,16 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void SetRightsWritesTheRightOfTheTemplateItIsGivenAndLeavesTheDefaultTemplate()
+        {
+            TestDatabase.Ready();
+            new InitDatabase().SetRights("U-TD", "FrmCurrencyForm", "Right401Delete", "Delete", false);
+            var detail = DataAccess.CreateSysTemplateDetail().View("U-TD", "FrmCurrencyForm", "Right401Delete");
+            Assert.Equal((Model.ObjectRowStatus.Unchanged, false), (detail.RtnRowStatus, detail.RightEnable));
+            Assert.True(DataAccess.CreateSysTemplateDetail().View(Variables.gstrTemplateID, "FrmCurrencyForm", "Right401Delete").RightEnable);
+        }
+
+        [Fact]
         public void XmlImportUpdatesRowsByKeyInsertsNewOnesAndKeepsOnlyTheTablesColumns()
         {
             TestDatabase.Ready();
