@@ -1255,6 +1255,9 @@ namespace DORLAVEX.BusinessForm
         {
             if (grd_Detail.RowCount == 0)
                 return;
+            // A double-click edits as the Edit button does, so it needs the same right.
+            if (!btn_Edit.Enabled)
+                return;
 
             string id;
             // Map the grid row through DefaultView, not Rows, because the view carries the user's

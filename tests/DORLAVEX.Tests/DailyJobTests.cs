@@ -458,6 +458,24 @@ namespace DORLAVEX.Tests
                 dt.DefaultView.Cast<DataRowView>().First(r => (string)r["TELECODE"] == "6798")["CheckColumn"] = true;
                 Ui.Click(frm, "btn_Delete");
                 Assert.Equal("1", ui.Boxes.Last());
+
+                // A salesman without the modify right: the Edit button is off, and a double-click on a row edits nothing either.
+                Variables.gstrUserID = Daily.Sales;
+                try
+                {
+                    frm = ui.Open(new FrmItemRouterForm());
+                    Ui.Set(frm, "txt_PartnerInput", "D8-RT");
+                    Ui.Enter(frm, "txt_PartnerInput");
+                    Ui.Click(frm, "btn_Search");
+                    Assert.False(Ui.Get<Button>(frm, "btn_Edit").Enabled);
+                    grd = Ui.Get<DataGridView>(frm, "grd_Detail");
+                    grd.CurrentCell = grd[2, 0];
+                    bool blnEditShown = false;
+                    ui.When<FrmItemRouterEdit>(f => { blnEditShown = true; f.Close(); });
+                    Ui.Call(grd, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 0));
+                    Assert.False(blnEditShown);
+                }
+                finally { Variables.gstrUserID = Variables.gstrAdmin; }
             }
             Assert.Equal(new[] { "6797", "6799" }, DataAccess.CreateItemRouterMaster().GetListByWhere("*", "PARTNERID='D8-RT'", "TELECODE").Select(r => r.TeleCode));
         }
