@@ -762,11 +762,12 @@ namespace DORLAVEX.BusinessForm
                                     intMatchIndex = 1;
                                 }
                             }
-                            if (intMatchIndex < 0)
-                            {
-                                grd_Excel.Rows[rw].Cells["NETOPERATORID"].ErrorText = strNotRegistered;
-                                iErrorTotal = iErrorTotal + 1;
-                            }
+                        }
+                        // A blank operator gives no country either, so it is marked too.
+                        if (intMatchIndex < 0)
+                        {
+                            grd_Excel.Rows[rw].Cells["NETOPERATORID"].ErrorText = strNotRegistered;
+                            iErrorTotal = iErrorTotal + 1;
                         }
                     }
                     else
@@ -788,11 +789,12 @@ namespace DORLAVEX.BusinessForm
                                     break;
                                 }
                             }
-                            if (intMatchIndex < 0)
-                            {
-                                grd_Excel.Rows[rw].Cells["COUNTRYID"].ErrorText = strNotRegistered;
-                                iErrorTotal = iErrorTotal + 1;
-                            }
+                        }
+                        // A blank country is marked too: a route needs its country.
+                        if (intMatchIndex < 0)
+                        {
+                            grd_Excel.Rows[rw].Cells["COUNTRYID"].ErrorText = strNotRegistered;
+                            iErrorTotal = iErrorTotal + 1;
                         }
                     }
 
