@@ -1491,14 +1491,13 @@ namespace DORLAVEX.BusinessForm
                             intMatchIndex = 1;
                         }
                     }
+                }
 
-                    // An empty carrier cell is not an error and leaves country unset in this
-                    // branch.
-                    if (intMatchIndex < 0)
-                    {
-                        grd_Excel.Rows[iRow].Cells["NETOPERATORID"].ErrorText = RowNotRegistered;
-                        iErrorTotal = iErrorTotal + 1;
-                    }
+                // An empty carrier cell gives no country either, so it is marked too.
+                if (intMatchIndex < 0)
+                {
+                    grd_Excel.Rows[iRow].Cells["NETOPERATORID"].ErrorText = RowNotRegistered;
+                    iErrorTotal = iErrorTotal + 1;
                 }
             }
             else
@@ -1523,11 +1522,12 @@ namespace DORLAVEX.BusinessForm
                                 break;
                             }
                         }
-                      if (intMatchIndex < 0)
-                      {
-                          grd_Excel.Rows[iRow].Cells["COUNTRYID"].ErrorText = RowNotRegistered;
-                          iErrorTotal = iErrorTotal + 1;
-                      }
+                    }
+                    // An empty country cell is marked too: an order line needs its country.
+                    if (intMatchIndex < 0)
+                    {
+                        grd_Excel.Rows[iRow].Cells["COUNTRYID"].ErrorText = RowNotRegistered;
+                        iErrorTotal = iErrorTotal + 1;
                     }
                 }
             }

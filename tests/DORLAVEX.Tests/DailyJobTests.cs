@@ -538,6 +538,22 @@ namespace DORLAVEX.Tests
                 Assert.Equal("OK", ui.Boxes.Last());
                 // Saved once only: a second click writes no second order.
                 Ui.Click(frm, "btn_ReadExcelCheckToDB");
+
+                // A line that gives no country is marked and keeps the sheet from going on: a blank operator where the
+                // country comes from the operator (no country column), a blank first country where it comes from the country.
+                foreach (var (strColumn, sheet) in new[] {
+                    ("NETOPERATORID", new[] { new object[] { "Operator", "Code", "Rate", "Type" }, new object[] { null, "97518", 0.13, "D8CLI" }, new object[] { "B-Mobile", "97519", 0.14, "D8CLI" } }),
+                    ("COUNTRYID", new[] { new object[] { "Country", "Operator", "Code", "Rate", "Type" }, new object[] { null, "ALL", "97518", 0.13, "D8CLI" }, new object[] { "Bhutan", "ALL", "97519", 0.14, "D8CLI" } }) })
+                {
+                    ui.WhenFileDialog(Daily.Workbook(sheet));
+                    Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex = 0;
+                    Ui.Click(frm, "btn_FileExcel");
+                    Assert.Equal(strColumn == "NETOPERATORID", Ui.Get<CheckBox>(frm, "chk_NetOperatorIDMaster").Checked);
+                    Ui.Click(frm, "btn_LoadExcel");
+                    Assert.Equal(new[] { Common.TextChange("NotRegistered", "没有登记", "Not Registered"), "" },
+                        grdExcel.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[strColumn].ErrorText));
+                    Assert.Equal(1, Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex);
+                }
             }
             var orders = DataAccess.CreateOrderHeader().GetListByWhere("*", "PARTNERID='D8-CUS' And ORDERREMARK='" + strRemark + "'", "");
             Assert.Single(orders);
