@@ -948,11 +948,11 @@ namespace DORLAVEX.BusinessForm
             try
             {
                 // The first run builds the grid columns, whichever button runs it (Add before any
-                // search too). After it, the search button passes false, so later searches keep the
-                // existing grid columns.
+                // search too). The flag is cleared once they are built (a first run that fails
+                // leaves it for the next); after it, the search button passes false, so later
+                // searches keep the existing grid columns.
                 if (blnLoadFirst)
                 {
-                    blnLoadFirst = false;
                     blnFirst = true;
                 }
 
@@ -1222,6 +1222,7 @@ namespace DORLAVEX.BusinessForm
                     Common.DataGridView_ChangeHeaderText(grd_Detail, false);
 
                     SummaryToLable();
+                    blnLoadFirst = false;
                 }
                 else
                 {

@@ -492,6 +492,21 @@ namespace DORLAVEX.Tests
                     Assert.False(blnEditShown);
                 }
                 finally { Variables.gstrUserID = Variables.gstrAdmin; }
+
+                // A first search that cannot reach the service (client mode) says so; the next one, once it can, shows the rows.
+                frm = ui.Open(new FrmItemRouterForm());
+                Ui.Set(frm, "txt_PartnerInput", "D8-RT");
+                Ui.Enter(frm, "txt_PartnerInput");
+                FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+                object objConfigSystem = configSystem.GetValue(null);
+                string strAddress = Variables.gstrOfficeWebAddress;
+                int intBoxes = ui.Boxes.Count;
+                (Variables.gblnSoftClientFlag, Variables.gstrOfficeWebAddress) = (true, "http://127.0.0.1:1/RemoteService.asmx");
+                try { Ui.Click(frm, "btn_Search"); }
+                finally { (Variables.gblnSoftClientFlag, Variables.gstrOfficeWebAddress) = (false, strAddress); configSystem.SetValue(null, objConfigSystem); }
+                Assert.Equal(intBoxes + 1, ui.Boxes.Count);
+                Ui.Click(frm, "btn_Search");
+                Assert.Equal(2, Ui.Get<DataGridView>(frm, "grd_Detail").RowCount);
             }
             Assert.Equal(new[] { "6797", "6799" }, DataAccess.CreateItemRouterMaster().GetListByWhere("*", "PARTNERID='D8-RT'", "TELECODE").Select(r => r.TeleCode));
         }
