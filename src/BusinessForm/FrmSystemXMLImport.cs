@@ -199,19 +199,23 @@ namespace DORLAVEX.BusinessForm
                         // Every listed file is read again at import time, so the files must still
                         // exist on disk.
                         dsNew = Common.XMLReadFileToDataSet(strFileName);
+                        int intSavedTables = 0;
                         for (int j = 0; j < dsNew.Tables.Count; j++)
                         {
                             System.Windows.Forms.Application.DoEvents();
-                            // A file is deleted as soon as any one of its tables saves more than
-                            // zero rows, even when later tables in that file have not been saved
-                            // yet.
                             if (clsUpdateTables.Save(strConnect, dsNew.Tables[j].TableName, dsNew.Tables[j], false) > 0)
                             {
-                                //执行完成后删除文件
-                                if (System.IO.File.Exists(strFileName))
-                                {
-                                    System.IO.File.Delete(strFileName);
-                                }
+                                intSavedTables++;
+                            }
+                        }
+                        // A file is deleted only when every one of its tables saved more than zero
+                        // rows; otherwise it stays so that the import can be run again.
+                        if (intSavedTables > 0 && intSavedTables == dsNew.Tables.Count)
+                        {
+                            //执行完成后删除文件
+                            if (System.IO.File.Exists(strFileName))
+                            {
+                                System.IO.File.Delete(strFileName);
                             }
                         }
                     }

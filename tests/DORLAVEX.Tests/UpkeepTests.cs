@@ -256,6 +256,40 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void AFolderImportDeletesOnlyTheFilesWhoseTablesAreAllSaved()
+        {
+            Login("001", "");
+            string strFolder = Path.Combine(Path.GetTempPath(), "upkeep-xml-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strFolder);
+            var whole = new DataSet();
+            whole.Tables.Add("CurrencyMaster").Columns.Add("CURRENCYID");
+            whole.Tables[0].Columns.Add("CURRENCYNAME");
+            whole.Tables[0].Columns.Add("CURRENCYRATE");
+            whole.Tables[0].Rows.Add("U-F1", "whole file", "2");
+            Assert.True(Common.XMLWriteDataSetToFile(whole, Path.Combine(strFolder, "whole.xml"), false));
+            // The second file's later table cannot be saved (no such table): the file must stay for another run.
+            var part = whole.Clone();
+            part.Tables[0].Rows.Add("U-F2", "first table", "3");
+            part.Tables.Add("U_NOSUCHTABLE").Columns.Add("ID");
+            part.Tables[1].Rows.Add("x");
+            Assert.True(Common.XMLWriteDataSetToFile(part, Path.Combine(strFolder, "part.xml"), false));
+
+            var frmImport = Open(new FrmSystemXMLImport());
+            Dialogs(() => Click(frmImport, "btn_LoadPath"), dlg =>
+            {
+                // The folder is outside the tree's root (the desktop), so it is chosen as the dialog's path.
+                ((FolderBrowserDialog)dlg.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg)).SelectedPath = strFolder;
+                dlg.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
+            Assert.Equal(strFolder, Ctl<TextBox>(frmImport, "txt_ImportPath").Text);
+            Assert.Single(Dialogs(() => Click(frmImport, "btn_Import")));
+            frmImport.Close();
+            Assert.Equal(("whole file", "first table"), (DataAccess.CreateCurrencyMaster().View("U-F1").CurrencyName, DataAccess.CreateCurrencyMaster().View("U-F2").CurrencyName));
+            Assert.Equal(new[] { "part.xml" }, Directory.GetFiles(strFolder).Select(Path.GetFileName).ToArray());
+            Directory.Delete(strFolder, true);
+        }
+
+        [Fact]
         public void ASerialNumberIsSetAndTheNextOrderTakesTheNextOne()
         {
             Login("001", "");
