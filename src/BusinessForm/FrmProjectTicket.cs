@@ -411,6 +411,7 @@ namespace DORLAVEX.BusinessForm
             IList<ProjectTicket> arlProjectTicket = oProjectTicket.GetListByWhere("*", "PROJECTID=" + DBHelper.FormatString(strProjectId) + " And EMPLOYEEID=" + DBHelper.FormatString(Variables.gstrUserID), "");
             if (arlProjectTicket.Count==0)
             {              
+                IList<ProjectTicket> lstProjectTicket = new List<ProjectTicket>();
                 for (int i = 0; i < dtDetail.DefaultView.Count; i++)
                 {
                     strCandidateId = dtDetail.DefaultView[i]["EMPLOYEEID"].ToString();
@@ -425,9 +426,16 @@ namespace DORLAVEX.BusinessForm
                     myProjectTicket.ScoreReason = "";
                     myProjectTicket.UpdatedBy = Variables.gstrUserID;
                     myProjectTicket.UpdatedDate = DateTime.Now;
-                    // Each candidate is saved in its own call, and only the last ReturnInfo is
-                    // kept, so one ticket is written per row of dtDetail.
-                    oReturnInfo = oProjectTicket.Save(myProjectTicket);
+                    // One ticket per row of dtDetail, all saved below in one transaction.
+                    lstProjectTicket.Add(myProjectTicket);
+                }
+                // All tickets are saved or none is: after a failed save no partial vote blocks the
+                // user, the error is shown and the scores stay in the grid for another try.
+                oReturnInfo = oProjectTicket.SaveList(lstProjectTicket);
+                if (!oReturnInfo.RtnExecuteSuccess)
+                {
+                    MessageBox.Show(oReturnInfo.RtnLastOperateInfo, btn_Vote.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             // The reload finds the new tickets, which disables voting, locks the score column and

@@ -137,6 +137,35 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void AVoteWhoseTicketIsNotSavedKeepsNoneAndCanBeGivenAgain()
+        {
+            Work.Ready();
+            string strProject = Project("W9-重投项目");
+            string strConnect = DataAccess.CreateCommon().GetConnectString();
+            // The database takes one ticket of this project and refuses the next, as a failed write would.
+            DAL.DBHelper.RunSQLCommandByConnectString(strConnect, "CREATE UNIQUE INDEX W9_ONETICKET ON PROJECTTICKET (PROJECTID) WHERE PROJECTID='W9-重投项目'");
+            using (var desk = new Desk("W9-101"))
+            {
+                var frm = new FrmProjectTicket();
+                frm.Show();
+                Desk.Pick(frm, "cmb_ProjectNo", strProject);
+                var grid = Desk.Get<DataGridView>(frm, "grd_detail");
+                Desk.Input(grid, "SCORE", 0, "80");
+                Desk.Input(grid, "SCORE", 1, "60");
+                Desk.Click(frm, "btn_Vote");
+                Assert.Equal(2, desk.Boxes.Count); // the confirmation, then the error
+                Assert.Empty(DataAccess.CreateProjectTicket().GetDataTableByWhere("*", "PROJECTID='W9-重投项目'", "").Rows);
+                Assert.True(Desk.Get<Button>(frm, "btn_Vote").Enabled);
+
+                DAL.DBHelper.RunSQLCommandByConnectString(strConnect, "DROP INDEX W9_ONETICKET");
+                Desk.Click(frm, "btn_Vote");
+                Assert.False(Desk.Get<Button>(frm, "btn_Vote").Enabled);
+                frm.Close();
+            }
+            Assert.Equal(new[] { 60, 80 }, DataAccess.CreateProjectTicket().GetListByWhere("*", "PROJECTID='W9-重投项目' And EMPLOYEEID='W9-E1'", "SCORE").Select(t => t.Score));
+        }
+
+        [Fact]
         public void VoteResultsWeighEachVotersScoresByTheVotersDistribution()
         {
             Work.Ready();
