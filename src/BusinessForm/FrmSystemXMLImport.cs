@@ -100,8 +100,9 @@ namespace DORLAVEX.BusinessForm
                     dsTables = Common.XMLReadFileToDataSet(txt_ImportFile.Text);
                 }
                 grd_Detail.AutoGenerateColumns = true;
-                // Expects at least one table; a data set with no tables makes Tables[0] throw.
-                grd_Detail.DataSource = dsTables.Tables[0];
+                // A file without tables (or one that could not be read) shows an empty grid, and
+                // the import then has nothing to save.
+                grd_Detail.DataSource = dsTables.Tables.Count > 0 ? dsTables.Tables[0] : new DataTable();
                 grd_Detail.AllowUserToAddRows = false;
                 grd_Detail.AllowUserToDeleteRows = false;
                 grd_Detail.ReadOnly = true;

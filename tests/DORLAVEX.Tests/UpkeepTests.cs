@@ -242,6 +242,16 @@ namespace DORLAVEX.Tests
             var frmImport = Open(new FrmSystemXMLImport());
             Assert.Empty(Dialogs(() => Click(frmImport, "btn_Import"))); // nothing loaded yet
             Ctl<RadioButton>(frmImport, "Rdo_ImportFile").Checked = true;
+            // An XML file without tables shows nothing to import.
+            string strEmpty = Variables.gstrExportPath + "NoTables.xml";
+            File.WriteAllText(strEmpty, "<NewDataSet />");
+            Dialogs(() => Click(frmImport, "btn_LoadFile"), dlg =>
+            {
+                dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strEmpty;
+                dlg.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            });
+            Assert.Equal(0, Ctl<DataGridView>(frmImport, "grd_Detail").Rows.Count);
+            File.Delete(strEmpty);
             Dialogs(() => Click(frmImport, "btn_LoadFile"), dlg =>
             {
                 dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
