@@ -218,6 +218,26 @@ namespace DORLAVEX.Tests
             return strFile;
         }
 
+        /// <summary>On an Excel import screen (routes or customer orders): a blank operator where the country comes from the
+        /// operator (no country column), and a blank first country where it comes from the country, are each marked not
+        /// registered on loading, and the screen stays on the sheet.</summary>
+        public static void BlankCountryIsMarked(Ui ui, Form frm)
+        {
+            foreach (var (strColumn, sheet) in new[] {
+                ("NETOPERATORID", new[] { new object[] { "Operator", "Code", "Rate", "Type" }, new object[] { null, "97518", 0.13, "D8CLI" }, new object[] { "B-Mobile", "97519", 0.14, "D8CLI" } }),
+                ("COUNTRYID", new[] { new object[] { "Country", "Operator", "Code", "Rate", "Type" }, new object[] { null, "ALL", "97518", 0.13, "D8CLI" }, new object[] { "Bhutan", "ALL", "97519", 0.14, "D8CLI" } }) })
+            {
+                ui.WhenFileDialog(Workbook(sheet));
+                Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex = 0;
+                Ui.Click(frm, "btn_FileExcel");
+                Assert.Equal(strColumn == "NETOPERATORID", Ui.Get<CheckBox>(frm, "chk_NetOperatorIDMaster").Checked);
+                Ui.Click(frm, "btn_LoadExcel");
+                Assert.Equal(new[] { Common.TextChange("NotRegistered", "没有登记", "Not Registered"), "" },
+                    Ui.Get<DataGridView>(frm, "grd_Excel").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[strColumn].ErrorText));
+                Assert.Equal(1, Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex);
+            }
+        }
+
         static void Save(ReturnInfo rtn) => Assert.True(rtn.RtnExecuteSuccess, rtn.RtnLastOperateInfo);
     }
 
@@ -340,21 +360,8 @@ namespace DORLAVEX.Tests
                 Ui.Click(frm, "btn_ReadExcelCheckToDB");
                 Assert.Equal("OK", ui.Boxes.Last());
 
-                // A row that gives no country is marked and keeps the sheet from going on: a blank operator where the
-                // country comes from the operator (no country column), a blank first country where it comes from the country.
-                string strNotRegistered = Common.TextChange("NotRegistered", "没有登记", "Not Registered");
-                foreach (var (strColumn, sheet) in new[] {
-                    ("NETOPERATORID", new[] { new object[] { "Operator", "Code", "Rate", "Type" }, new object[] { null, "97518", 0.13, "D8CLI" }, new object[] { "B-Mobile", "97519", 0.14, "D8CLI" } }),
-                    ("COUNTRYID", new[] { new object[] { "Country", "Operator", "Code", "Rate", "Type" }, new object[] { null, "ALL", "97518", 0.13, "D8CLI" }, new object[] { "Bhutan", "ALL", "97519", 0.14, "D8CLI" } }) })
-                {
-                    ui.WhenFileDialog(Daily.Workbook(sheet));
-                    Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex = 0;
-                    Ui.Click(frm, "btn_FileExcel");
-                    Assert.Equal(strColumn == "NETOPERATORID", Ui.Get<CheckBox>(frm, "chk_NetOperatorIDMaster").Checked);
-                    Ui.Click(frm, "btn_LoadExcel");
-                    Assert.Equal(new[] { strNotRegistered, "" }, grdExcel.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[strColumn].ErrorText));
-                    Assert.Equal(1, Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex);
-                }
+                // A row that gives no country is marked and keeps the sheet from going on.
+                Daily.BlankCountryIsMarked(ui, frm);
             }
             var routes = DataAccess.CreateItemRouterMaster().GetListByWhere("*", "PARTNERID='D8-SUP'", "TELECODE");
             Assert.Equal(new[] { "679|D8-FJ|0.2000|D8-CLI", "975|D8-BT|0.1000|D8-NCLI", "97517|D8-BT|0.1100|D8-CLI" },
@@ -554,21 +561,8 @@ namespace DORLAVEX.Tests
                 // Saved once only: a second click writes no second order.
                 Ui.Click(frm, "btn_ReadExcelCheckToDB");
 
-                // A line that gives no country is marked and keeps the sheet from going on: a blank operator where the
-                // country comes from the operator (no country column), a blank first country where it comes from the country.
-                foreach (var (strColumn, sheet) in new[] {
-                    ("NETOPERATORID", new[] { new object[] { "Operator", "Code", "Rate", "Type" }, new object[] { null, "97518", 0.13, "D8CLI" }, new object[] { "B-Mobile", "97519", 0.14, "D8CLI" } }),
-                    ("COUNTRYID", new[] { new object[] { "Country", "Operator", "Code", "Rate", "Type" }, new object[] { null, "ALL", "97518", 0.13, "D8CLI" }, new object[] { "Bhutan", "ALL", "97519", 0.14, "D8CLI" } }) })
-                {
-                    ui.WhenFileDialog(Daily.Workbook(sheet));
-                    Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex = 0;
-                    Ui.Click(frm, "btn_FileExcel");
-                    Assert.Equal(strColumn == "NETOPERATORID", Ui.Get<CheckBox>(frm, "chk_NetOperatorIDMaster").Checked);
-                    Ui.Click(frm, "btn_LoadExcel");
-                    Assert.Equal(new[] { Common.TextChange("NotRegistered", "没有登记", "Not Registered"), "" },
-                        grdExcel.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[strColumn].ErrorText));
-                    Assert.Equal(1, Ui.Get<TabControl>(frm, "tabs_HD").SelectedIndex);
-                }
+                // A line that gives no country is marked and keeps the sheet from going on.
+                Daily.BlankCountryIsMarked(ui, frm);
             }
             var orders = DataAccess.CreateOrderHeader().GetListByWhere("*", "PARTNERID='D8-CUS' And ORDERREMARK='" + strRemark + "'", "");
             Assert.Single(orders);
