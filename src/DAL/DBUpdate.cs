@@ -1169,7 +1169,8 @@ namespace DORLAVEX.DAL
                 int intI;
                 for (intI = 0; intI < objSQLList.Count; intI++)
                 {
-                    if (DBHelper.RunCommandByIDBConnection(objServer, objSQLList[intI].ToString(), objTx) > 0)
+                    // The delete-all may find no row (an empty table); an existing row with nothing to update only Returns (-1).
+                    if (DBHelper.RunCommandByIDBConnection(objServer, objSQLList[intI].ToString(), objTx) != 0 || (blnDeleteALL && intI == 0))
                     {
                         objReturn.RtnExecuteSuccess = true;
                         objReturn.RtnLastOperateInfo = "";

@@ -567,5 +567,21 @@ namespace DORLAVEX.Tests
             Assert.Contains("primary key", Assert.Single(Dialogs(() => Assert.Equal(0, new cXMLUpdate().Save(strConnect, "CurrencyMaster", other, false)))));
             Assert.Equal("updated", DataAccess.CreateCurrencyMaster().View("U-Y1").CurrencyName);
         }
+
+        [Fact]
+        public void DBUpdateSavesWhenItDeletesAnEmptyTableOrARowHasNothingToUpdate()
+        {
+            TestDatabase.Ready();
+            var common = DataAccess.CreateCommon();
+            Assert.True(common.RunSQLCommandByConnectString("Create Table [U_KeyPair] ([KeyA] nvarchar(50) NOT NULL, [KeyB] nvarchar(50) NOT NULL, CONSTRAINT [PK_U_KeyPair] PRIMARY KEY ([KeyA], [KeyB]))").RtnExecuteSuccess);
+            var dt = new DataTable("U_KeyPair");
+            dt.Columns.Add("KeyA");
+            dt.Columns.Add("KeyB");
+            // Emptying the empty table, saving a row, and saving it again (all its columns are keys: nothing to update).
+            bool blnEmptied = common.DBUpdate("U_KeyPair", dt.Clone(), true, false, false).RtnExecuteSuccess;
+            dt.Rows.Add("U-K1", "U-K2");
+            Assert.Equal((true, true, true), (blnEmptied, common.DBUpdate("U_KeyPair", dt, false, false, false).RtnExecuteSuccess, common.DBUpdate("U_KeyPair", dt, false, false, false).RtnExecuteSuccess));
+            Assert.Equal("U-K1 U-K2", string.Join(" ", common.GetTableByConnectString("Select KeyA, KeyB From U_KeyPair", false).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
+        }
     }
 }
