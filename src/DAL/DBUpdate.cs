@@ -560,7 +560,7 @@ namespace DORLAVEX.DAL
                 //检测数据
                 if (dtData.Columns.Count != objFieldList.Count | objFieldList.Count == 0)
                 {
-                    return objSQLList;
+                    throw new Exception(strTableName + ": the data's columns do not fit the table");
                 }
 
 

@@ -569,7 +569,7 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
-        public void DBUpdateSavesWhenItDeletesAnEmptyTableOrARowHasNothingToUpdate()
+        public void DBUpdateSavesWhenItDeletesAnEmptyTableOrARowHasNothingToUpdateAndRefusesAColumnTheTableLacks()
         {
             TestDatabase.Ready();
             var common = DataAccess.CreateCommon();
@@ -581,6 +581,10 @@ namespace DORLAVEX.Tests
             bool blnEmptied = common.DBUpdate("U_KeyPair", dt.Clone(), true, false, false).RtnExecuteSuccess;
             dt.Rows.Add("U-K1", "U-K2");
             Assert.Equal((true, true, true), (blnEmptied, common.DBUpdate("U_KeyPair", dt, false, false, false).RtnExecuteSuccess, common.DBUpdate("U_KeyPair", dt, false, false, false).RtnExecuteSuccess));
+            // Data with a column the table lacks is not saved, and the save says so.
+            dt.Columns.Add("NOTACOLUMN");
+            dt.Rows.Add("U-K3", "U-K4", "x");
+            Assert.False(common.DBUpdate("U_KeyPair", dt, false, false, false).RtnExecuteSuccess);
             Assert.Equal("U-K1 U-K2", string.Join(" ", common.GetTableByConnectString("Select KeyA, KeyB From U_KeyPair", false).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
         }
     }
