@@ -3155,7 +3155,7 @@ namespace DORLAVEX.BusinessForm
         /// <param name="Source"></param>
         /// <param name="strControlName"></param>
         /// <param name="rtnControl"></param>
-        public static void FormControlFind(Control Source, string strControlName, Control rtnControl)
+        public static void FormControlFind(Control Source, string strControlName, ref Control rtnControl)
         {
             if (Source.Name.ToUpper().Trim() == strControlName.ToUpper().Trim())
             {
@@ -3172,7 +3172,7 @@ namespace DORLAVEX.BusinessForm
                     }
                     if (Source.Controls[i].Controls.Count > 0)
                     {
-                        FormControlFind(Source.Controls[i], strControlName, rtnControl);
+                        FormControlFind(Source.Controls[i], strControlName, ref rtnControl);
                     }
                 }
             }

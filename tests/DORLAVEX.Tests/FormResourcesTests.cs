@@ -69,5 +69,20 @@ namespace DORLAVEX.Tests
             Application.ThreadException -= onError;
             Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
+
+        [Fact]
+        public void FormControlFindHandsBackANamedControlInsideAPanel()
+        {
+            using (var form = new Form())
+            {
+                var panel = new Panel { Name = "pnlMain" };
+                var text = new TextBox { Name = "txtName" };
+                panel.Controls.Add(text);
+                form.Controls.Add(panel);
+                Control found = null;
+                Common.FormControlFind(form, "txtName", ref found);
+                Assert.Same(text, found);
+            }
+        }
     }
 }
