@@ -248,5 +248,28 @@ namespace DORLAVEX.Tests
             Assert.True(Get<CheckBox>(form, "chk_ActiveFlag").Checked);
             Assert.False(Get<Button>(form, "btn_Delete").Enabled);
         }
+
+        [Fact]
+        public void FieldsWrittenBackKeepATypedComboAndAnUncheckedDate()
+        {
+            // Common.FormControlGetValue writes a window's fields into the record, each by its name after "_".
+            var dt = new DataTable();
+            dt.Columns.Add("COUNTRYID", typeof(string));
+            dt.Columns.Add("EFFECTIVEDATE", typeof(DateTime));
+            dt.Rows.Add("B7C-US", DBNull.Value);
+            using (var form = new Form())
+            {
+                var cmb = new ComboBox { Name = "cmb_COUNTRYID" };
+                cmb.Items.AddRange(new object[] { "B7C-US", "B7C-CN" });
+                var dtp = new DateTimePicker { Name = "dtp_EFFECTIVEDATE", ShowCheckBox = true };
+                form.Controls.AddRange(new Control[] { cmb, dtp });
+                form.Show();
+                cmb.Text = "B7C-CN";
+                dtp.Checked = false;
+                Common.FormControlGetValue(form, "", dt);
+            }
+            Assert.Equal("B7C-CN", dt.Rows[0]["COUNTRYID"]);
+            Assert.Equal(new DateTime(1900, 1, 1), dt.Rows[0]["EFFECTIVEDATE"]);
+        }
     }
 }
