@@ -3989,9 +3989,9 @@ namespace DORLAVEX.BusinessForm
                                 }
                                 else
                                 {
-                                    if (dtValue.Rows[0][strFieldName] != ((System.Windows.Forms.ComboBox)Source.Controls[intV]).SelectedValue)
+                                    if (Convert.ToString(dtValue.Rows[0][strFieldName]) != ((System.Windows.Forms.ComboBox)Source.Controls[intV]).Text)
                                     {
-                                        dtValue.Rows[0][strFieldName] = ((System.Windows.Forms.ComboBox)Source.Controls[intV]).SelectedValue;
+                                        dtValue.Rows[0][strFieldName] = ((System.Windows.Forms.ComboBox)Source.Controls[intV]).Text;
                                     }
                                 }
 
