@@ -4064,7 +4064,7 @@ namespace DORLAVEX.BusinessForm
                                     }
                                     else
                                     {
-                                        dtValue.Rows[0][strFieldName] = ((System.Windows.Forms.DateTimePicker)Source.Controls[intV]).Value;
+                                        dtValue.Rows[0][strFieldName] = new DateTime(1900, 1, 1);
                                     }
                                 }
                                 else
