@@ -4660,7 +4660,7 @@ namespace DORLAVEX.BusinessForm
         {
             try
             {
-                FileStream fs = new FileStream(strFile, FileMode.Open);
+                FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read);
                 byte[] mData = new byte[fs.Length];
                 fs.Read(mData, 0, Convert.ToInt32(fs.Length));
                 fs.Close();

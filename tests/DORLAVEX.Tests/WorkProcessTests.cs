@@ -265,6 +265,27 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void AFileThatAnotherProgramIsReadingIsAttached()
+        {
+            Work.Ready();
+            using (var desk = new Desk("W9-101"))
+            {
+                var frm = new FrmWorkProcessAdd();
+                frm.Show();
+                string strFile = TempFile("W9-open.txt");
+                // The other program lets others read the file but not write it, as a read-only file does.
+                using (new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    desk.File(strFile);
+                    Desk.Click(frm, "btn_Add");
+                }
+                Assert.Empty(desk.Boxes);
+                DataRow file = ((DataTable)Desk.Field(frm, "dtDetail")).Rows.Cast<DataRow>().Single();
+                Assert.Equal(("W9-open.txt", "W9-open.txt"), (file["FILENAME"], System.Text.Encoding.UTF8.GetString((byte[])file["FILEBYTES"])));
+            }
+        }
+
+        [Fact]
         public void AWorkOrderIsHandledByTheDepartmentOfEachStep()
         {
             Work.Ready();
