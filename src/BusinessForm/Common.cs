@@ -5447,7 +5447,7 @@ namespace DORLAVEX.BusinessForm
                 dsSource = new DataSet();
                 if (File.Exists (strFileName))
                 {
-                    System.IO.FileStream inStream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open);
+                    System.IO.FileStream inStream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     System.Xml.XmlTextReader myXmlReader = new System.Xml.XmlTextReader(inStream);
                     myXmlReader.XmlResolver = null;
                     dsSource.ReadXml(myXmlReader);

@@ -266,6 +266,34 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void AnXmlFileThatAnotherProgramIsReadingIsImported()
+        {
+            Login("001", "");
+            var ds = new DataSet();
+            ds.Tables.Add("CurrencyMaster").Columns.Add("CURRENCYID");
+            ds.Tables[0].Columns.Add("CURRENCYNAME");
+            ds.Tables[0].Columns.Add("CURRENCYRATE");
+            ds.Tables[0].Rows.Add("U-R1", "held open", "2");
+            string strFile = Variables.gstrExportPath + "HeldOpen.xml";
+            Assert.True(Common.XMLWriteDataSetToFile(ds, strFile, false));
+            var frmImport = Open(new FrmSystemXMLImport());
+            Ctl<RadioButton>(frmImport, "Rdo_ImportFile").Checked = true;
+            // The other program lets others read the file but not write it, as a read-only file does.
+            using (new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Empty(Dialogs(() => Click(frmImport, "btn_LoadFile"), dlg =>
+                {
+                    dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+                    dlg.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                }));
+                Assert.Empty(Dialogs(() => Click(frmImport, "btn_Import")));
+            }
+            frmImport.Close();
+            Assert.Equal("held open", DataAccess.CreateCurrencyMaster().View("U-R1").CurrencyName);
+            File.Delete(strFile);
+        }
+
+        [Fact]
         public void AFolderImportDeletesOnlyTheFilesWhoseTablesAreAllSaved()
         {
             Login("001", "");
