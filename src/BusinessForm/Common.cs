@@ -4909,7 +4909,7 @@ namespace DORLAVEX.BusinessForm
                 for (int j = 0; j < nodes.Count; j++)
                 {
                     XmlAttribute att = nodes[j].Attributes["key"];
-                    if (att.Value.ToUpper() == strKey.ToUpper())
+                    if (att != null && att.Value.ToUpper() == strKey.ToUpper())
                     {
                         att   =   nodes[j].Attributes["value"];
                         return att.Value; 
@@ -4936,7 +4936,7 @@ namespace DORLAVEX.BusinessForm
                 for (int j   =   0;   j   <   nodes.Count;   j++)
                 {
                     XmlAttribute att   =   nodes[j].Attributes["key"];
-                    if   (att.Value.ToUpper()   ==   strKey.ToUpper())
+                    if   (att != null && att.Value.ToUpper()   ==   strKey.ToUpper())
                     {
                         att   =   nodes[j].Attributes["value"];
                         att.Value = strValue;

@@ -54,6 +54,16 @@ namespace DORLAVEX.Tests
         }
 
         [Fact]
+        public void ASettingOfTheProgramsConfigIsWrittenAndReadPastItsConnectionString()
+        {
+            // DORLAVEX.exe.config holds the connection string's <add> (no key) before the settings. The test
+            // host's base folder has no trailing separator, the program's has.
+            string strConfig = System.IO.Path.DirectorySeparatorChar + "DORLAVEX";
+            Assert.True(Common.WriteDataToConfigFile("DORLAVEX.Business.Factory", "DORLAVEX", strConfig));
+            Assert.Equal("DORLAVEX", Common.GetDataFromConfigFile("dorlavex.business.factory", strConfig));
+        }
+
+        [Fact]
         public void TheSeededAdministratorLogsInAndANewDatabaseStaysUnregisteredWithoutAStop()
         {
             Assert.Equal("", TestDatabase.Ready());
