@@ -48,6 +48,13 @@ namespace DORLAVEX.Tests
             return shown;
         }
 
+        /// <summary>Mono's open file dialog: the file's name typed into its name box, then Open.</summary>
+        static Action<Form> OpenFile(string strFile) => dlg =>
+        {
+            dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
+            dlg.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+        };
+
         static void Press(Control c, string name) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(c, name), new object[] { EventArgs.Empty });
 
         static void AddEmployee(string strEmployeeNo, string strPassword)
@@ -245,52 +252,20 @@ namespace DORLAVEX.Tests
             // An XML file without tables shows nothing to import.
             string strEmpty = Variables.gstrExportPath + "NoTables.xml";
             File.WriteAllText(strEmpty, "<NewDataSet />");
-            Dialogs(() => Click(frmImport, "btn_LoadFile"), dlg =>
-            {
-                dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strEmpty;
-                dlg.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-            });
+            Dialogs(() => Click(frmImport, "btn_LoadFile"), OpenFile(strEmpty));
             Assert.Equal(0, Ctl<DataGridView>(frmImport, "grd_Detail").Rows.Count);
             File.Delete(strEmpty);
-            Dialogs(() => Click(frmImport, "btn_LoadFile"), dlg =>
+            // Another program holds the file, letting others read it but not write it, as a read-only file does.
+            using (new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                dlg.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-            });
-            Assert.Equal(strFile, Ctl<TextBox>(frmImport, "txt_ImportFile").Text);
-            Assert.Empty(Dialogs(() => Click(frmImport, "btn_Import")));
+                Dialogs(() => Click(frmImport, "btn_LoadFile"), OpenFile(strFile));
+                Assert.Equal(strFile, Ctl<TextBox>(frmImport, "txt_ImportFile").Text);
+                Assert.Empty(Dialogs(() => Click(frmImport, "btn_Import")));
+            }
             Assert.Equal(("Upkeep dollar", "Upkeep euro"), (DataAccess.CreateCurrencyMaster().View("U-X1").CurrencyName, DataAccess.CreateCurrencyMaster().View("U-X2").CurrencyName));
             frmImport.Close();
             File.Delete(strFile);
             File.Delete(Variables.gstrExportPath + "EmployeeMaster.xml");
-        }
-
-        [Fact]
-        public void AnXmlFileThatAnotherProgramIsReadingIsImported()
-        {
-            Login("001", "");
-            var ds = new DataSet();
-            ds.Tables.Add("CurrencyMaster").Columns.Add("CURRENCYID");
-            ds.Tables[0].Columns.Add("CURRENCYNAME");
-            ds.Tables[0].Columns.Add("CURRENCYRATE");
-            ds.Tables[0].Rows.Add("U-R1", "held open", "2");
-            string strFile = Variables.gstrExportPath + "HeldOpen.xml";
-            Assert.True(Common.XMLWriteDataSetToFile(ds, strFile, false));
-            var frmImport = Open(new FrmSystemXMLImport());
-            Ctl<RadioButton>(frmImport, "Rdo_ImportFile").Checked = true;
-            // The other program lets others read the file but not write it, as a read-only file does.
-            using (new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
-            {
-                Assert.Empty(Dialogs(() => Click(frmImport, "btn_LoadFile"), dlg =>
-                {
-                    dlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                    dlg.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                }));
-                Assert.Empty(Dialogs(() => Click(frmImport, "btn_Import")));
-            }
-            frmImport.Close();
-            Assert.Equal("held open", DataAccess.CreateCurrencyMaster().View("U-R1").CurrencyName);
-            File.Delete(strFile);
         }
 
         [Fact]

@@ -239,8 +239,13 @@ namespace DORLAVEX.Tests
                 Desk.Get<TextBox>(frm, "txt_PartnerInput").Text = "W9Acme";
                 Desk.Call(frm, "txt_PartnerInput_KeyDown", null, new KeyEventArgs(Keys.Enter));
                 Desk.Pick(frm, "cmb_OperatorBy", "W9-E1");
-                desk.File(TempFile("W9-spec.txt"));
-                Desk.Click(frm, "btn_Add");
+                string strSpec = TempFile("W9-spec.txt");
+                // Another program holds the file, letting others read it but not write it, as a read-only file does.
+                using (new FileStream(strSpec, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    desk.File(strSpec);
+                    Desk.Click(frm, "btn_Add");
+                }
                 // A second file goes again by a click on its delete cell.
                 desk.File(TempFile("W9-old.txt"));
                 Desk.Click(frm, "btn_Add");
@@ -261,27 +266,6 @@ namespace DORLAVEX.Tests
                 Assert.Equal("客户要开通10条E1线路", rtf.Text);
                 DataRow file = DataAccess.CreateWorkProcessFiles().GetDataTableByWhere("*", "WORKPROCESSID=" + DAL.DBHelper.FormatString(master.WorkProcessID), "").Rows[0];
                 Assert.Equal(("W9-WF1-S1", "W9-spec.txt", Work.Sales, "W9-E1", "W9-spec.txt"), (file["SEQGUID"], file["FILENAME"], file["DEPARTMENTID"], file["EMPLOYEEID"], System.Text.Encoding.UTF8.GetString((byte[])file["FILEBYTES"])));
-            }
-        }
-
-        [Fact]
-        public void AFileThatAnotherProgramIsReadingIsAttached()
-        {
-            Work.Ready();
-            using (var desk = new Desk("W9-101"))
-            {
-                var frm = new FrmWorkProcessAdd();
-                frm.Show();
-                string strFile = TempFile("W9-open.txt");
-                // The other program lets others read the file but not write it, as a read-only file does.
-                using (new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
-                {
-                    desk.File(strFile);
-                    Desk.Click(frm, "btn_Add");
-                }
-                Assert.Empty(desk.Boxes);
-                DataRow file = ((DataTable)Desk.Field(frm, "dtDetail")).Rows.Cast<DataRow>().Single();
-                Assert.Equal(("W9-open.txt", "W9-open.txt"), (file["FILENAME"], System.Text.Encoding.UTF8.GetString((byte[])file["FILEBYTES"])));
             }
         }
 
